@@ -1,0 +1,72 @@
+namespace GarlaTo.ReceptionGoods
+{
+	partial class SupplierReturnRpt0
+	{
+		/// <summary>
+		/// Требуется переменная конструктора.
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		/// <summary>
+		/// Освободить все используемые ресурсы.
+		/// </summary>
+		/// <param name="disposing">истинно, если управляемый ресурс должен быть удален; иначе ложно.</param>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Код, автоматически созданный конструктором форм Windows
+
+		/// <summary>
+		/// Обязательный метод для поддержки конструктора - не изменяйте
+		/// содержимое данного метода при помощи редактора кода.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.crystalReportViewer = new CrystalDecisions.Windows.Forms.CrystalReportViewer();
+			this.ShortageReport = new GarlaTo.Reports.ShortageReport.CrystalReport();
+			this.SuspendLayout();
+			// 
+			// crystalReportViewer
+			// 
+			this.crystalReportViewer.ActiveViewIndex = 0;
+			this.crystalReportViewer.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.crystalReportViewer.DisplayGroupTree = false;
+			this.crystalReportViewer.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.crystalReportViewer.Location = new System.Drawing.Point(0, 0);
+			this.crystalReportViewer.Name = "crystalReportViewer";
+			this.crystalReportViewer.ReportSource = this.ShortageReport;
+			this.crystalReportViewer.Size = new System.Drawing.Size(633, 325);
+			this.crystalReportViewer.TabIndex = 0;
+			// 
+			// ShortageReport
+			// 
+			this.ShortageReport.InitReport += new System.EventHandler(this.ShortageReport_InitReport);
+			this.ShortageReport.RefreshReport += new System.EventHandler(this.ShortageReport_RefreshReport);
+			// 
+			// SupplierReturnRpt0
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(633, 325);
+			this.Controls.Add(this.crystalReportViewer);
+			this.MinimizeBox = false;
+			this.Name = "SupplierReturnRpt0";
+			this.ShowInTaskbar = false;
+			this.Text = "Акт возврата №{0} от {1:d}";
+			this.Load += new System.EventHandler(this.SupplierReturnRpt0_Load);
+			this.ResumeLayout(false);
+
+		}
+
+		#endregion
+
+		private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer;
+		private Reports.ShortageReport.CrystalReport ShortageReport;
+	}
+}

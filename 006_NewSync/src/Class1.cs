@@ -1,0 +1,9 @@
+namespace NewSync
+{
+    public class Class1
+    {
+        public void test()
+        {
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Text.RegularExpressions;
+
+
+namespace NewSync.Utils
+{
+    public class Validator
+    {
+        public static Regex Drop = new Regex(@"\sdrop\s", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+        public static Regex Delete = new Regex(@"\sdelete\s", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+
+        public static bool IsDrop(String line)
+        {
+            return Drop.IsMatch(line);
+        }
+        public static bool IsDelete(String line)
+        {
+            return Delete.IsMatch(line);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Reports.Util
+{
+    class DataTableConverter
+    {
+        public DataTableConverter()
+        {
+        }
+    }
+}
