@@ -23,5 +23,24 @@ namespace GarlaTo.Properties {
                 return ((string)(this["ValmeTorConnectionString"]));
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=(local);Initial Catalog=ValmeTor;Integrated Security=True")]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
+        public string DIAptekaConnectionString {
+            get {
+                return ((string)(this["DIAptekaConnectionString"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("3")]
+        public int FilesMinusDey {
+            get {
+                return ((int)(this["FilesMinusDey"]));
+            }
+        }
     }
 }

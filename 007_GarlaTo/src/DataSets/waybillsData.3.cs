@@ -13,7 +13,6 @@ namespace GarlaTo.DataSets {
         /// <summary>
         ///Represents strongly named DataRow class.
         ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class PriceListRow : global::System.Data.DataRow {
             
             /// <summary>

@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# Starts GarlaTo (builds it first if needed); under xvfb-run when there is no display.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+exe=001_GarlaTo/bin/Debug/net48/GarlaTo.exe
+[ -f "$exe" ] || dotnet build GarlaTo.sln -nologo -v:q
+export MONO_IOMAP=all
+if [ -z "${DISPLAY:-}" ]; then
+  exec xvfb-run -a -s "-screen 0 1280x800x24" mono "$exe" "$@"
+fi
+exec mono "$exe" "$@"

@@ -1,0 +1,22 @@
+#!/usr/bin/env bash
+# Installs what a new Debian machine lacks, builds the solution and runs tests/ under Mono and Xvfb.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+need=()
+for p in mono-devel xvfb xauth; do
+  dpkg -s "$p" >/dev/null 2>&1 || need+=("$p")
+done
+if [ ${#need[@]} -gt 0 ]; then
+  apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
+fi
+dotnet build GarlaTo.sln -nologo -v:q
+export MONO_IOMAP=all
+out=$(mktemp)
+set +e
+xvfb-run -a -s "-screen 0 1280x800x24" dotnet test tests/GarlaTo.Tests.csproj --no-build 2>&1 | tee "$out"
+rc=${PIPESTATUS[0]}
+set -e
+sed -n 's/.*Failed: *\([0-9]*\), Passed: *\([0-9]*\).*/\2 passed, \1 failed/p' "$out" | tail -n 1
+rm -f "$out"
+exit "$rc"
