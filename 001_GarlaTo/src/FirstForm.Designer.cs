@@ -19,6 +19,8 @@ namespace GarlaTo
         {
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.salesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.closeCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.stockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.receptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ordersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -49,8 +51,23 @@ namespace GarlaTo
             // 
             // salesToolStripMenuItem
             // 
+            this.salesToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.openCashToolStripMenuItem,
+            this.closeCashToolStripMenuItem});
             this.salesToolStripMenuItem.Name = "salesToolStripMenuItem";
             this.salesToolStripMenuItem.Text = "Продажи";
+            // 
+            // openCashToolStripMenuItem
+            // 
+            this.openCashToolStripMenuItem.Name = "openCashToolStripMenuItem";
+            this.openCashToolStripMenuItem.Text = "Открытие смены";
+            this.openCashToolStripMenuItem.Click += new System.EventHandler(this.openCashToolStripMenuItem_Click);
+            // 
+            // closeCashToolStripMenuItem
+            // 
+            this.closeCashToolStripMenuItem.Name = "closeCashToolStripMenuItem";
+            this.closeCashToolStripMenuItem.Text = "Закрытие смены, X-отчёт";
+            this.closeCashToolStripMenuItem.Click += new System.EventHandler(this.closeCashToolStripMenuItem_Click);
             // 
             // stockToolStripMenuItem
             // 
@@ -111,6 +128,7 @@ namespace GarlaTo
             this.MainMenuStrip = this.menuStrip;
             this.Name = "FirstForm";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.Load += new System.EventHandler(this.FirstForm_Load);
             this.menuStrip.ResumeLayout(false);
             this.menuStrip.PerformLayout();
             this.statusStrip.ResumeLayout(false);
@@ -123,6 +141,8 @@ namespace GarlaTo
 
         private System.Windows.Forms.MenuStrip menuStrip;
         private System.Windows.Forms.ToolStripMenuItem salesToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem openCashToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem closeCashToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem stockToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem receptionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ordersToolStripMenuItem;

@@ -19,9 +19,57 @@ namespace GarlaTo.Properties {
             }
         }
         
+        internal static string strCashClose {
+            get {
+                return ResourceManager.GetString("strCashClose", resourceCulture);
+            }
+        }
+        
+        internal static string strCashClosed {
+            get {
+                return ResourceManager.GetString("strCashClosed", resourceCulture);
+            }
+        }
+        
+        internal static string strCashOpen {
+            get {
+                return ResourceManager.GetString("strCashOpen", resourceCulture);
+            }
+        }
+        
+        internal static string strCashOpened {
+            get {
+                return ResourceManager.GetString("strCashOpened", resourceCulture);
+            }
+        }
+        
+        internal static string strCashRecorderError {
+            get {
+                return ResourceManager.GetString("strCashRecorderError", resourceCulture);
+            }
+        }
+        
+        internal static string strConfirmation {
+            get {
+                return ResourceManager.GetString("strConfirmation", resourceCulture);
+            }
+        }
+        
+        internal static string strError {
+            get {
+                return ResourceManager.GetString("strError", resourceCulture);
+            }
+        }
+        
         internal static string strIncorrectBaudRateValue {
             get {
                 return ResourceManager.GetString("strIncorrectBaudRateValue", resourceCulture);
+            }
+        }
+        
+        internal static string strIncorrectComPortName {
+            get {
+                return ResourceManager.GetString("strIncorrectComPortName", resourceCulture);
             }
         }
     }
