@@ -1,9 +1,11 @@
 #!/usr/bin/env bash
-# Starts GarlaTo (builds it first if needed); under xvfb-run when there is no display.
+# Starts PostgreSQL and the SQL Server stand-in when they are not running, then GarlaTo (built first
+# if needed), under xvfb-run when there is no display.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 exe=001_GarlaTo/bin/Debug/net48/GarlaTo.exe
 [ -f "$exe" ] || dotnet build GarlaTo.sln -nologo -v:q
+bash stubs/SqlServer/start.sh
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then
   exec xvfb-run -a -s "-screen 0 1280x800x24" mono "$exe" "$@"

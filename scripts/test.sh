@@ -1,9 +1,10 @@
 #!/usr/bin/env bash
-# Installs what a new Debian machine lacks, builds the solution and runs tests/ under Mono and Xvfb.
+# Installs what a new Debian machine lacks, starts PostgreSQL and the SQL Server stand-in
+# (stubs/SqlServer), builds the solution and runs tests/ under Mono and Xvfb.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 need=()
-for p in mono-devel xvfb xauth; do
+for p in mono-devel xvfb xauth postgresql; do
   dpkg -s "$p" >/dev/null 2>&1 || need+=("$p")
 done
 if [ ${#need[@]} -gt 0 ]; then
@@ -11,6 +12,7 @@ if [ ${#need[@]} -gt 0 ]; then
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
 fi
 dotnet build GarlaTo.sln -nologo -v:q
+bash stubs/SqlServer/start.sh
 export MONO_IOMAP=all
 out=$(mktemp)
 set +e

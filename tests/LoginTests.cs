@@ -42,3 +42,54 @@ namespace GarlaTo.Tests
         }
     }
 }
+
+namespace GarlaTo.Tests
+{
+    [Collection("Database")]
+    public class ServerLoginTests
+    {
+        private readonly DatabaseFixture database;
+
+        public ServerLoginTests(DatabaseFixture database)
+        {
+            this.database = database;
+        }
+
+        private static LoginForm LogIn(string user, string password)
+        {
+            LoginForm form = new LoginForm();
+            form.Show();
+            form.textBoxUser.Text = user;
+            form.textBoxPassword.Text = password;
+            form.buttonOk.PerformClick();
+            return form;
+        }
+
+        [Fact]
+        public void RightPasswordIsAccepted()
+        {
+            using (LoginForm form = LogIn(DatabaseFixture.Admin, DatabaseFixture.AdminPassword))
+            {
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("", form.labelError.Text);
+            }
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefusedWithTheServersMessage()
+        {
+            try
+            {
+                using (LoginForm form = LogIn(DatabaseFixture.Admin, "wrong"))
+                {
+                    Assert.NotEqual(DialogResult.OK, form.DialogResult);
+                    Assert.Equal("Login failed for user 'admin'.", form.labelError.Text.Split('\n')[0]);
+                }
+            }
+            finally
+            {
+                DatabaseFixture.LogIn(DatabaseFixture.Admin, DatabaseFixture.AdminPassword);
+            }
+        }
+    }
+}

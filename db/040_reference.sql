@@ -1,0 +1,58 @@
+-- Reference rows the program assumes: the document types it uses by number, the pharmacy itself
+-- as contragent 0, the own-catalogue supplier item 1, the default certifying organisation 1, the
+-- sale discount type 1 and the one firm settings row. No demo data.
+
+-- document types: 2, 3, 4, 5, 9, 10, 12 as in 006 Data/Constants.cs; 2 and 5 incoming
+-- (010 vwGoodsFlow filter), 3 sales (010 TurnoverBook, Util/Data.cs), 8 return to supplier
+-- (010 Util/Data.cs), 13 requisition and 11 its orders to suppliers (008 Data/GetData.cs)
+SET IDENTITY_INSERT [CO].[DocTypes] ON
+INSERT INTO [CO].[DocTypes] ([Id], [Name], [ShortName], [MD], [MW]) VALUES
+    (2, N'Приходная накладная', N'Приход', getdate(), 'admin'),
+    (3, N'Кассовый чек', N'Чек', getdate(), 'admin'),
+    (4, N'Внутреннее перемещение: расход', N'Перемещение (расход)', getdate(), 'admin'),
+    (5, N'Внутреннее перемещение: приход', N'Перемещение (приход)', getdate(), 'admin'),
+    (8, N'Возврат поставщику', N'Возврат поставщику', getdate(), 'admin'),
+    (9, N'Списание', N'Списание', getdate(), 'admin'),
+    (10, N'Переоценка', N'Переоценка', getdate(), 'admin'),
+    (11, N'Заказ поставщику', N'Заказ', getdate(), 'admin'),
+    (12, N'Разбивка упаковки', N'Разбивка', getdate(), 'admin'),
+    (13, N'Заявка', N'Заявка', getdate(), 'admin')
+SET IDENTITY_INSERT [CO].[DocTypes] OFF
+GO
+-- contragent 0: the pharmacy itself (010 Util/Common.cs GetAptekaName, ReportCoordinationPrices;
+-- the contragent of internal documents)
+SET IDENTITY_INSERT [CA].[Contragents] ON
+INSERT INTO [CA].[Contragents] ([Id], [Name], [ShortName], [INN], [IsSeller], [MD], [MW]) VALUES
+    (0, N'Аптека', N'Аптека', NULL, 0, getdate(), 'admin')
+SET IDENTITY_INSERT [CA].[Contragents] OFF
+GO
+-- supplier item 1: lines entered from the pharmacy's own catalogue (001 AddRowWithInnerGoods.cs
+-- sends SupplierGoodsId = 1)
+SET IDENTITY_INSERT [CA].[GoodsVsContragents] ON
+INSERT INTO [CA].[GoodsVsContragents] ([Id], [GoodsId], [ContragentId], [GoodsCode], [GoodsName], [ToDelete], [MD], [MW]) VALUES
+    (1, NULL, 0, 0, N'Внутренний справочник', 0, getdate(), 'admin')
+SET IDENTITY_INSERT [CA].[GoodsVsContragents] OFF
+GO
+-- certifying organisation 1: used when none is chosen (001 AddRowWithInnerGoods.cs)
+SET IDENTITY_INSERT [CO].[CertificateOrgs] ON
+INSERT INTO [CO].[CertificateOrgs] ([Id], [Name], [MD], [MW]) VALUES
+    (1, N'Не указан', getdate(), 'admin')
+SET IDENTITY_INSERT [CO].[CertificateOrgs] OFF
+GO
+-- sale discount type 1: the one every receipt is written with (001 Sales/CashReceipt.cs)
+SET IDENTITY_INSERT [CO].[SaleDiscountTypes] ON
+INSERT INTO [CO].[SaleDiscountTypes] ([Id], [Name], [MD], [MW]) VALUES
+    (1, N'Без скидки', getdate(), 'admin')
+SET IDENTITY_INSERT [CO].[SaleDiscountTypes] OFF
+GO
+-- the firm settings row the program reads and writes (001 Util/Setting.cs FirmSetting: Rows[0])
+SET IDENTITY_INSERT [PR].[FirmSettings] ON
+INSERT INTO [PR].[FirmSettings] ([Id], [Profile], [MD], [MW]) VALUES
+    (1, NULL, getdate(), 'admin')
+SET IDENTITY_INSERT [PR].[FirmSettings] OFF
+GO
+-- the cash desk's fiscal register: its serial number is DrvFRSerialNumber of GarlaTo.exe.config
+-- (001 Sales/OpenCash.cs and CloseCash.cs list the registers of the attached serial number)
+INSERT INTO [CD].[CashRegisters] ([DepartmentId], [Name], [KkmNumber], [MD], [MW]) VALUES
+    (0, N'Касса 1', '00000001', getdate(), 'admin')
+GO
