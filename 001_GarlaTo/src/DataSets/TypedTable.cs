@@ -34,7 +34,7 @@ namespace GarlaTo.DataSets
             return typeof(TRow);
         }
 
-        public new IEnumerator<TRow> GetEnumerator()
+        public IEnumerator<TRow> GetEnumerator()
         {
             foreach (DataRow row in Rows)
                 yield return (TRow)row;
