@@ -119,7 +119,7 @@ sealed class ProcDef
     });
 }
 
-sealed class Arg { public string Name; public object Value; public bool Out; public SqlType Type; public string Var; }
+sealed class Arg { public string Name; public object Value; public bool Out, Def; public SqlType Type; public string Var; }
 
 sealed partial class Exec
 {
@@ -149,6 +149,7 @@ sealed partial class Exec
                     var cols = new List<string>(); i++; int s = i;
                     NonQuery(tr.CreateTable(i, null, cols));
                     if (!t[s].S.StartsWith('#')) { int q = s; tr.QName(ref q, out var last); cols.Add(last); Names(cols, true); }
+                    else if (Depth > 0) e.Tables[t[s].S] = Tr.Id(t[s].S);   // a #table of a procedure or sp_executesql ends with it
                     break;
                 }
             case "TABLE": AlterTable(t, e, tr, i + 1); break;
@@ -304,7 +305,7 @@ sealed partial class Exec
                 var g = new Arg(); int s = a, en = b;
                 if (en > s + 1 && t[s].K == K.Var && t[s + 1].Op("=")) { g.Name = t[s].S; s += 2; }
                 if (en > s && (t[en - 1].Is("OUTPUT") || t[en - 1].Is("OUT"))) { g.Out = true; en--; }
-                if (en == s + 1 && t[s].Is("DEFAULT")) continue;
+                if (en == s + 1 && t[s].Is("DEFAULT")) { g.Def = true; args.Add(g); continue; }
                 if (en == s + 1 && t[s].K == K.Var && !t[s].S.StartsWith("@@")) { g.Var = t[s].S; g.Value = e.Vars.TryGetValue(g.Var, out var v) ? v.Value : throw new TsqlError(137, $"Must declare the scalar variable \"{g.Var}\"."); }
                 else if (en == s + 1 && t[s].K == K.Str) g.Value = t[s].S;
                 else if (en == s + 1 && t[s].K == K.Word && t[s].K != K.Num && !t[s].Is("NULL")) g.Value = t[s].S;
@@ -342,23 +343,24 @@ sealed partial class Exec
             if (g.Name != null)
             {
                 n = g.Name;
-                if (!pe.Vars.ContainsKey(n)) throw new TsqlError(8145, $"{n} is not a parameter for procedure {p.Name}.", line: 1);
+                if (!pe.Vars.ContainsKey(n)) throw new TsqlError(8145, $"{n} is not a parameter for procedure {p.Name}.", line: 1) { Proc = p.Name };
             }
             else if (pos < p.Params.Count) n = p.Params[pos++].name;
-            else throw new TsqlError(8144, $"Procedure or function {p.Name} has too many arguments specified.", line: 1);
-            pe.Vars[n].Value = Conv(g.Value, pe.Vars[n].Type); bound.Add(n);
+            else throw new TsqlError(8144, $"Procedure or function {p.Name} has too many arguments specified.", line: 1) { Proc = p.Name };
+            if (!g.Def) { pe.Vars[n].Value = Conv(g.Value, pe.Vars[n].Type); bound.Add(n); }
         }
         foreach (var (n, ts, def, _) in p.Params)
             if (!bound.Contains(n))
             {
-                if (def == null) throw new TsqlError(201, $"Procedure or function '{p.Name}' expects parameter '{n}', which was not supplied.", line: 1);
+                if (def == null) throw new TsqlError(201, $"Procedure or function '{p.Name}' expects parameter '{n}', which was not supplied.", line: 1) { Proc = p.Name };
                 pe.Vars[n].Value = Conv(def.Count == 1 && def[0].K == K.Str ? def[0].S : def.Count == 1 && def[0].Is("NULL") ? null : Scalar(def, 0, def.Count, pe), ts);
             }
-        int ret = 0; Depth++;
+        int ret = 0, tc = TranCount; Depth++;
         try { Run(p.Body, pe); }
         catch (Flow f) when (f.K == "RETURN") { ret = f.V == null ? 0 : Convert.ToInt32(f.V); }
         catch (TsqlError x) { x.Proc ??= p.Name; throw; }
         finally { Depth--; DropTables(pe); }
+        if (TranCount != tc) Report(new TsqlError(266, $"Transaction count after EXECUTE indicates a mismatching number of BEGIN and COMMIT statements. Previous count = {tc}, current count = {TranCount}.") { Proc = p.Name }, pe);
         foreach (var g in args.Where(g => g.Out))
         {
             var n = g.Name ?? p.Params[args.IndexOf(g)].name;

@@ -140,7 +140,7 @@ sealed partial class Exec
 
     void Dml(List<Tok> t, Env e)
     {
-        var tr = new Tr(t, e); var sql = tr.Run();
+        t = JoinDml.Fix(t); var tr = new Tr(t, e); var sql = tr.Run();
         if (tr.Assign.Count > 0)
         {
             Query(sql, rd =>
@@ -150,6 +150,7 @@ sealed partial class Exec
             });
             return;
         }
+        if (Depth > 0 && tr.Kind == "select" && t.FindIndex(x => x.Is("INTO")) is int k and > 0 && k + 1 < t.Count && t[k + 1].S.StartsWith('#')) e.Tables[t[k + 1].S] = Tr.Id(t[k + 1].S);
         var cat = Catalog.For(this);
         long n = Query(sql, rd => rd.FieldCount > 0 ? Results.Send(this, rd, tr, cat) : rd.RecordsAffected);
         rowCount = n < 0 ? 0 : n;
@@ -293,7 +294,7 @@ sealed partial class Exec
                 case "float": return Convert.ToDouble(v, inv);
                 case "real": return Convert.ToSingle(v, inv);
                 case "datetime" or "smalldatetime" or "date" or "datetime2":
-                    return v is string s1 ? DateTime.Parse(s1, inv) : v is DateTimeOffset o ? o.DateTime : Convert.ToDateTime(v, inv);
+                    return v is string s1 ? (DateTime.TryParseExact(s1.Trim(), new[] { "yyyyMMdd", "yyyyMMdd HH:mm", "yyyyMMdd HH:mm:ss", "yyyyMMdd HH:mm:ss.FFF" }, inv, DateTimeStyles.None, out var d8) ? d8 : DateTime.Parse(s1, inv)) : v is DateTimeOffset o ? o.DateTime : Convert.ToDateTime(v, inv);
                 case "uniqueidentifier": return v is Guid ? v : Guid.Parse(v.ToString());
                 case "varbinary" or "binary" or "image": return v as byte[] ?? System.Text.Encoding.Unicode.GetBytes(v.ToString());
                 case "time": return v is TimeSpan ? v : Convert.ToDateTime(v).TimeOfDay;

@@ -26,7 +26,7 @@ static class Results
             for (int i = 0; i < n; i++)
             {
                 var c = cols[i]; var pn = c.ColumnName;
-                var name = pn == "?column?" ? "" : tr.Names.GetValueOrDefault(pn) ?? cat.Name(pn);
+                var name = pn == "?column?" ? "" : tr.Items.TryGetValue(i, out var sp) && sp.Equals(pn, StringComparison.OrdinalIgnoreCase) ? sp : tr.Names.GetValueOrDefault(pn) ?? cat.Name(pn);
                 var (ts, ident) = cat.TypeOf(c, tr.Hints.GetValueOrDefault(i));
                 types[i] = Make(ts, c, rows, i);
                 w.I32(0); w.U16(1 | 8 | (ident ? 0x10 : 0)); types[i].WriteInfo(w); w.BVar(name);

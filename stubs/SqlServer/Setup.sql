@@ -139,3 +139,26 @@ CREATE VIEW sys.objects AS
 CREATE VIEW sys.tables AS SELECT * FROM sys.objects WHERE type = 'U';
 GRANT USAGE ON SCHEMA sys TO PUBLIC;
 GRANT SELECT ON ALL TABLES IN SCHEMA sys TO PUBLIC;
+
+-- INFORMATION_SCHEMA as SQL Server has it (T-SQL names and types, case-insensitive), read as INFORMATION_SCHEMA.X
+CREATE SCHEMA tsql_information_schema;
+CREATE VIEW tsql_information_schema.tables AS
+  SELECT public.db_name()::citext AS table_catalog, public.tsql_name(n.nspname) AS table_schema, public.tsql_name(c.relname) AS table_name,
+         (CASE c.relkind WHEN 'v' THEN 'VIEW' ELSE 'BASE TABLE' END)::citext AS table_type
+  FROM pg_class c JOIN pg_namespace n ON n.oid = c.relnamespace
+  WHERE c.relkind IN ('r','v','p') AND n.nspname NOT IN ('pg_catalog','information_schema','public','sys','tsql_information_schema','pg_toast') AND n.nspname NOT LIKE 'pg_temp%';
+CREATE VIEW tsql_information_schema.columns AS
+  SELECT public.db_name()::citext AS table_catalog, public.tsql_name(n.nspname) AS table_schema, public.tsql_name(c.relname) AS table_name,
+         public.tsql_name(a.attname) AS column_name, (row_number() OVER (PARTITION BY c.oid ORDER BY a.attnum))::integer AS ordinal_position,
+         pg_get_expr(d.adbin, d.adrelid)::citext AS column_default, (CASE WHEN a.attnotnull THEN 'NO' ELSE 'YES' END)::citext AS is_nullable,
+         (CASE WHEN t.typname LIKE 't\_%' THEN substr(t.typname, 3) ELSE CASE t.typname WHEN 'int4' THEN 'int' WHEN 'int2' THEN 'smallint' WHEN 'int8' THEN 'bigint'
+           WHEN 'numeric' THEN 'decimal' WHEN 'float8' THEN 'float' WHEN 'float4' THEN 'real' WHEN 'timestamp' THEN 'datetime2' WHEN 'date' THEN 'date'
+           WHEN 'time' THEN 'time' WHEN 'uuid' THEN 'uniqueidentifier' WHEN 'bytea' THEN 'varbinary' WHEN 'bool' THEN 'bit' ELSE 'nvarchar' END END)::citext AS data_type,
+         (CASE WHEN t.typname IN ('citext','text') THEN -1 WHEN a.atttypmod > 4 AND t.typname IN ('varchar','bpchar') THEN a.atttypmod - 4 END)::integer AS character_maximum_length,
+         (CASE WHEN t.typname = 'numeric' AND a.atttypmod > 4 THEN ((a.atttypmod - 4) >> 16) WHEN t.typname = 'int4' THEN 10 END)::integer AS numeric_precision,
+         (CASE WHEN t.typname = 'numeric' AND a.atttypmod > 4 THEN ((a.atttypmod - 4) & 65535) WHEN t.typname = 'int4' THEN 0 END)::integer AS numeric_scale
+  FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid JOIN pg_namespace n ON n.oid = c.relnamespace JOIN pg_type t ON t.oid = a.atttypid
+  LEFT JOIN pg_attrdef d ON d.adrelid = a.attrelid AND d.adnum = a.attnum
+  WHERE a.attnum > 0 AND NOT a.attisdropped AND c.relkind IN ('r','v','p') AND n.nspname NOT IN ('pg_catalog','information_schema','public','sys','tsql_information_schema','pg_toast') AND n.nspname NOT LIKE 'pg_temp%';
+GRANT USAGE ON SCHEMA tsql_information_schema TO PUBLIC;
+GRANT SELECT ON ALL TABLES IN SCHEMA tsql_information_schema TO PUBLIC;

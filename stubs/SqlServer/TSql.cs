@@ -157,6 +157,7 @@ static class Parse
                 if (u == "CASE") cs++;
                 else if (u == "END" && cs > 0) cs--;
                 else if (u == "ELSE" && cs > 0) { }
+                else if (u == "VALUES" && head == "INSERT") main ??= u;   // INSERT … VALUES (…) ends before a following SELECT
                 else if (Starters.Contains(u))
                 {
                     bool cont = false;
@@ -196,6 +197,7 @@ sealed partial class Tr
     public readonly Dictionary<string, string> Names = new();   // lower-case name -> spelling in the query
     public readonly List<string> Assign = new();                // SELECT @v = … targets, in order
     public readonly Dictionary<int, string> Hints = new();      // select-list position -> T-SQL type of a CAST/CONVERT
+    public readonly Dictionary<int, string> Items = new();      // select-list position -> the item's name as written
     public string Kind = "other";
 
     public Tr(List<Tok> toks, IEnv e)
@@ -301,9 +303,11 @@ sealed partial class Tr
     public string Tx(int a, int b, bool top = false)
     {
         var o = new Out(); var lim = new Dictionary<int, string>(); int d = 0;
-        bool sel = false; int item = 0; string alias = null; int castEnd = -1, itemStart = -1; string castType = null; bool star = false;
-        void EndItem()
+        bool sel = false, union = false, ordU = false; int item = 0; string alias = null; int castEnd = -1, itemStart = -1; string castType = null; bool star = false;
+        void EndItem(int at)
         {
+            var last = t[at - 1]; var sp = alias ?? (last.Name || last.K == K.Str ? last.S : null);
+            if (sp != null) Items.TryAdd(item, sp);
             int extra = o.Count - castEnd;
             if (castType != null && (extra is 0 or 1 || (extra == 2 && o[castEnd] == "AS"))) Hints[item] = castType;
             if (alias != null) { o.Add("AS"); o.Add(Id(alias)); alias = null; }
@@ -322,14 +326,14 @@ sealed partial class Tr
             var k = t[i]; var u = k.K == K.Word ? k.U : null; Tok nx = i + 1 < b ? t[i + 1] : null;
             if (sel && d == 0)
             {
-                if (k.Op(",")) { EndItem(); item++; o.Add(","); itemStart = o.Count; CheckItemStart(ref i); continue; }
-                if (u != null && ClauseEnd.Contains(u)) { EndItem(); sel = false; }
+                if (k.Op(",")) { EndItem(i); item++; o.Add(","); itemStart = o.Count; CheckItemStart(ref i); continue; }
+                if (u != null && ClauseEnd.Contains(u)) { EndItem(i); sel = false; }
             }
             if (k.K == K.Op)
             {
                 if (k.S == "(") { d++; o.Add("("); }
                 else if (k.S == ")") { if (lim.Remove(d, out var l)) { o.Add("LIMIT"); o.Add(l); } d--; o.Add(")"); }
-                else if (k.S == "*" && sel && d == 0) { star = true; o.Add("*"); }
+                else if (k.S == "*" && sel && d == 0 && (o.Count == itemStart || t[i - 1].Op("."))) { star = true; o.Add("*"); }
                 else o.Add(k.S);
                 continue;
             }
@@ -349,6 +353,9 @@ sealed partial class Tr
                 else o.Add(env.TableVar(k.S) ?? env.Lit(k.S));
                 continue;
             }
+            if (top && d == 0 && u is "UNION" or "EXCEPT" or "INTERSECT") union = true;
+            else if (top && d == 0 && u == "ORDER" && union) ordU = true;
+            else if (ordU && d == 0 && k.Name && nx != null && nx.Op(".") && i + 2 < b && t[i + 2].Name) { i++; continue; } // ORDER BY t.col after UNION: the output column col
             if (k.K == K.Id || u == null) { o.Add(Ident(ref i, b)); continue; }
             switch (u)
             {
@@ -397,9 +404,9 @@ sealed partial class Tr
             if (nx != null && (nx.Op(".") || (i > a && t[i - 1].Op("."))) || !Keywords.Contains(u) || u.StartsWith('#')) { o.Add(Ident(ref i, b)); continue; }
             o.Add(u);
         }
-        if (sel) EndItem();
+        if (sel) EndItem(b);
         foreach (var l in lim.Where(x => x.Key <= 0)) { o.Add("LIMIT"); o.Add(l.Value); }
-        if (star) Hints.Clear();
+        if (star) { Hints.Clear(); Items.Clear(); }
         return o.ToString();
 
         void CheckItemStart(ref int i)
@@ -417,6 +424,7 @@ sealed partial class Tr
         if (i + 2 < b && t[i + 1].Op(".") && t[i + 2].Op(".")) { i += 2; return "dbo."; }
         if (i + 4 < b && t[i + 1].Op(".") && t[i + 3].Op(".") && t[i + 2].Name && t[i + 4].Name && !(i > 0 && t[i - 1].Op(".")) && string.Equals(k.S, env.Db, StringComparison.OrdinalIgnoreCase))
         { i += 1; return ""; }
+        if (i + 1 < b && t[i + 1].Op(".") && k.S.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase)) return "tsql_information_schema";
         return Id(k.S);
     }
 
@@ -482,4 +490,118 @@ sealed class Out
         return sb.ToString();
     }
     static bool IsKw(string s) => s is "IN" or "AS" or "EXISTS" or "ON" or "AND" or "OR" or "NOT" or "VALUES" or "KEY" or "INTO" or "FROM" or "JOIN" or "WHEN" or "THEN" or "ELSE" or "SELECT" or "RECURSIVE" or "OVER" or "INCLUDE" or "REFERENCES" or "ILIKE" or "UNIQUE" or "CHECK" or "TABLE" or "WHERE" or "BY";
+}
+
+// UPDATE … FROM and DELETE … FROM with joins, T-SQL style → PostgreSQL: the target's own entry in the FROM
+// list is dropped and its alias bound to the target; the inner joins of its group become a comma list with
+// their ON conditions moved into WHERE (DELETE: USING). Forms this cannot express raise an error.
+static class JoinDml
+{
+    sealed class Item { public int A, B, NameA = -1, NameB, Ca = -1, Cb; public string Alias, Join; }
+    static bool JoinWord(Tok x) => x.K == K.Word && x.U is "INNER" or "LEFT" or "RIGHT" or "FULL" or "CROSS" or "OUTER" or "JOIN" or "APPLY";
+    static readonly HashSet<string> NotAlias = new() { "INNER", "LEFT", "RIGHT", "FULL", "CROSS", "OUTER", "JOIN", "ON", "APPLY", "WHERE", "OPTION", "WITH" };
+
+    static int Close(List<Tok> t, int i) { for (int d = 0; i < t.Count; i++) { if (t[i].Op("(")) d++; else if (t[i].Op(")") && --d == 0) return i; } return t.Count - 1; }
+    static int Find(List<Tok> t, int from, int to, Func<Tok, bool> f)
+    {
+        for (int i = from, d = 0; i < to; i++) { if (t[i].Op("(")) d++; else if (t[i].Op(")")) d--; else if (d == 0 && f(t[i])) return i; }
+        return -1;
+    }
+    static string Key(List<Tok> t, int a, int b) => string.Join(".", t.GetRange(a, b - a).Where(x => !x.Op(".")).Select(x => x.S.ToLowerInvariant()));
+    static TsqlError Err(string m) => new(40000, m + " is not supported by the SQL Server stand-in.");
+
+    public static List<Tok> Fix(List<Tok> t)
+    {
+        bool upd = t[0].Is("UPDATE"); int p = 1;
+        if (!upd && !t[0].Is("DELETE") || t.Count < 4) return t;
+        if (t[p].Is("TOP")) throw Err($"{t[0].U} TOP");
+        if (!upd && t[p].Is("FROM")) p++;
+        int ta = p; while (p < t.Count && (p == ta ? t[p].Name || t[p].K == K.Var : t[p].Op(".") || t[p - 1].Op("."))) p++;
+        int tb = p;
+        int s = upd ? Find(t, tb, t.Count, x => x.Is("SET")) : tb - 1; if (s < 0) return t;
+        int w = Find(t, s + 1, t.Count, x => x.Is("WHERE") || x.Is("OPTION")), end = w < 0 ? t.Count : w;
+        int f = Find(t, s + 1, end, x => x.Is("FROM")); if (f < 0) return t;
+        // the FROM list: groups (split at commas) of joined table sources
+        var groups = new List<(List<Item> l, int a, int b)>(); var g = new List<Item>(); int ga = f + 1; bool odd = false;
+        for (int i = f + 1; i < end;)
+        {
+            var it = new Item { Join = "," };
+            if (g.Count > 0)
+            {
+                var js = new List<string>(); while (i < end && JoinWord(t[i])) js.Add(t[i++].U);
+                it.Join = js.Contains("APPLY") ? "APPLY" : js.Count == 0 || js[0] == "JOIN" ? "INNER" : js[0];
+            }
+            it.A = i; if (i >= end) break;
+            if (t[i].Op("(")) i = Close(t, i) + 1;
+            else { it.NameA = i++; while (i + 1 < end && t[i].Op(".")) i += 2; it.NameB = i; }
+            if (i + 1 < end && t[i].Is("WITH") && t[i + 1].Op("(")) i = Close(t, i + 1) + 1;
+            if (i < end && t[i].Is("AS")) i++;
+            if (i < end && t[i].Name && !(t[i].K == K.Word && NotAlias.Contains(t[i].U))) it.Alias = t[i++].S;
+            if (i + 1 < end && t[i].Is("WITH") && t[i + 1].Op("(")) i = Close(t, i + 1) + 1;
+            it.B = i;
+            if (i < end && t[i].Is("ON"))
+            {
+                it.Ca = i + 1; int n = Find(t, i + 1, end, x => x.Op(",") || x.Is("ON") || JoinWord(x));
+                i = it.Cb = n < 0 ? end : n;
+            }
+            else if (it.Join is "INNER" or "LEFT" or "RIGHT" or "FULL") odd = true;
+            g.Add(it);
+            if (i < end && t[i].Op(",")) { groups.Add((g, ga, i)); g = new(); ga = ++i; }
+            else if (i < end && !JoinWord(t[i])) { odd = true; i++; }
+        }
+        if (g.Count > 0) groups.Add((g, ga, end));
+        // the target's entry: by alias, else by name
+        string tk = Key(t, ta, tb), tl = t[tb - 1].S.ToLowerInvariant();
+        var all = groups.SelectMany(x => x.l).ToList();
+        bool byName(Item x) => x.NameA >= 0 && (Key(t, x.NameA, x.NameB) == tk || tk == tl && Key(t, x.NameA, x.NameB).Split('.')[^1] == tl);
+        var m = all.Where(x => x.Alias != null && x.Alias.ToLowerInvariant() == tk).ToList();
+        if (m.Count == 0) m = all.Where(x => x.Alias == null && byName(x)).ToList();
+        if (m.Count == 0) m = all.Where(byName).ToList();
+        if (m.Count > 1) throw Err($"{t[0].U} … FROM in which the target '{t[tb - 1].S}' stands more than once");
+        Item tgt = m.Count == 1 ? m[0] : null;
+        if (tgt == null && upd) return t;   // the target is not in the FROM list: PostgreSQL's UPDATE … FROM means the same
+        int line = t[0].Line; Tok W(string x) => new(K.Word, x, line); Tok Op(string x) => new(K.Op, x, line);
+        var rest = new List<Tok>(); var conds = new List<(int a, int b)>();
+        foreach (var (l, a, b) in groups)
+        {
+            if (tgt == null || !l.Contains(tgt)) { if (rest.Count > 0) rest.Add(Op(",")); rest.AddRange(t.GetRange(a, b - a)); continue; }
+            if (odd || l.Any(x => x.Join is not ("," or "INNER" or "CROSS")))
+                throw Err($"{t[0].U} … FROM in which the target '{t[tb - 1].S}' is part of an outer join, APPLY or nested join");
+            foreach (var x in l)
+            {
+                if (x.Ca >= 0) conds.Add((x.Ca, x.Cb));
+                if (x == tgt) continue;
+                if (rest.Count > 0) rest.Add(Op(","));
+                rest.AddRange(t.GetRange(x.A, x.B - x.A));
+            }
+        }
+        var o = new List<Tok> { t[0] };
+        o.AddRange(t.GetRange(1, ta - 1).Where(x => !x.Is("FROM")));
+        if (!upd) o.Add(W("FROM"));
+        o.AddRange(tgt == null ? t.GetRange(ta, tb - ta) : t.GetRange(tgt.A, tgt.B - tgt.A));
+        if (upd)
+        {
+            o.Add(t[s]);
+            for (int i = s + 1, d = 0; i < f; i++)   // SET alias.col = … → SET col = …
+            {
+                if ((i == s + 1 || d == 0 && t[i - 1].Op(",")) && t[i].Name)
+                {
+                    int j = i; while (j + 2 < f && t[j + 1].Op(".") && t[j + 2].Name) j += 2;
+                    if (j > i && j + 1 < f && t[j + 1].K == K.Op && t[j + 1].S.EndsWith('=')) i = j;
+                }
+                if (t[i].Op("(")) d++; else if (t[i].Op(")")) d--;
+                o.Add(t[i]);
+            }
+        }
+        if (rest.Count > 0) { o.Add(W(upd ? "FROM" : "USING")); o.AddRange(rest); }
+        int we = w >= 0 && t[w].Is("WHERE") ? Find(t, w + 1, t.Count, x => x.Is("OPTION")) : w;
+        if (w >= 0 && t[w].Is("WHERE")) conds.Add((w + 1, we < 0 ? t.Count : we));
+        for (int k = 0; k < conds.Count; k++)
+        {
+            o.Add(W(k == 0 ? "WHERE" : "AND")); o.Add(Op("("));
+            o.AddRange(t.GetRange(conds[k].a, conds[k].b - conds[k].a)); o.Add(Op(")"));
+        }
+        if (we >= 0) o.AddRange(t.GetRange(we, t.Count - we));
+        return o;
+    }
 }
