@@ -7,6 +7,19 @@ namespace GarlaTo.Tests
 {
     public class LoginTests
     {
+        /// <summary>
+        /// Types the login into the dialog and presses its button, as a user does.
+        /// </summary>
+        internal static LoginForm LogIn(string user, string password)
+        {
+            LoginForm form = new LoginForm();
+            form.Show();
+            form.textBoxUser.Text = user;
+            form.textBoxPassword.Text = password;
+            form.buttonOk.PerformClick();
+            return form;
+        }
+
         [Fact]
         public void RefusedLoginIsShownAndAskedAgain()
         {
@@ -16,13 +29,8 @@ namespace GarlaTo.Tests
             settings["DIAptekaConnectionString"] = "Data Source=127.0.0.1,1;Initial Catalog=ValmeTor;Connect Timeout=3";
             try
             {
-                using (LoginForm form = new LoginForm())
+                using (LoginForm form = LogIn("kassir", "secret"))
                 {
-                    form.Show();
-                    form.textBoxUser.Text = "kassir";
-                    form.textBoxPassword.Text = "secret";
-                    form.buttonOk.PerformClick();
-
                     string expected;
                     Assert.False(CheckLogin.Check(out expected));
                     // The driver's message lists each connect attempt, so only its first line is stable.
@@ -41,34 +49,21 @@ namespace GarlaTo.Tests
             }
         }
     }
-}
 
-namespace GarlaTo.Tests
-{
     [Collection("Database")]
     public class ServerLoginTests
     {
-        private readonly DatabaseFixture database;
-
+        /// <summary>
+        /// The fixture starts the server; these tests log in themselves.
+        /// </summary>
         public ServerLoginTests(DatabaseFixture database)
         {
-            this.database = database;
-        }
-
-        private static LoginForm LogIn(string user, string password)
-        {
-            LoginForm form = new LoginForm();
-            form.Show();
-            form.textBoxUser.Text = user;
-            form.textBoxPassword.Text = password;
-            form.buttonOk.PerformClick();
-            return form;
         }
 
         [Fact]
         public void RightPasswordIsAccepted()
         {
-            using (LoginForm form = LogIn(DatabaseFixture.Admin, DatabaseFixture.AdminPassword))
+            using (LoginForm form = LoginTests.LogIn(DatabaseFixture.Admin, DatabaseFixture.AdminPassword))
             {
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.Equal("", form.labelError.Text);
@@ -80,7 +75,7 @@ namespace GarlaTo.Tests
         {
             try
             {
-                using (LoginForm form = LogIn(DatabaseFixture.Admin, "wrong"))
+                using (LoginForm form = LoginTests.LogIn(DatabaseFixture.Admin, "wrong"))
                 {
                     Assert.NotEqual(DialogResult.OK, form.DialogResult);
                     Assert.Equal("Login failed for user 'admin'.", form.labelError.Text.Split('\n')[0]);
