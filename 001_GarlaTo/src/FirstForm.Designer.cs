@@ -22,6 +22,7 @@ namespace GarlaTo
             this.openCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.stockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.shiftsInToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.receptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ordersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dictionaryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -71,8 +72,16 @@ namespace GarlaTo
             // 
             // stockToolStripMenuItem
             // 
+            this.stockToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.shiftsInToolStripMenuItem});
             this.stockToolStripMenuItem.Name = "stockToolStripMenuItem";
             this.stockToolStripMenuItem.Text = "Склад";
+            // 
+            // shiftsInToolStripMenuItem
+            // 
+            this.shiftsInToolStripMenuItem.Name = "shiftsInToolStripMenuItem";
+            this.shiftsInToolStripMenuItem.Text = "Внутренние приходные документы";
+            this.shiftsInToolStripMenuItem.Click += new System.EventHandler(this.shiftsInToolStripMenuItem_Click);
             // 
             // receptionToolStripMenuItem
             // 
@@ -144,6 +153,7 @@ namespace GarlaTo
         internal System.Windows.Forms.ToolStripMenuItem openCashToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem closeCashToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem stockToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem shiftsInToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem receptionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ordersToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem dictionaryToolStripMenuItem;

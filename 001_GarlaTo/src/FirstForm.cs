@@ -82,5 +82,10 @@ namespace GarlaTo
         {
             ShowForm(closeCashToolStripMenuItem, item => new CloseCash(item));
         }
+
+        private void shiftsInToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(shiftsInToolStripMenuItem, item => new Stock.ShiftsIn(item));
+        }
     }
 }

@@ -144,7 +144,7 @@ WHERE (UserName = @UserName) AND (RoleName = 'DIAdmin')";
         /// <summary>
         /// Убираем из вью записи на удаление
         /// </summary>
-        public static void SetVisible(DataTable data)
+        public static void SetVisible(System.Data.DataTable data)
         {
             if (!data.Columns.Contains("ToDelete"))
             {
@@ -160,7 +160,7 @@ WHERE (UserName = @UserName) AND (RoleName = 'DIAdmin')";
         /// <summary>
         /// Показываем во вью все записи, включая записи на удаление
         /// </summary>
-        public static void ClearVisible(DataTable data)
+        public static void ClearVisible(System.Data.DataTable data)
         {
             if (!data.Columns.Contains("ToDelete"))
             {
@@ -175,7 +175,7 @@ WHERE (UserName = @UserName) AND (RoleName = 'DIAdmin')";
         /// Debug.Write calls are compiled only in DEBUG builds. The loop walks every row in the
         /// table, not only the filtered view.
         /// </summary>
-        private static void PrintTable(DataTable data)
+        private static void PrintTable(System.Data.DataTable data)
         {
             foreach(DataRow dr in data.Rows)
             {

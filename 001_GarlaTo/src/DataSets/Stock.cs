@@ -12,10 +12,1081 @@ namespace GarlaTo.DataSets
         public Stock()
         {
             DataSetName = "Stock";
+            InitShifts();
+        }
+
+        // Internal transfers out and in (Stock/ShiftsOut, ShiftOut, ShiftsIn, ShiftIn) ---------------
+
+        private ShiftsOutDataTable tableShiftsOut;
+        private ShiftOutLinesDataTable tableShiftOutLines;
+        private ShiftOutUploadDataTable tableShiftOutUpload;
+        private ShiftOutLinesUploadDataTable tableShiftOutLinesUpload;
+        private ShiftOutByIncomeDataTable tableShiftOutByIncome;
+        private ShiftOutLinesByIncomeDataTable tableShiftOutLinesByIncome;
+        private ShiftsInDataTable tableShiftsIn;
+        private ShiftInLinesDataTable tableShiftInLines;
+        private ShiftInPartiesDataTable tableShiftInParties;
+        private ShiftInDownloadDataTable tableShiftInDownload;
+        private ShiftInLinesDownloadDataTable tableShiftInLinesDownload;
+
+        private void InitShifts()
+        {
+            Tables.Add(tableShiftsOut = new ShiftsOutDataTable());
+            Tables.Add(tableShiftOutLines = new ShiftOutLinesDataTable());
+            Tables.Add(tableShiftOutUpload = new ShiftOutUploadDataTable());
+            Tables.Add(tableShiftOutLinesUpload = new ShiftOutLinesUploadDataTable());
+            Tables.Add(tableShiftOutByIncome = new ShiftOutByIncomeDataTable());
+            Tables.Add(tableShiftOutLinesByIncome = new ShiftOutLinesByIncomeDataTable());
+            Tables.Add(tableShiftsIn = new ShiftsInDataTable());
+            Tables.Add(tableShiftInLines = new ShiftInLinesDataTable());
+            Tables.Add(tableShiftInParties = new ShiftInPartiesDataTable());
+            Tables.Add(tableShiftInDownload = new ShiftInDownloadDataTable());
+            Tables.Add(tableShiftInLinesDownload = new ShiftInLinesDownloadDataTable());
+        }
+
+        public ShiftsOutDataTable ShiftsOut { get { return tableShiftsOut; } }
+
+        public ShiftOutLinesDataTable ShiftOutLines { get { return tableShiftOutLines; } }
+
+        public ShiftOutUploadDataTable ShiftOutUpload { get { return tableShiftOutUpload; } }
+
+        public ShiftOutLinesUploadDataTable ShiftOutLinesUpload { get { return tableShiftOutLinesUpload; } }
+
+        public ShiftOutByIncomeDataTable ShiftOutByIncome { get { return tableShiftOutByIncome; } }
+
+        public ShiftOutLinesByIncomeDataTable ShiftOutLinesByIncome { get { return tableShiftOutLinesByIncome; } }
+
+        public ShiftsInDataTable ShiftsIn { get { return tableShiftsIn; } }
+
+        public ShiftInLinesDataTable ShiftInLines { get { return tableShiftInLines; } }
+
+        public ShiftInPartiesDataTable ShiftInParties { get { return tableShiftInParties; } }
+
+        public ShiftInDownloadDataTable ShiftInDownload { get { return tableShiftInDownload; } }
+
+        public ShiftInLinesDownloadDataTable ShiftInLinesDownload { get { return tableShiftInLinesDownload; } }
+
+        /// <summary>
+        /// Called by Stock/ShiftIn: the sum of an incoming line follows its real quantity.
+        /// </summary>
+        public void Init()
+        {
+            ShiftInLines.Columns["RetailSum"].Expression = "Qntty * RetailPrice";
+        }
+
+        /// <summary>
+        /// Outgoing internal transfers (document type 4) to another department.
+        /// </summary>
+        public class ShiftsOutDataTable : TypedTable<ShiftsOutRow>
+        {
+            public ShiftsOutDataTable() : base("ShiftsOut")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("DocNumber", typeof(string));
+                AddColumn("DocDate", typeof(DateTime));
+                AddColumn("DepartmentId", typeof(int));
+                AddColumn("DepartmentName", typeof(string));
+                AddColumn("Note", typeof(string));
+                AddColumn("MD", typeof(DateTime));
+                AddColumn("MW", typeof(string));
+                AddColumn("Lines", typeof(int)).DefaultValue = 0;
+                AddColumn("DocSum", typeof(decimal)).DefaultValue = 0m;
+                AddColumn("ParentId", typeof(int));
+            }
+
+            public ShiftsOutRow NewShiftsOutRow()
+            {
+                return (ShiftsOutRow)NewRow();
+            }
+
+            public void AddShiftsOutRow(ShiftsOutRow row)
+            {
+                Rows.Add(row);
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new ShiftsOutRow(builder);
+            }
+        }
+
+        public class ShiftsOutRow : DataRow
+        {
+            internal ShiftsOutRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int Id { get { return (int)this["Id"]; } set { this["Id"] = value; } }
+            public string DocNumber { get { return this["DocNumber"] as string; } set { this["DocNumber"] = value; } }
+            public DateTime DocDate { get { return (DateTime)this["DocDate"]; } set { this["DocDate"] = value; } }
+            public int DepartmentId { get { return (int)this["DepartmentId"]; } set { this["DepartmentId"] = value; } }
+            public string DepartmentName { get { return this["DepartmentName"] as string; } set { this["DepartmentName"] = value; } }
+            public string Note { get { return this["Note"] as string; } set { this["Note"] = value; } }
+            public DateTime MD { get { return (DateTime)this["MD"]; } set { this["MD"] = value; } }
+            public string MW { get { return this["MW"] as string; } set { this["MW"] = value; } }
+            public int Lines { get { return (int)this["Lines"]; } set { this["Lines"] = value; } }
+            public decimal DocSum { get { return (decimal)this["DocSum"]; } set { this["DocSum"] = value; } }
+            public int ParentId { get { return (int)this["ParentId"]; } set { this["ParentId"] = value; } }
+        }
+
+        /// <summary>
+        /// Lines of an outgoing transfer: the batch and the quantity it gives away.
+        /// </summary>
+        public class ShiftOutLinesDataTable : TypedTable<ShiftOutLinesRow>
+        {
+            public ShiftOutLinesDataTable() : base("ShiftOutLines")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("DocId", typeof(int));
+                AddColumn("PartyId", typeof(int));
+                AddColumn("Name", typeof(string));
+                AddColumn("ManufacturerId", typeof(int));
+                AddColumn("ManufacturerName", typeof(string));
+                AddColumn("RetailPrice", typeof(decimal));
+                AddColumn("Qntty", typeof(int));
+                AddColumn("RetailSum", typeof(decimal));
+                AddColumn("Note", typeof(string));
+                AddColumn("MD", typeof(DateTime));
+                AddColumn("MW", typeof(string));
+            }
+
+            public ShiftOutLinesRow NewShiftOutLinesRow()
+            {
+                return (ShiftOutLinesRow)NewRow();
+            }
+
+            public void AddShiftOutLinesRow(ShiftOutLinesRow row)
+            {
+                Rows.Add(row);
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new ShiftOutLinesRow(builder);
+            }
+        }
+
+        public class ShiftOutLinesRow : DataRow
+        {
+            internal ShiftOutLinesRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int DocId { get { return (int)this["DocId"]; } set { this["DocId"] = value; } }
+            public int PartyId { get { return (int)this["PartyId"]; } set { this["PartyId"] = value; } }
+            public string Name { get { return this["Name"] as string; } set { this["Name"] = value; } }
+            public int ManufacturerId { get { return (int)this["ManufacturerId"]; } set { this["ManufacturerId"] = value; } }
+            public string ManufacturerName { get { return this["ManufacturerName"] as string; } set { this["ManufacturerName"] = value; } }
+            public decimal RetailPrice { get { return (decimal)this["RetailPrice"]; } set { this["RetailPrice"] = value; } }
+            public int Qntty { get { return (int)this["Qntty"]; } set { this["Qntty"] = value; } }
+            public decimal RetailSum { get { return (decimal)this["RetailSum"]; } set { this["RetailSum"] = value; } }
+            public string Note { get { return this["Note"] as string; } set { this["Note"] = value; } }
+            public DateTime MD { get { return (DateTime)this["MD"]; } set { this["MD"] = value; } }
+            public string MW { get { return this["MW"] as string; } set { this["MW"] = value; } }
+        }
+
+        /// <summary>
+        /// The header of an outgoing transfer as the transfer file carries it.
+        /// </summary>
+        public class ShiftOutUploadDataTable : TypedTable<ShiftOutUploadRow>
+        {
+            public ShiftOutUploadDataTable() : base("ShiftOutUpload")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("DocDate", typeof(DateTime));
+                AddColumn("DocNumber", typeof(string));
+                AddColumn("DepartmentId", typeof(int));
+                AddColumn("DepartmentName", typeof(string));
+            }
+
+            public DataColumn IdColumn { get { return Columns["Id"]; } }
+
+            public DataColumn DocDateColumn { get { return Columns["DocDate"]; } }
+
+            public DataColumn DocNumberColumn { get { return Columns["DocNumber"]; } }
+
+            public DataColumn DepartmentIdColumn { get { return Columns["DepartmentId"]; } }
+
+            public DataColumn DepartmentNameColumn { get { return Columns["DepartmentName"]; } }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new ShiftOutUploadRow(builder);
+            }
+        }
+
+        public class ShiftOutUploadRow : DataRow
+        {
+            internal ShiftOutUploadRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+        }
+
+        /// <summary>
+        /// The lines of an outgoing transfer as the transfer file carries them, with their batches' invoice data.
+        /// </summary>
+        public class ShiftOutLinesUploadDataTable : TypedTable<ShiftOutLinesUploadRow>
+        {
+            public ShiftOutLinesUploadDataTable() : base("ShiftOutLinesUpload")
+            {
+                AddColumn("GoodsId", typeof(int));
+                AddColumn("LineId", typeof(int));
+                AddColumn("BarCode", typeof(string));
+                AddColumn("DocQntty", typeof(int));
+                AddColumn("Qntty", typeof(int));
+                AddColumn("SupplierGoodsId", typeof(int));
+                AddColumn("ManufacturerPrice", typeof(decimal));
+                AddColumn("SupplierPrice", typeof(decimal));
+                AddColumn("SupplierSumNOTAX", typeof(decimal));
+                AddColumn("ImportMarkup", typeof(double));
+                AddColumn("SupplierMarkup", typeof(double));
+                AddColumn("BatchNumber", typeof(string));
+                AddColumn("ReadyBefore", typeof(DateTime));
+                AddColumn("MadeDate", typeof(DateTime));
+                AddColumn("NDSTax", typeof(byte));
+                AddColumn("NDSValue", typeof(decimal));
+                AddColumn("ReestrPrice", typeof(decimal));
+                AddColumn("ReestrDate", typeof(DateTime));
+                AddColumn("GTDNumber", typeof(string));
+                AddColumn("CertificateNumber", typeof(string));
+                AddColumn("CertificateDate", typeof(DateTime));
+                AddColumn("CertificateOrgId", typeof(int));
+                AddColumn("RetailMarkup", typeof(double));
+                AddColumn("RetailPrice", typeof(decimal));
+                AddColumn("ContragentId", typeof(int));
+                AddColumn("ContragentDocDate", typeof(DateTime));
+                AddColumn("ContragentDocNumber", typeof(string));
+            }
+
+            public DataColumn GoodsIdColumn { get { return Columns["GoodsId"]; } }
+
+            public DataColumn LineIdColumn { get { return Columns["LineId"]; } }
+
+            public DataColumn BarCodeColumn { get { return Columns["BarCode"]; } }
+
+            public DataColumn DocQnttyColumn { get { return Columns["DocQntty"]; } }
+
+            public DataColumn QnttyColumn { get { return Columns["Qntty"]; } }
+
+            public DataColumn SupplierGoodsIdColumn { get { return Columns["SupplierGoodsId"]; } }
+
+            public DataColumn ManufacturerPriceColumn { get { return Columns["ManufacturerPrice"]; } }
+
+            public DataColumn SupplierPriceColumn { get { return Columns["SupplierPrice"]; } }
+
+            public DataColumn SupplierSumNOTAXColumn { get { return Columns["SupplierSumNOTAX"]; } }
+
+            public DataColumn ImportMarkupColumn { get { return Columns["ImportMarkup"]; } }
+
+            public DataColumn SupplierMarkupColumn { get { return Columns["SupplierMarkup"]; } }
+
+            public DataColumn BatchNumberColumn { get { return Columns["BatchNumber"]; } }
+
+            public DataColumn ReadyBeforeColumn { get { return Columns["ReadyBefore"]; } }
+
+            public DataColumn MadeDateColumn { get { return Columns["MadeDate"]; } }
+
+            public DataColumn NDSTaxColumn { get { return Columns["NDSTax"]; } }
+
+            public DataColumn NDSValueColumn { get { return Columns["NDSValue"]; } }
+
+            public DataColumn ReestrPriceColumn { get { return Columns["ReestrPrice"]; } }
+
+            public DataColumn ReestrDateColumn { get { return Columns["ReestrDate"]; } }
+
+            public DataColumn GTDNumberColumn { get { return Columns["GTDNumber"]; } }
+
+            public DataColumn CertificateNumberColumn { get { return Columns["CertificateNumber"]; } }
+
+            public DataColumn CertificateDateColumn { get { return Columns["CertificateDate"]; } }
+
+            public DataColumn CertificateOrgIdColumn { get { return Columns["CertificateOrgId"]; } }
+
+            public DataColumn RetailMarkupColumn { get { return Columns["RetailMarkup"]; } }
+
+            public DataColumn RetailPriceColumn { get { return Columns["RetailPrice"]; } }
+
+            public DataColumn ContragentIdColumn { get { return Columns["ContragentId"]; } }
+
+            public DataColumn ContragentDocDateColumn { get { return Columns["ContragentDocDate"]; } }
+
+            public DataColumn ContragentDocNumberColumn { get { return Columns["ContragentDocNumber"]; } }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new ShiftOutLinesUploadRow(builder);
+            }
+        }
+
+        public class ShiftOutLinesUploadRow : DataRow
+        {
+            internal ShiftOutLinesUploadRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+        }
+
+        /// <summary>
+        /// Supplier invoices to make an outgoing transfer from; RID is the transfer already made from one.
+        /// </summary>
+        public class ShiftOutByIncomeDataTable : TypedTable<ShiftOutByIncomeRow>
+        {
+            public ShiftOutByIncomeDataTable() : base("ShiftOutByIncome")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("DocNumber", typeof(string));
+                AddColumn("DocDate", typeof(DateTime));
+                AddColumn("ContragentName", typeof(string));
+                AddColumn("ContragentDocNumber", typeof(string));
+                AddColumn("RID", typeof(int));
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new ShiftOutByIncomeRow(builder);
+            }
+        }
+
+        public class ShiftOutByIncomeRow : DataRow
+        {
+            internal ShiftOutByIncomeRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int Id { get { return (int)this["Id"]; } set { this["Id"] = value; } }
+            public string DocNumber { get { return this["DocNumber"] as string; } set { this["DocNumber"] = value; } }
+
+            public bool IsRIDNull()
+            {
+                return IsNull("RID");
+            }
+        }
+
+        /// <summary>
+        /// The batches of a supplier invoice with what is left of them.
+        /// </summary>
+        public class ShiftOutLinesByIncomeDataTable : TypedTable<ShiftOutLinesByIncomeRow>
+        {
+            public ShiftOutLinesByIncomeDataTable() : base("ShiftOutLinesByIncome")
+            {
+                AddColumn("PartyId", typeof(int));
+                AddColumn("Qntty", typeof(int));
+                AddColumn("RestQntty", typeof(int));
+                AddColumn("RetailSum", typeof(decimal));
+                AddColumn("RestSum", typeof(decimal));
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new ShiftOutLinesByIncomeRow(builder);
+            }
+        }
+
+        public class ShiftOutLinesByIncomeRow : DataRow
+        {
+            internal ShiftOutLinesByIncomeRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int PartyId { get { return (int)this["PartyId"]; } set { this["PartyId"] = value; } }
+            public int Qntty { get { return (int)this["Qntty"]; } set { this["Qntty"] = value; } }
+            public int RestQntty { get { return (int)this["RestQntty"]; } set { this["RestQntty"] = value; } }
+            public decimal RetailSum { get { return (decimal)this["RetailSum"]; } set { this["RetailSum"] = value; } }
+            public decimal RestSum { get { return (decimal)this["RestSum"]; } set { this["RestSum"] = value; } }
+        }
+
+        /// <summary>
+        /// Incoming internal transfers (document type 5) from another department.
+        /// </summary>
+        public class ShiftsInDataTable : TypedTable<ShiftsInRow>
+        {
+            public ShiftsInDataTable() : base("ShiftsIn")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("DocDate", typeof(DateTime));
+                AddColumn("DocNumber", typeof(string));
+                AddColumn("DepartmentId", typeof(int));
+                AddColumn("DepartmentName", typeof(string));
+                AddColumn("Note", typeof(string));
+                AddColumn("ContragentDocDateStr", typeof(string));
+                AddColumn("ContragentDocNumber", typeof(string));
+                AddColumn("MD", typeof(DateTime));
+                AddColumn("MW", typeof(string));
+                AddColumn("Lines", typeof(int)).DefaultValue = 0;
+                AddColumn("DocSum", typeof(decimal)).DefaultValue = 0m;
+            }
+
+            public ShiftsInRow NewShiftsInRow()
+            {
+                return (ShiftsInRow)NewRow();
+            }
+
+            public void AddShiftsInRow(ShiftsInRow row)
+            {
+                Rows.Add(row);
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new ShiftsInRow(builder);
+            }
+        }
+
+        public class ShiftsInRow : DataRow
+        {
+            internal ShiftsInRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int Id { get { return (int)this["Id"]; } set { this["Id"] = value; } }
+            public DateTime DocDate { get { return (DateTime)this["DocDate"]; } set { this["DocDate"] = value; } }
+            public string DocNumber { get { return this["DocNumber"] as string; } set { this["DocNumber"] = value; } }
+            public int DepartmentId { get { return (int)this["DepartmentId"]; } set { this["DepartmentId"] = value; } }
+            public string DepartmentName { get { return this["DepartmentName"] as string; } set { this["DepartmentName"] = value; } }
+            public string Note { get { return this["Note"] as string; } set { this["Note"] = value; } }
+            public string ContragentDocDateStr { get { return this["ContragentDocDateStr"] as string; } set { this["ContragentDocDateStr"] = value; } }
+            public string ContragentDocNumber { get { return this["ContragentDocNumber"] as string; } set { this["ContragentDocNumber"] = value; } }
+            public DateTime MD { get { return (DateTime)this["MD"]; } set { this["MD"] = value; } }
+            public string MW { get { return this["MW"] as string; } set { this["MW"] = value; } }
+            public int Lines { get { return (int)this["Lines"]; } set { this["Lines"] = value; } }
+            public decimal DocSum { get { return (decimal)this["DocSum"]; } set { this["DocSum"] = value; } }
+        }
+
+        /// <summary>
+        /// Lines of an incoming transfer: the invoice line and the batch it made.
+        /// </summary>
+        public class ShiftInLinesDataTable : TypedTable<ShiftInLinesRow>
+        {
+            public ShiftInLinesDataTable() : base("ShiftInLines")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("DocId", typeof(int));
+                AddColumn("SupplierGoodsId", typeof(int));
+                AddColumn("PartyId", typeof(int));
+                AddColumn("Name", typeof(string));
+                AddColumn("ManufacturerId", typeof(int));
+                AddColumn("ManufacturerName", typeof(string));
+                AddColumn("BarCode", typeof(string));
+                AddColumn("ManufacturerPrice", typeof(decimal));
+                AddColumn("SupplierPrice", typeof(decimal));
+                AddColumn("ImportMarkup", typeof(double));
+                AddColumn("SupplierMarkup", typeof(double));
+                AddColumn("BatchNumber", typeof(string));
+                AddColumn("ReadyBefore", typeof(DateTime));
+                AddColumn("MadeDate", typeof(DateTime));
+                AddColumn("NDSTax", typeof(byte));
+                AddColumn("NDSValue", typeof(decimal));
+                AddColumn("ReestrPrice", typeof(decimal));
+                AddColumn("ReestrDate", typeof(DateTime));
+                AddColumn("GTDNumber", typeof(string));
+                AddColumn("CertificateNumber", typeof(string));
+                AddColumn("CertificateDate", typeof(DateTime));
+                AddColumn("CertificateOrgId", typeof(int));
+                AddColumn("RetailMarkup", typeof(double));
+                AddColumn("ContragentId", typeof(int));
+                AddColumn("ContragentDocDate", typeof(DateTime));
+                AddColumn("ContragentDocNumber", typeof(string));
+                AddColumn("Blocked", typeof(bool));
+                AddColumn("RetailPrice", typeof(decimal));
+                AddColumn("DocQntty", typeof(int));
+                AddColumn("Qntty", typeof(int));
+                AddColumn("RetailSum", typeof(decimal));
+                AddColumn("Note", typeof(string));
+                AddColumn("MD", typeof(DateTime));
+                AddColumn("MW", typeof(string));
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new ShiftInLinesRow(builder);
+            }
+        }
+
+        public class ShiftInLinesRow : DataRow
+        {
+            internal ShiftInLinesRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public bool Blocked { get { return (bool)this["Blocked"]; } set { this["Blocked"] = value; } }
+        }
+
+        /// <summary>
+        /// The batches an incoming transfer made.
+        /// </summary>
+        public class ShiftInPartiesDataTable : TypedTable<ShiftInPartiesRow>
+        {
+            public ShiftInPartiesDataTable() : base("ShiftInParties")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("Blocked", typeof(bool));
+                AddColumn("RestQntty", typeof(int));
+                AddColumn("MD", typeof(DateTime));
+                AddColumn("MW", typeof(string));
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new ShiftInPartiesRow(builder);
+            }
+        }
+
+        public class ShiftInPartiesRow : DataRow
+        {
+            internal ShiftInPartiesRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+        }
+
+        /// <summary>
+        /// The header of an incoming transfer read from a transfer file; ContragentId is its department.
+        /// </summary>
+        public class ShiftInDownloadDataTable : TypedTable<ShiftInDownloadRow>
+        {
+            public ShiftInDownloadDataTable() : base("ShiftInDownload")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("DocDate", typeof(DateTime));
+                AddColumn("DocNumber", typeof(string));
+                AddColumn("ContragentId", typeof(int));
+                AddColumn("ContragentDocDate", typeof(DateTime));
+                AddColumn("ContragentDocNumber", typeof(string));
+                AddColumn("ParentId", typeof(int));
+                AddColumn("Note", typeof(string));
+                AddColumn("MD", typeof(DateTime));
+                AddColumn("MW", typeof(string));
+            }
+
+            public ShiftInDownloadRow NewShiftInDownloadRow()
+            {
+                return (ShiftInDownloadRow)NewRow();
+            }
+
+            public void AddShiftInDownloadRow(ShiftInDownloadRow row)
+            {
+                Rows.Add(row);
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new ShiftInDownloadRow(builder);
+            }
+        }
+
+        public class ShiftInDownloadRow : DataRow
+        {
+            internal ShiftInDownloadRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int Id { get { return (int)this["Id"]; } set { this["Id"] = value; } }
+            public DateTime DocDate { get { return (DateTime)this["DocDate"]; } set { this["DocDate"] = value; } }
+            public string DocNumber { get { return this["DocNumber"] as string; } set { this["DocNumber"] = value; } }
+            public int ContragentId { get { return (int)this["ContragentId"]; } set { this["ContragentId"] = value; } }
+            public DateTime ContragentDocDate { get { return (DateTime)this["ContragentDocDate"]; } set { this["ContragentDocDate"] = value; } }
+            public string ContragentDocNumber { get { return this["ContragentDocNumber"] as string; } set { this["ContragentDocNumber"] = value; } }
+            public int ParentId { get { return (int)this["ParentId"]; } set { this["ParentId"] = value; } }
+            public DateTime MD { get { return (DateTime)this["MD"]; } set { this["MD"] = value; } }
+            public string MW { get { return this["MW"] as string; } set { this["MW"] = value; } }
+        }
+
+        /// <summary>
+        /// A line of an incoming transfer read from a transfer file.
+        /// </summary>
+        public class ShiftInLinesDownloadDataTable : TypedTable<ShiftInLinesDownloadRow>
+        {
+            public ShiftInLinesDownloadDataTable() : base("ShiftInLinesDownload")
+            {
+                AddColumn("DocId", typeof(int));
+                AddColumn("GoodsId", typeof(int));
+                AddColumn("BarCode", typeof(string));
+                AddColumn("DocQntty", typeof(int));
+                AddColumn("Qntty", typeof(int));
+                AddColumn("SupplierGoodsId", typeof(int));
+                AddColumn("ManufacturerPrice", typeof(decimal));
+                AddColumn("SupplierPrice", typeof(decimal));
+                AddColumn("SupplierSumNOTAX", typeof(decimal));
+                AddColumn("ImportMarkup", typeof(double));
+                AddColumn("SupplierMarkup", typeof(double));
+                AddColumn("BatchNumber", typeof(string));
+                AddColumn("ReadyBefore", typeof(DateTime));
+                AddColumn("MadeDate", typeof(DateTime));
+                AddColumn("NDSTax", typeof(byte));
+                AddColumn("NDSValue", typeof(decimal));
+                AddColumn("ReestrPrice", typeof(decimal));
+                AddColumn("ReestrDate", typeof(DateTime));
+                AddColumn("GTDNumber", typeof(string));
+                AddColumn("CertificateNumber", typeof(string));
+                AddColumn("CertificateDate", typeof(DateTime));
+                AddColumn("CertificateOrgId", typeof(int));
+                AddColumn("RetailMarkup", typeof(double));
+                AddColumn("RetailPrice", typeof(decimal));
+                AddColumn("ContragentId", typeof(int));
+                AddColumn("ContragentDocDate", typeof(DateTime));
+                AddColumn("ContragentDocNumber", typeof(string));
+                AddColumn("ReturnLineId", typeof(int));
+                AddColumn("Note", typeof(string));
+                AddColumn("MD", typeof(DateTime));
+                AddColumn("MW", typeof(string));
+            }
+
+            public DataColumn GoodsIdColumn { get { return Columns["GoodsId"]; } }
+
+            public DataColumn BarCodeColumn { get { return Columns["BarCode"]; } }
+
+            public DataColumn DocQnttyColumn { get { return Columns["DocQntty"]; } }
+
+            public DataColumn QnttyColumn { get { return Columns["Qntty"]; } }
+
+            public DataColumn SupplierGoodsIdColumn { get { return Columns["SupplierGoodsId"]; } }
+
+            public DataColumn ManufacturerPriceColumn { get { return Columns["ManufacturerPrice"]; } }
+
+            public DataColumn SupplierPriceColumn { get { return Columns["SupplierPrice"]; } }
+
+            public DataColumn SupplierSumNOTAXColumn { get { return Columns["SupplierSumNOTAX"]; } }
+
+            public DataColumn ImportMarkupColumn { get { return Columns["ImportMarkup"]; } }
+
+            public DataColumn SupplierMarkupColumn { get { return Columns["SupplierMarkup"]; } }
+
+            public DataColumn BatchNumberColumn { get { return Columns["BatchNumber"]; } }
+
+            public DataColumn ReadyBeforeColumn { get { return Columns["ReadyBefore"]; } }
+
+            public DataColumn MadeDateColumn { get { return Columns["MadeDate"]; } }
+
+            public DataColumn NDSTaxColumn { get { return Columns["NDSTax"]; } }
+
+            public DataColumn NDSValueColumn { get { return Columns["NDSValue"]; } }
+
+            public DataColumn ReestrPriceColumn { get { return Columns["ReestrPrice"]; } }
+
+            public DataColumn ReestrDateColumn { get { return Columns["ReestrDate"]; } }
+
+            public DataColumn GTDNumberColumn { get { return Columns["GTDNumber"]; } }
+
+            public DataColumn CertificateNumberColumn { get { return Columns["CertificateNumber"]; } }
+
+            public DataColumn CertificateDateColumn { get { return Columns["CertificateDate"]; } }
+
+            public DataColumn CertificateOrgIdColumn { get { return Columns["CertificateOrgId"]; } }
+
+            public DataColumn RetailMarkupColumn { get { return Columns["RetailMarkup"]; } }
+
+            public DataColumn RetailPriceColumn { get { return Columns["RetailPrice"]; } }
+
+            public DataColumn ContragentIdColumn { get { return Columns["ContragentId"]; } }
+
+            public DataColumn ContragentDocDateColumn { get { return Columns["ContragentDocDate"]; } }
+
+            public DataColumn ContragentDocNumberColumn { get { return Columns["ContragentDocNumber"]; } }
+
+            public DataColumn ReturnLineIdColumn { get { return Columns["ReturnLineId"]; } }
+
+            public ShiftInLinesDownloadRow NewShiftInLinesDownloadRow()
+            {
+                return (ShiftInLinesDownloadRow)NewRow();
+            }
+
+            public void AddShiftInLinesDownloadRow(ShiftInLinesDownloadRow row)
+            {
+                Rows.Add(row);
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new ShiftInLinesDownloadRow(builder);
+            }
+        }
+
+        public class ShiftInLinesDownloadRow : DataRow
+        {
+            internal ShiftInLinesDownloadRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int DocId { get { return (int)this["DocId"]; } set { this["DocId"] = value; } }
+            public int GoodsId { get { return (int)this["GoodsId"]; } set { this["GoodsId"] = value; } }
+            public DateTime MD { get { return (DateTime)this["MD"]; } set { this["MD"] = value; } }
+            public string MW { get { return this["MW"] as string; } set { this["MW"] = value; } }
+            public int DocQntty { get { return (int)this["DocQntty"]; } set { this["DocQntty"] = value; } }
+            public decimal RetailPrice { get { return (decimal)this["RetailPrice"]; } set { this["RetailPrice"] = value; } }
         }
     }
 }
 
 namespace GarlaTo.DataSets.StockTableAdapters
 {
+    /// <summary>
+    /// The writes of the transfer adapters: each changed row goes through its own command by its
+    /// RowState and is accepted once written, as a generated adapter's Update does.
+    /// </summary>
+    public abstract class ShiftsTableAdapter : TableAdapter
+    {
+        protected abstract void Write(DataRow row);
+
+        protected int UpdateRows(params DataRow[] rows)
+        {
+            int count = 0;
+            foreach (DataRow row in rows)
+                if (row.RowState == DataRowState.Added || row.RowState == DataRowState.Modified || row.RowState == DataRowState.Deleted)
+                {
+                    Write(row);
+                    row.AcceptChanges();
+                    count++;
+                }
+            return count;
+        }
+
+        protected int UpdateTable(System.Data.DataTable table)
+        {
+            return UpdateRows(table.Select(null, null, DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted));
+        }
+
+        /// <summary>
+        /// A parameter with the row's value of column; the original value of a deleted row.
+        /// </summary>
+        protected static SqlParameter Value(string name, SqlDbType type, DataRow row, string column)
+        {
+            return Parameter(name, type, row.RowState == DataRowState.Deleted ? row[column, DataRowVersion.Original] : row[column]);
+        }
+
+        /// <summary>
+        /// An output parameter that sends the row's value of column and brings the server's value
+        /// back into it.
+        /// </summary>
+        protected static SqlParameter Output(string name, SqlDbType type, DataRow row, string column)
+        {
+            SqlParameter parameter = Value(name, type, row, column);
+            parameter.Direction = ParameterDirection.InputOutput;
+            parameter.SourceColumn = column;
+            if (type == SqlDbType.VarChar)
+                parameter.Size = 20;
+            return parameter;
+        }
+
+        protected void Run(DataRow row, SqlCommand command)
+        {
+            Execute(command);
+            foreach (SqlParameter parameter in command.Parameters)
+                if (parameter.Direction == ParameterDirection.InputOutput)
+                    row[parameter.SourceColumn] = parameter.Value;
+        }
+
+        /// <summary>
+        /// Changes a transfer's department and note, if nobody has changed it since it was read.
+        /// </summary>
+        protected void UpdateDocument(DataRow row)
+        {
+            Run(row, Command("dbo.ShiftDocUpdate", CommandType.StoredProcedure,
+                Value("@Original_Id", SqlDbType.Int, row, "Id"),
+                Parameter("@Original_MD", SqlDbType.DateTime, row["MD", DataRowVersion.Original]),
+                Value("@ShiftDepartmentId", SqlDbType.Int, row, "DepartmentId"),
+                Value("@Note", SqlDbType.VarChar, row, "Note"),
+                Parameter("@MW", SqlDbType.VarChar, FirstForm.Login),
+                Output("@MD", SqlDbType.DateTime, row, "MD")));
+        }
+    }
+
+    public partial class ShiftsOutTableAdapter : ShiftsTableAdapter
+    {
+        public int Fill(Stock.ShiftsOutDataTable dataTable)
+        {
+            return Fill(dataTable, Command(@"SELECT d.Id, d.DocNumber, d.DocDate, d.ShiftDepartmentId AS DepartmentId, ISNULL(dep.ShortName, dep.Name) AS DepartmentName,
+    d.Note, d.MD, d.MW, d.ParentId, (SELECT COUNT(*) FROM CA.GoodsDocLines l WHERE l.DocId = d.Id) AS Lines,
+    ISNULL((SELECT -SUM(l.RetailSum) FROM CA.GoodsDocLines l WHERE l.DocId = d.Id), 0) AS DocSum
+FROM CA.Documents d LEFT OUTER JOIN CO.Departments dep ON dep.Id = d.ShiftDepartmentId
+WHERE d.DocTypeId = 4
+ORDER BY d.DocDate, d.Id", CommandType.Text));
+        }
+
+        public int Update(Stock.ShiftsOutDataTable dataTable)
+        {
+            return UpdateTable(dataTable);
+        }
+
+        public int Update(Stock.ShiftsOutRow row)
+        {
+            return UpdateRows(row);
+        }
+
+        protected override void Write(DataRow row)
+        {
+            if (row.RowState == DataRowState.Added)
+                Run(row, Command("dbo.ShiftOutDocInsert", CommandType.StoredProcedure,
+                    Output("@Id", SqlDbType.Int, row, "Id"),
+                    Value("@DocDate", SqlDbType.DateTime, row, "DocDate"),
+                    Output("@DocNumber", SqlDbType.VarChar, row, "DocNumber"),
+                    Value("@ShiftDepartmentId", SqlDbType.Int, row, "DepartmentId"),
+                    Value("@ParentId", SqlDbType.Int, row, "ParentId"),
+                    Value("@Note", SqlDbType.VarChar, row, "Note"),
+                    Output("@MD", SqlDbType.DateTime, row, "MD"),
+                    Value("@MW", SqlDbType.VarChar, row, "MW")));
+            else if (row.RowState == DataRowState.Modified)
+                UpdateDocument(row);
+            else
+                Execute(Command("dbo.ShiftOutDocDelete", CommandType.StoredProcedure,
+                    Value("@Original_Id", SqlDbType.Int, row, "Id"),
+                    Value("@Original_MD", SqlDbType.DateTime, row, "MD")));
+        }
+    }
+
+    public partial class ShiftOutLinesTableAdapter : ShiftsTableAdapter
+    {
+        public int Fill(Stock.ShiftOutLinesDataTable dataTable, int docId)
+        {
+            return Fill(dataTable, Command(@"SELECT l.Id, l.DocId, l.PartyId, g.FullName AS Name, gs.ManufacturerId, g.ManufacturerName, p.RetailPrice,
+    -l.Qntty AS Qntty, -l.RetailSum AS RetailSum, l.Note, l.MD, l.MW
+FROM CA.GoodsDocLines l INNER JOIN CD.Parties p ON p.Id = l.PartyId
+    INNER JOIN CA.Goods gs ON gs.Id = p.GoodsId INNER JOIN dbo.vwGoodsDetailed g ON g.Id = p.GoodsId
+WHERE l.DocId = @DocId
+ORDER BY l.Id", CommandType.Text, Parameter("@DocId", SqlDbType.Int, docId)));
+        }
+
+        public int Update(Stock.ShiftOutLinesDataTable dataTable)
+        {
+            return UpdateTable(dataTable);
+        }
+
+        public int Update(Stock dataSet)
+        {
+            return UpdateTable(dataSet.ShiftOutLines);
+        }
+
+        public int Update(Stock.ShiftOutLinesRow row)
+        {
+            return UpdateRows(row);
+        }
+
+        protected override void Write(DataRow row)
+        {
+            if (row.RowState == DataRowState.Added)
+                row["Id"] = Scalar(Command("dbo.ShiftOutLinesInsert", CommandType.StoredProcedure,
+                    Value("@DocId", SqlDbType.Int, row, "DocId"),
+                    Value("@PartyId", SqlDbType.Int, row, "PartyId"),
+                    Value("@Qntty", SqlDbType.Int, row, "Qntty"),
+                    Value("@RetailSum", SqlDbType.Decimal, row, "RetailSum"),
+                    Value("@MD", SqlDbType.DateTime, row, "MD"),
+                    Value("@MW", SqlDbType.VarChar, row, "MW"),
+                    Value("@Note", SqlDbType.VarChar, row, "Note")));
+            else if (row.RowState == DataRowState.Modified)
+                Execute(Command("dbo.ShiftOutLinesUpdate", CommandType.StoredProcedure,
+                    Value("@Original_Id", SqlDbType.Int, row, "Id"),
+                    Value("@Qntty", SqlDbType.Int, row, "Qntty"),
+                    Value("@RetailSum", SqlDbType.Decimal, row, "RetailSum"),
+                    Value("@Note", SqlDbType.VarChar, row, "Note"),
+                    Value("@MW", SqlDbType.VarChar, row, "MW")));
+            else
+                Execute(Command("dbo.ShiftOutLinesDelete", CommandType.StoredProcedure,
+                    Value("@Original_Id", SqlDbType.Int, row, "Id")));
+        }
+    }
+
+    public partial class ShiftOutUploadTableAdapter : TableAdapter
+    {
+        public int Fill(Stock.ShiftOutUploadDataTable dataTable, int id)
+        {
+            return Fill(dataTable, Command(@"SELECT d.Id, d.DocDate, d.DocNumber, d.ShiftDepartmentId AS DepartmentId, ISNULL(dep.ShortName, dep.Name) AS DepartmentName
+FROM CA.Documents d LEFT OUTER JOIN CO.Departments dep ON dep.Id = d.ShiftDepartmentId
+WHERE d.Id = @Id", CommandType.Text, Parameter("@Id", SqlDbType.Int, id)));
+        }
+    }
+
+    public partial class ShiftOutLinesUploadTableAdapter : TableAdapter
+    {
+        public int Fill(Stock.ShiftOutLinesUploadDataTable dataTable, int id)
+        {
+            return Fill(dataTable, Command(@"SELECT p.GoodsId, l.Id AS LineId, p.BarCode, -l.Qntty AS DocQntty, -l.Qntty AS Qntty, il.SupplierGoodsId,
+    il.ManufacturerPrice, il.SupplierPrice, il.SupplierSumNOTAX, il.ImportMarkup, il.SupplierMarkup, il.BatchNumber, il.ReadyBefore,
+    il.MadeDate, il.NDSTax, il.NDSValue, il.ReestrPrice, il.ReestrDate, il.GTDNumber, il.CertificateNumber, il.CertificateDate,
+    il.CertificateOrgId, il.RetailMarkup, p.RetailPrice, il.ContragentId, il.ContragentDocDate, il.ContragentDocNumber
+FROM CA.GoodsDocLines l INNER JOIN CD.Parties p ON p.Id = l.PartyId LEFT OUTER JOIN CD.InputLines il ON il.Id = p.InputLineId
+WHERE l.DocId = @Id
+ORDER BY l.Id", CommandType.Text, Parameter("@Id", SqlDbType.Int, id)));
+        }
+    }
+
+    public partial class ShiftOutByIncomeTableAdapter : TableAdapter
+    {
+        public int Fill(Stock.ShiftOutByIncomeDataTable dataTable)
+        {
+            return Fill(dataTable, Command(@"SELECT d.Id, d.DocNumber, d.DocDate, c.Name AS ContragentName, d.ContragentDocNumber,
+    (SELECT MIN(s.Id) FROM CA.Documents s WHERE s.ParentId = d.Id AND s.DocTypeId = 4) AS RID
+FROM CA.Documents d LEFT OUTER JOIN CA.Contragents c ON c.Id = d.ContragentId
+WHERE d.DocTypeId = 2
+ORDER BY d.DocDate DESC, d.Id DESC", CommandType.Text));
+        }
+    }
+
+    public partial class ShiftOutLinesByIncomeTableAdapter : TableAdapter
+    {
+        public int Fill(Stock.ShiftOutLinesByIncomeDataTable dataTable, int incomeDocId)
+        {
+            return Fill(dataTable, Command(@"SELECT v.PartyId, v.Qntty, p.RestQntty, v.RetailSum, CAST(p.RestQntty * p.RetailPrice AS decimal(19,2)) AS RestSum
+FROM dbo.vwInputLines v INNER JOIN CD.Parties p ON p.Id = v.PartyId
+WHERE v.DocId = @IncomeDocId
+ORDER BY v.Id", CommandType.Text, Parameter("@IncomeDocId", SqlDbType.Int, incomeDocId)));
+        }
+    }
+
+    public partial class ShiftsInTableAdapter : ShiftsTableAdapter
+    {
+        public int Fill(Stock.ShiftsInDataTable dataTable)
+        {
+            return Fill(dataTable, Command(@"SELECT d.Id, d.DocDate, d.DocNumber, d.ShiftDepartmentId AS DepartmentId, ISNULL(dep.ShortName, dep.Name) AS DepartmentName,
+    d.Note, CONVERT(varchar(10), d.ContragentDocDate, 104) AS ContragentDocDateStr, d.ContragentDocNumber, d.MD, d.MW,
+    (SELECT COUNT(*) FROM CA.GoodsDocLines l WHERE l.DocId = d.Id) AS Lines,
+    ISNULL((SELECT SUM(l.RetailSum) FROM CA.GoodsDocLines l WHERE l.DocId = d.Id), 0) AS DocSum
+FROM CA.Documents d LEFT OUTER JOIN CO.Departments dep ON dep.Id = d.ShiftDepartmentId
+WHERE d.DocTypeId = 5
+ORDER BY d.DocDate, d.Id", CommandType.Text));
+        }
+
+        public int Update(Stock.ShiftsInDataTable dataTable)
+        {
+            return UpdateTable(dataTable);
+        }
+
+        public int Update(Stock.ShiftsInRow row)
+        {
+            return UpdateRows(row);
+        }
+
+        protected override void Write(DataRow row)
+        {
+            if (row.RowState == DataRowState.Added)
+                Run(row, Command("dbo.ShiftInDocInsert", CommandType.StoredProcedure,
+                    Output("@Id", SqlDbType.Int, row, "Id"),
+                    Value("@DocDate", SqlDbType.DateTime, row, "DocDate"),
+                    Output("@DocNumber", SqlDbType.VarChar, row, "DocNumber"),
+                    Value("@ShiftDepartmentId", SqlDbType.Int, row, "DepartmentId"),
+                    Value("@Note", SqlDbType.VarChar, row, "Note"),
+                    Output("@MD", SqlDbType.DateTime, row, "MD"),
+                    Value("@MW", SqlDbType.VarChar, row, "MW")));
+            else if (row.RowState == DataRowState.Modified)
+                UpdateDocument(row);
+            else
+                Execute(Command("dbo.ShiftInDocDelete", CommandType.StoredProcedure,
+                    Value("@Original_Id", SqlDbType.Int, row, "Id"),
+                    Value("@Original_MD", SqlDbType.DateTime, row, "MD")));
+        }
+    }
+
+    public partial class ShiftInLinesTableAdapter : ShiftsTableAdapter
+    {
+        public int Fill(Stock.ShiftInLinesDataTable dataTable, int docId)
+        {
+            return Fill(dataTable, Command(@"SELECT il.Id, il.DocId, il.SupplierGoodsId, p.Id AS PartyId, g.FullName AS Name, gs.ManufacturerId, g.ManufacturerName,
+    p.BarCode, il.ManufacturerPrice, il.SupplierPrice, il.ImportMarkup, il.SupplierMarkup, il.BatchNumber, il.ReadyBefore, il.MadeDate,
+    il.NDSTax, il.NDSValue, il.ReestrPrice, il.ReestrDate, il.GTDNumber, il.CertificateNumber, il.CertificateDate, il.CertificateOrgId,
+    il.RetailMarkup, il.ContragentId, il.ContragentDocDate, il.ContragentDocNumber, p.Blocked, p.RetailPrice, il.DocQntty, il.Qntty,
+    il.Note, il.MD, il.MW
+FROM CD.InputLines il INNER JOIN CD.Parties p ON p.InputLineId = il.Id
+    INNER JOIN CA.Goods gs ON gs.Id = il.GoodsId INNER JOIN dbo.vwGoodsDetailed g ON g.Id = il.GoodsId
+WHERE il.DocId = @DocId
+ORDER BY il.Id", CommandType.Text, Parameter("@DocId", SqlDbType.Int, docId)));
+        }
+
+        public int Update(Stock.ShiftInLinesDataTable dataTable)
+        {
+            return UpdateTable(dataTable);
+        }
+
+        protected override void Write(DataRow row)
+        {
+            if (row.RowState == DataRowState.Modified)
+                Execute(Command("dbo.ShiftInLinesUpdate", CommandType.StoredProcedure,
+                    Value("@Original_Id", SqlDbType.Int, row, "Id"),
+                    Value("@Qntty", SqlDbType.Int, row, "Qntty"),
+                    Value("@Blocked", SqlDbType.Bit, row, "Blocked"),
+                    Parameter("@MW", SqlDbType.VarChar, FirstForm.Login)));
+            else if (row.RowState == DataRowState.Deleted)
+                Execute(Command("dbo.ShiftInLinesDelete", CommandType.StoredProcedure,
+                    Value("@Original_Id", SqlDbType.Int, row, "Id")));
+        }
+    }
+
+    public partial class ShiftInPartiesTableAdapter : ShiftsTableAdapter
+    {
+        public int Fill(Stock.ShiftInPartiesDataTable dataTable, int docId)
+        {
+            return Fill(dataTable, Command("SELECT p.Id, p.Blocked, p.RestQntty, p.MD, p.MW FROM CD.Parties p WHERE p.DocId = @DocId ORDER BY p.Id",
+                CommandType.Text, Parameter("@DocId", SqlDbType.Int, docId)));
+        }
+
+        public int Update(Stock.ShiftInPartiesDataTable dataTable)
+        {
+            return UpdateTable(dataTable);
+        }
+
+        protected override void Write(DataRow row)
+        {
+            if (row.RowState == DataRowState.Modified)
+                Execute(Command("UPDATE CD.Parties SET Blocked = @Blocked, MD = GETDATE(), MW = @MW WHERE Id = @Original_Id", CommandType.Text,
+                    Value("@Blocked", SqlDbType.Bit, row, "Blocked"),
+                    Parameter("@MW", SqlDbType.VarChar, FirstForm.Login),
+                    Value("@Original_Id", SqlDbType.Int, row, "Id")));
+        }
+    }
+
+    public partial class ShiftInDownloadTableAdapter : ShiftsTableAdapter
+    {
+        public int Update(Stock.ShiftInDownloadRow row)
+        {
+            return UpdateRows(row);
+        }
+
+        protected override void Write(DataRow row)
+        {
+            Run(row, Command("dbo.ShiftInDocInsert", CommandType.StoredProcedure,
+                Output("@Id", SqlDbType.Int, row, "Id"),
+                Value("@DocDate", SqlDbType.DateTime, row, "DocDate"),
+                Output("@DocNumber", SqlDbType.VarChar, row, "DocNumber"),
+                Value("@ShiftDepartmentId", SqlDbType.Int, row, "ContragentId"),
+                Value("@ContragentDocDate", SqlDbType.DateTime, row, "ContragentDocDate"),
+                Value("@ContragentDocNumber", SqlDbType.VarChar, row, "ContragentDocNumber"),
+                Value("@ParentId", SqlDbType.Int, row, "ParentId"),
+                Value("@Note", SqlDbType.VarChar, row, "Note"),
+                Output("@MD", SqlDbType.DateTime, row, "MD"),
+                Value("@MW", SqlDbType.VarChar, row, "MW")));
+        }
+    }
+
+    public partial class ShiftInLinesDownloadTableAdapter : ShiftsTableAdapter
+    {
+        public int Update(Stock.ShiftInLinesDownloadRow row)
+        {
+            return UpdateRows(row);
+        }
+
+        protected override void Write(DataRow row)
+        {
+            SqlCommand command = Command("dbo.ShiftInLinesInsert", CommandType.StoredProcedure);
+            foreach (DataColumn column in row.Table.Columns)
+                command.Parameters.Add(Parameter("@" + column.ColumnName, Types[Type.GetTypeCode(column.DataType)], row[column]));
+            Execute(command);
+        }
+
+        private static readonly System.Collections.Generic.Dictionary<TypeCode, SqlDbType> Types = new System.Collections.Generic.Dictionary<TypeCode, SqlDbType>
+        {
+            { TypeCode.Int32, SqlDbType.Int }, { TypeCode.String, SqlDbType.VarChar }, { TypeCode.DateTime, SqlDbType.DateTime },
+            { TypeCode.Decimal, SqlDbType.Decimal }, { TypeCode.Double, SqlDbType.Float }, { TypeCode.Byte, SqlDbType.TinyInt }
+        };
+    }
+
+    public partial class StockQueries : TableAdapter
+    {
+        /// <summary>
+        /// The supplier's invoice number of the invoice an outgoing transfer was made from; DBNull
+        /// for a transfer made by hand.
+        /// </summary>
+        public object ContragentDocNumberFromId(int id)
+        {
+            return Scalar(Command(@"SELECT (SELECT p.ContragentDocNumber FROM CA.Documents d INNER JOIN CA.Documents p ON p.Id = d.ParentId WHERE d.Id = @Id)",
+                CommandType.Text, Parameter("@Id", SqlDbType.Int, id)));
+        }
+    }
 }

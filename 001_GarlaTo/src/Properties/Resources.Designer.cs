@@ -72,5 +72,65 @@ namespace GarlaTo.Properties {
                 return ResourceManager.GetString("strIncorrectComPortName", resourceCulture);
             }
         }
+        
+        internal static string strDeleteDocLine {
+            get {
+                return ResourceManager.GetString("strDeleteDocLine", resourceCulture);
+            }
+        }
+        
+        internal static string strDeleteShiftIn {
+            get {
+                return ResourceManager.GetString("strDeleteShiftIn", resourceCulture);
+            }
+        }
+        
+        internal static string strDeleteShiftsIn {
+            get {
+                return ResourceManager.GetString("strDeleteShiftsIn", resourceCulture);
+            }
+        }
+        
+        internal static string strDeleteShiftOut {
+            get {
+                return ResourceManager.GetString("strDeleteShiftOut", resourceCulture);
+            }
+        }
+        
+        internal static string strDeleteShiftsOut {
+            get {
+                return ResourceManager.GetString("strDeleteShiftsOut", resourceCulture);
+            }
+        }
+        
+        internal static string strDocIsChanged {
+            get {
+                return ResourceManager.GetString("strDocIsChanged", resourceCulture);
+            }
+        }
+        
+        internal static string strInsertDocLine {
+            get {
+                return ResourceManager.GetString("strInsertDocLine", resourceCulture);
+            }
+        }
+        
+        internal static string strShiftOutUploadDepartmentError {
+            get {
+                return ResourceManager.GetString("strShiftOutUploadDepartmentError", resourceCulture);
+            }
+        }
+        
+        internal static string strUndefined {
+            get {
+                return ResourceManager.GetString("strUndefined", resourceCulture);
+            }
+        }
+        
+        internal static string strUpdateDocLine {
+            get {
+                return ResourceManager.GetString("strUpdateDocLine", resourceCulture);
+            }
+        }
     }
 }

@@ -177,7 +177,7 @@ namespace GarlaTo.Stock
                         shiftsIn.DocNumber = shiftInDownload.DocNumber;
                         shiftsIn.DepartmentId = shiftInDownload.ContragentId;
                         shiftsIn.DepartmentName = (string)r1[stock.ShiftOutUpload.DepartmentNameColumn.ColumnName];
-                        shiftsIn.ContragentDocDate = shiftInDownload.ContragentDocDate;
+                        shiftsIn.ContragentDocDateStr = shiftInDownload.ContragentDocDate.ToString("dd.MM.yyyy");
                         shiftsIn.ContragentDocNumber = shiftInDownload.ContragentDocNumber;
                         shiftsIn.MD = shiftInDownload.MD;
                         shiftsIn.MW = shiftInDownload.MW;

@@ -40,7 +40,7 @@ namespace GarlaTo.Util
             return false;
         }
 
-        public static bool HasChanges(DataTable table)
+        public static bool HasChanges(System.Data.DataTable table)
         {
             // Unchanged and Detached rows do not count as changes.
             DataRowState flags = DataRowState.Added | DataRowState.Deleted | DataRowState.Modified;
