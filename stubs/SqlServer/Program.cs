@@ -38,7 +38,7 @@ static class Program
                 default: Console.Error.WriteLine($"unknown argument {args[i]}"); return 2;
             }
         DbDir ??= FindDb();
-        try { Load(); }
+        try { LoadOnce(Database); }
         catch (Exception x) { Console.Error.WriteLine("loading the database failed: " + x); return 1; }
         var l = new TcpListener(IPAddress.Loopback, port);
         l.Start();
@@ -80,15 +80,18 @@ static class Program
 
     public static string PgDb(string name) => (string.IsNullOrEmpty(name) ? Database : name).ToLowerInvariant();
 
-    // ---- database loading ----
-    static void Load()
+    // ---- database loading: each catalog a login names is loaded from db/ on its first login ----
+    static readonly HashSet<string> loaded = new(StringComparer.OrdinalIgnoreCase);
+    public static void LoadOnce(string database) { lock (loaded) if (!loaded.Contains(database)) { Load(database); loaded.Add(database); } }
+
+    static void Load(string database)
     {
         var files = DbDir != null && Directory.Exists(DbDir) ? Directory.GetFiles(DbDir, "*.sql").OrderBy(f => Path.GetFileName(f), StringComparer.Ordinal).ToArray() : Array.Empty<string>();
         var setup = new StreamReader(typeof(Program).Assembly.GetManifestResourceStream("Setup.sql")).ReadToEnd();
         var h = SHA256.Create(); var all = new StringBuilder(setup + typeof(Program).Assembly.ManifestModule.ModuleVersionId);
         foreach (var f in files) all.Append(Path.GetFileName(f)).Append('\0').Append(File.ReadAllText(f)).Append('\0');
         var hash = Convert.ToHexString(h.ComputeHash(Encoding.UTF8.GetBytes(all.ToString())));
-        var name = PgDb(null);
+        var name = PgDb(database);
         using (var admin = new NpgsqlConnection(Cs("postgres")))
         {
             admin.Open();
@@ -102,8 +105,8 @@ static class Program
                     old = new NpgsqlCommand("SELECT v FROM public.tsql_meta WHERE k = 'hash'", c).ExecuteScalar() as string;
                 }
                 catch (PostgresException) { }
-                if (old == hash) { Console.WriteLine($"database {Database} is up to date"); return; }
-                Console.WriteLine($"database {Database}: db/ or the stand-in changed, loading it again");
+                if (old == hash) { Console.WriteLine($"database {database} is up to date"); return; }
+                Console.WriteLine($"database {database}: db/ or the stand-in changed, loading it again");
                 NpgsqlConnection.ClearAllPools();
                 new NpgsqlCommand($"DROP DATABASE \"{name}\" WITH (FORCE)", admin).ExecuteNonQuery();
             }
@@ -112,7 +115,7 @@ static class Program
         }
         using var pg = new NpgsqlConnection(Cs(name)); pg.Open();
         new NpgsqlCommand(setup, pg).ExecuteNonQuery();
-        var x = new Exec(pg, Database, "loader") { Loader = true };
+        var x = new Exec(pg, database, "loader") { Loader = true };
         int errors = 0; string file = null;
         x.OnError = e => { errors++; Console.Error.WriteLine($"{file}:{e.Line}: Msg {e.Number}, Level {e.Class}: {e.Message}"); };
         foreach (var f in files)
@@ -141,9 +144,9 @@ static class Program
             FOR r IN SELECT a.attrelid FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid WHERE a.attidentity <> '' AND c.relkind = 'r' LOOP
               PERFORM tsql_reseed(r.attrelid::regclass);
             END LOOP; END$$", pg).ExecuteNonQuery();
-        new NpgsqlCommand($"INSERT INTO public.tsql_meta VALUES ('hash', {Tr.Quote(hash)})", pg).ExecuteNonQuery();
+        new NpgsqlCommand($"INSERT INTO public.tsql_meta VALUES ('hash', {Tr.Quote(hash)}), ('name', {Tr.Quote(database)})", pg).ExecuteNonQuery();
         Catalog.Changed();
-        Console.WriteLine($"database {Database} loaded from {files.Length} file(s) in {DbDir ?? "(no db folder)"}, {errors} error(s)");
+        Console.WriteLine($"database {database} loaded from {files.Length} file(s) in {DbDir ?? "(no db folder)"}, {errors} error(s)");
     }
 }
 
@@ -260,6 +263,7 @@ sealed class Conn
             if (role == null) fail = $"Login failed for user '{user}'.";
             else
             {
+                Program.LoadOnce(db);
                 var pg = new NpgsqlConnection(Program.Cs(Program.PgDb(db), role, pw));
                 try { pg.Open(); }
                 catch (PostgresException e) when (e.SqlState is "3D000" or "42501") { num = 4060; fail = $"Cannot open database \"{db}\" requested by the login. The login failed."; }

@@ -130,8 +130,22 @@ CREATE FUNCTION public.tsql_name(n name) RETURNS citext LANGUAGE sql STABLE AS $
 CREATE VIEW sys.schemas AS SELECT n.oid::bigint::integer AS schema_id, public.tsql_name(n.nspname) AS name FROM pg_namespace n;
 CREATE VIEW sys.foreign_keys AS
   SELECT c.oid::bigint::integer AS object_id, public.tsql_name(c.conname) AS name, cl.relnamespace::bigint::integer AS schema_id,
-         c.conrelid::bigint::integer AS parent_object_id, c.confrelid::bigint::integer AS referenced_object_id
+         c.conrelid::bigint::integer AS parent_object_id, c.confrelid::bigint::integer AS referenced_object_id,
+         c.conindid::bigint::integer AS key_index_id
   FROM pg_constraint c JOIN pg_class cl ON cl.oid = c.conrelid WHERE c.contype = 'f';
+CREATE VIEW sys.foreign_key_columns AS
+  SELECT c.oid::bigint::integer AS constraint_object_id, k.n::integer AS constraint_column_id,
+         c.conrelid::bigint::integer AS parent_object_id, k.a::integer AS parent_column_id,
+         c.confrelid::bigint::integer AS referenced_object_id, c.confkey[k.n::integer]::integer AS referenced_column_id
+  FROM pg_constraint c CROSS JOIN LATERAL unnest(c.conkey) WITH ORDINALITY AS k(a, n) WHERE c.contype = 'f';
+CREATE VIEW sys.indexes AS
+  SELECT i.indrelid::bigint::integer AS object_id, i.indexrelid::bigint::integer AS index_id, public.tsql_name(c.relname) AS name,
+         i.indisprimary AS is_primary_key, i.indisunique AS is_unique
+  FROM pg_index i JOIN pg_class c ON c.oid = i.indexrelid;
+CREATE VIEW sys.columns AS
+  SELECT a.attrelid::bigint::integer AS object_id, a.attnum::integer AS column_id, public.tsql_name(a.attname) AS name,
+         a.attidentity <> '' AS is_identity, a.attgenerated <> '' AS is_computed
+  FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid WHERE a.attnum > 0 AND NOT a.attisdropped AND c.relkind IN ('r','v','p');
 CREATE VIEW sys.objects AS
   SELECT c.oid::bigint::integer AS object_id, public.tsql_name(c.relname) AS name, n.oid::bigint::integer AS schema_id,
          (CASE c.relkind WHEN 'v' THEN 'V' ELSE 'U' END)::citext AS type
