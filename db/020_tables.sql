@@ -400,3 +400,9 @@ CREATE TABLE [PR].[DeleteLog] (
     CONSTRAINT PK_DeleteLog PRIMARY KEY CLUSTERED (Id)
 )
 GO
+-- references between the dictionaries: the exchange (011 Sync/Upload.cs) writes the tables in
+-- their order
+ALTER TABLE [CA].[Assortment] ADD CONSTRAINT FK_Assortment_Catalog FOREIGN KEY (CatalogId) REFERENCES [CO].[Catalog] (Id)
+GO
+ALTER TABLE [CA].[Goods] ADD CONSTRAINT FK_Goods_Assortment FOREIGN KEY (AssortmentId) REFERENCES [CA].[Assortment] (Id)
+GO

@@ -56,3 +56,12 @@ GO
 INSERT INTO [CD].[CashRegisters] ([DepartmentId], [Name], [KkmNumber], [MD], [MW]) VALUES
     (0, N'Касса 1', '00000001', getdate(), 'admin')
 GO
+-- department 0: this database's own, the head office (Data/Sync.cs IsOffice: the lowest
+-- PR.DepartmentOptions.DepartmentId 0); an exchange file (011 Sync/Upload.cs) names it
+SET IDENTITY_INSERT [CO].[Departments] ON
+INSERT INTO [CO].[Departments] ([Id], [Name], [ShortName], [MD], [MW]) VALUES
+    (0, N'Аптека', N'Аптека', getdate(), 'admin')
+SET IDENTITY_INSERT [CO].[Departments] OFF
+GO
+INSERT INTO [PR].[DepartmentOptions] ([DepartmentId], [MD], [MW]) VALUES (0, getdate(), 'admin')
+GO

@@ -19,12 +19,12 @@ namespace GarlaTo.Tests
         /// </summary>
         private static bool IsAdmin(string login)
         {
-            typeof(Sync).GetField("_isAdmin", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(Data.Sync).GetField("_isAdmin", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             string saved = FirstForm.Login;
             FirstForm.Login = login;
             try
             {
-                return Sync.IsAdmin;
+                return Data.Sync.IsAdmin;
             }
             finally
             {

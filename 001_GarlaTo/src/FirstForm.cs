@@ -82,5 +82,65 @@ namespace GarlaTo
         {
             ShowForm(closeCashToolStripMenuItem, item => new CloseCash(item));
         }
+
+        /// <summary>
+        /// Runs an exchange job with its progress window; an error is shown, and the status line
+        /// tells how it ended.
+        /// </summary>
+        private void RunSync(Func<Sync.State, string> job)
+        {
+            using (Sync.State state = new Sync.State())
+            {
+                state.Show(this);
+                try
+                {
+                    string done = job(state);
+                    lblMessage.Text = state.Cancelled ? "Обмен прерван" : done;
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(this, ex.Message, Properties.Resources.strError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+        }
+
+        private void uploadToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (Sync.SyncPeriod period = new Sync.SyncPeriod())
+            using (SaveFileDialog file = new SaveFileDialog())
+            {
+                file.Filter = "Файлы обмена (*.sync)|*.sync|Все файлы (*.*)|*.*";
+                if (period.ShowDialog(this) != DialogResult.OK || file.ShowDialog(this) != DialogResult.OK)
+                    return;
+                RunSync(state =>
+                {
+                    // This database's own department comes first.
+                    DataSets.Sync.SyncInfosDataTable infos = new DataSets.SyncTableAdapters.SyncInfosTableAdapter().GetData();
+                    Sync.Upload.Prepare(state, period.BeginDate, period.EndDate, Data.Sync.IsOffice);
+                    if (!state.Cancelled)
+                        Sync.Upload.Save(state, infos[0], file.FileName);
+                    return string.Format("Выгружено таблиц: {0}, файл {1}", Sync.Upload.Tables.Count, file.FileName);
+                });
+            }
+        }
+
+        private void downloadToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog file = new OpenFileDialog())
+            {
+                file.Filter = "Файлы обмена (*.sync)|*.sync|Все файлы (*.*)|*.*";
+                if (file.ShowDialog(this) != DialogResult.OK)
+                    return;
+                RunSync(state =>
+                {
+                    Sync.Download.Load(state, file.FileName);
+                    if (!state.Cancelled)
+                        Sync.Download.Process(state);
+                    if (Sync.Download.ErrorLog.Length > 0)
+                        MessageBox.Show(this, Sync.Download.ErrorLog.ToString(), Properties.Resources.strError, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return string.Format("Загружено таблиц: {0} из отделения «{1}»", Sync.Download.Tables.Length, Sync.Download.SyncInfo.DepartmentName);
+                });
+            }
+        }
     }
 }

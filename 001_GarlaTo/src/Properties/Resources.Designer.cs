@@ -72,5 +72,47 @@ namespace GarlaTo.Properties {
                 return ResourceManager.GetString("strIncorrectComPortName", resourceCulture);
             }
         }
+        
+        internal static string strLoadTable {
+            get {
+                return ResourceManager.GetString("strLoadTable", resourceCulture);
+            }
+        }
+        
+        internal static string strDownloadTable {
+            get {
+                return ResourceManager.GetString("strDownloadTable", resourceCulture);
+            }
+        }
+        
+        internal static string strDeleteTableRows {
+            get {
+                return ResourceManager.GetString("strDeleteTableRows", resourceCulture);
+            }
+        }
+        
+        internal static string strUploadTable {
+            get {
+                return ResourceManager.GetString("strUploadTable", resourceCulture);
+            }
+        }
+        
+        internal static string strSaveTable {
+            get {
+                return ResourceManager.GetString("strSaveTable", resourceCulture);
+            }
+        }
+        
+        internal static string strTemplateInsertUpdate {
+            get {
+                return ResourceManager.GetString("strTemplateInsertUpdate", resourceCulture);
+            }
+        }
+        
+        internal static string strTemplateDeleteLog {
+            get {
+                return ResourceManager.GetString("strTemplateDeleteLog", resourceCulture);
+            }
+        }
     }
 }

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Runtime.Serialization.Formatters.Binary;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;
-using GarlaTo.Base;
 using GarlaTo.Properties;
 
 namespace GarlaTo.Sync
@@ -209,7 +208,7 @@ namespace GarlaTo.Sync
             {
                 errorLog.Length = 0;
                 sqlConnection.Open();
-                ServerConnection sc = new ServerConnection(sqlConnection.DataSource);        
+                ServerConnection sc = new ServerConnection(sqlConnection);        
                 Server server = new Server(sc);    
                 Database db = server.Databases[sqlConnection.Database];
 

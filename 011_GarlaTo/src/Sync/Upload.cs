@@ -10,7 +10,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using Microsoft.SqlServer.Management.Smo;
 using Microsoft.SqlServer.Management.Common;
 
-using GarlaTo.DataSets.Sync;
+using static GarlaTo.DataSets.Sync;
 using GarlaTo.Properties;
 
 namespace GarlaTo.Sync
@@ -117,8 +117,9 @@ namespace GarlaTo.Sync
 
         //подбор списка таблиц согласно фильтру
         syncTables.Clear();
+        tables.Clear();
         {
-          Database database = new Server(new ServerConnection(sqlConnection.DataSource)).Databases[sqlConnection.Database];
+          Database database = new Server(new ServerConnection(sqlConnection)).Databases[sqlConnection.Database];
           count = database.Tables.Count;
           Table syncTable;
 
@@ -205,8 +206,7 @@ namespace GarlaTo.Sync
           DataTable tempTable = GetTable(state, syncTables[n]);
 
           // Tables with no changed rows are left out, so the file holds only tables that have
-          // data. The tables list is never cleared here, so a second Prepare appends to the
-          // results of the first.
+          // data.
           if(tempTable != null && tempTable.Rows.Count > 0)
             tables.Add(tempTable);
 
