@@ -49,7 +49,7 @@ namespace GarlaTo.Tests
         /// Uploads the office's rows changed since start into a file and downloads it into the
         /// branch; gives the tables in the file's order.
         /// </summary>
-        private List<string> Exchange(DateTime start)
+        private List<string> Exchange(DateTime start, bool checkErrors = true)
         {
             string file = Path.GetTempFileName();
             try
@@ -58,7 +58,8 @@ namespace GarlaTo.Tests
                 Upload.Save(null, new SyncInfosTableAdapter().GetData()[0], file);
                 Download.Load(null, file);
                 Download.Process(null);
-                Assert.Equal("", Download.ErrorLog.ToString());
+                if (checkErrors)
+                    Assert.Equal("", Download.ErrorLog.ToString());
                 return Upload.Tables.ConvertAll(table => table.TableName);
             }
             finally
@@ -106,6 +107,32 @@ namespace GarlaTo.Tests
             Assert.Equal(1, Result("CO.Catalog", removed));
             Assert.Equal(name + " форте", BranchScalar("SELECT Name FROM CO.Catalog WHERE Id = @p0", catalog));
             Assert.Equal(0, BranchScalar("SELECT COUNT(*) FROM CO.Catalog WHERE Id = @p0", removed));
+        }
+
+        [Fact]
+        public void RowThatFailsInTheBranchIsRecordedWithItsError()
+        {
+            int assortment = Insert("INSERT INTO CA.Assortment (Name, MD) VALUES (N'Цитрамон табл. №10', DATEADD(day, -1, GETDATE()))");
+            DateTime start = (DateTime)database.Scalar("SELECT GETDATE()");
+            int goods = Insert("INSERT INTO CA.Goods (AssortmentId, ManufacturerId, CountryId, WholesalePack, RetailPack) VALUES (@p0, 0, 0, 10, 1)", assortment);
+
+            Exchange(start, false);
+            Assert.Equal(-1, Result("CA.Goods", goods));
+            Assert.Contains("FK_Goods_Assortment", Download.ErrorLog.ToString(), StringComparison.OrdinalIgnoreCase);
+            Assert.Equal(0, BranchScalar("SELECT COUNT(*) FROM CA.Goods WHERE Id = @p0", goods));
+        }
+
+        [Fact]
+        public void BranchUploadHoldsOnlyItsDocumentsLinesAndDeleteLog()
+        {
+            DateTime start = (DateTime)database.Scalar("SELECT GETDATE()");
+            StockData stock = new StockData(database);
+            stock.Line(stock.Document(9, stock.Department, DateTime.Today), stock.Party(stock.Department, 5), -1);
+            Insert("INSERT INTO PR.DeleteLog (SchemaName, TableName, RowId) VALUES ('CA', 'Goods', @p0)", stock.Goods);
+
+            Upload.Prepare(null, start, start.AddHours(1), false);
+            List<string> tables = Upload.Tables.ConvertAll(table => table.TableName);
+            Assert.Equal(new[] { "CA.Documents", "CA.GoodsDocLines", "PR.DeleteLog" }, tables.ToArray());
         }
     }
 }
