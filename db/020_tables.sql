@@ -400,3 +400,28 @@ CREATE TABLE [PR].[DeleteLog] (
     CONSTRAINT PK_DeleteLog PRIMARY KEY CLUSTERED (Id)
 )
 GO
+-- reasons of write-off and repricing lines (001 Stock/RepriceLine, WriteOffLine)
+CREATE TABLE [CO].[RepriceWriteoffReason] (
+    [Id] int IDENTITY(1,1) NOT NULL,
+    [Name] nvarchar(100) NOT NULL,
+    [MD] datetime NOT NULL DEFAULT (getdate()),
+    [MW] varchar(50) NULL,
+    CONSTRAINT PK_RepriceWriteoffReason PRIMARY KEY CLUSTERED (Id)
+)
+GO
+-- what a write-off (9) or repricing (10) line holds beside its stock movement: LineId is the line
+-- that takes the quantity off the batch; a repricing moves it onto NewPartyId, a batch of the
+-- same goods at the new retail price made by the repricing document
+CREATE TABLE [CA].[RepriceWriteoffLines] (
+    [Id] int IDENTITY(1,1) NOT NULL,
+    [LineId] int NOT NULL,
+    [NewPartyId] int NULL,
+    [ReasonId] int NOT NULL,
+    [ReasonText] varchar(250) NULL,
+    [QualityLossMark] varchar(250) NULL,
+    [MD] datetime NOT NULL DEFAULT (getdate()),
+    [MW] varchar(50) NULL,
+    CONSTRAINT PK_RepriceWriteoffLines PRIMARY KEY CLUSTERED (Id),
+    CONSTRAINT FK_RepriceWriteoffLines_GoodsDocLines FOREIGN KEY (LineId) REFERENCES [CA].[GoodsDocLines] (Id)
+)
+GO

@@ -56,3 +56,10 @@ GO
 INSERT INTO [CD].[CashRegisters] ([DepartmentId], [Name], [KkmNumber], [MD], [MW]) VALUES
     (0, N'Касса 1', '00000001', getdate(), 'admin')
 GO
+-- the reasons a write-off or repricing line is chosen from (001 Stock/RepriceLine, WriteOffLine)
+INSERT INTO [CO].[RepriceWriteoffReason] ([Name], [MD], [MW]) VALUES
+    (N'Истёк срок годности', getdate(), 'admin'),
+    (N'Бой, порча', getdate(), 'admin'),
+    (N'Потеря качества', getdate(), 'admin'),
+    (N'Прочее', getdate(), 'admin')
+GO

@@ -37,3 +37,177 @@ SET CloseDate = GETDATE(), CloseUserId = @Modified, Note = ISNULL(@F, Note), MD 
 WHERE Id = @Id AND CloseDate IS NULL
 SET @DocState = @@ROWCOUNT
 GO
+-- Writes a new stock document of type @DocTypeId (9 write-off, 10 repricing) with the next
+-- number of its type (001 Stock/WriteOff, Reprice through their list's adapter).
+CREATE PROCEDURE dbo.StockDocInsert
+    @DocTypeId int,
+    @DocDate datetime,
+    @Note varchar(250),
+    @MW varchar(50),
+    @Id int OUTPUT,
+    @DocNumber varchar(20) OUTPUT,
+    @MD datetime OUTPUT
+AS
+SET NOCOUNT ON
+BEGIN TRAN
+SET @MD = GETDATE()
+SELECT @DocNumber = CAST(ISNULL(MAX(CAST(DocNumber AS int)), 0) + 1 AS varchar(20)) FROM CA.Documents WHERE DocTypeId = @DocTypeId
+INSERT INTO CA.Documents (DocTypeId, DocNumber, DocDate, ContragentId, Note, MD, MW)
+VALUES (@DocTypeId, @DocNumber, @DocDate, 0, @Note, @MD, @MW)
+SET @Id = SCOPE_IDENTITY()
+COMMIT
+GO
+-- Deletes a write-off or repricing that nobody has changed since it was read: its lines give
+-- their quantities back to their batches, and a repricing's new batches go, unless they have
+-- moved since.
+CREATE PROCEDURE dbo.StockDocDelete
+    @Original_Id int,
+    @Original_MD datetime
+AS
+SET NOCOUNT ON
+BEGIN TRAN
+IF NOT EXISTS (SELECT * FROM CA.Documents WHERE Id = @Original_Id AND MD = @Original_MD AND DocTypeId IN (9, 10))
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Документ изменён или удалён другим пользователем', 16, 1)
+    RETURN
+END
+IF EXISTS (SELECT * FROM CA.GoodsDocLines AS l INNER JOIN CD.Parties AS p ON p.Id = l.PartyId
+    WHERE p.DocId = @Original_Id AND l.DocId <> @Original_Id)
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Товар по новой цене уже в движении', 16, 1)
+    RETURN
+END
+UPDATE CD.Parties
+SET RestQntty = RestQntty - (SELECT SUM(l.Qntty) FROM CA.GoodsDocLines AS l WHERE l.DocId = @Original_Id AND l.PartyId = CD.Parties.Id),
+    MD = GETDATE(), MW = SUSER_SNAME()
+WHERE Id IN (SELECT PartyId FROM CA.GoodsDocLines WHERE DocId = @Original_Id)
+DELETE FROM CA.RepriceWriteoffLines WHERE LineId IN (SELECT Id FROM CA.GoodsDocLines WHERE DocId = @Original_Id)
+DELETE FROM CA.GoodsDocLines WHERE DocId = @Original_Id
+DELETE FROM CD.Parties WHERE DocId = @Original_Id
+DELETE FROM CA.Documents WHERE Id = @Original_Id
+COMMIT
+GO
+-- Writes a write-off line (@NewRetailPrice NULL) or a repricing line of document @DocId: takes
+-- @Qntty off the batch @PartyId; a repricing puts it on a new batch at @NewRetailPrice with a
+-- barcode of its own.
+CREATE PROCEDURE dbo.RepriceWriteoffLineInsert
+    @DocId int,
+    @PartyId int,
+    @Qntty int,
+    @NewRetailPrice decimal(19,2),
+    @ReasonId int,
+    @ReasonText varchar(250),
+    @QualityLossMark varchar(250),
+    @Note varchar(250),
+    @MW varchar(50),
+    @Id int OUTPUT,
+    @MD datetime OUTPUT
+AS
+SET NOCOUNT ON
+DECLARE @Price decimal(19,2), @Rest int, @NewPartyId int
+BEGIN TRAN
+SELECT @Price = RetailPrice, @Rest = RestQntty FROM CD.Parties WHERE Id = @PartyId
+IF @Rest IS NULL OR @Rest < @Qntty
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Остаток партии меньше количества строки', 16, 1)
+    RETURN
+END
+SET @MD = GETDATE()
+UPDATE CD.Parties SET RestQntty = RestQntty - @Qntty, MD = @MD, MW = @MW WHERE Id = @PartyId
+INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, Note, MD, MW)
+VALUES (@DocId, @PartyId, -@Qntty, -@Qntty * @Price, @Note, @MD, @MW)
+SET @Id = SCOPE_IDENTITY()
+IF @NewRetailPrice IS NOT NULL
+BEGIN
+    INSERT INTO CD.Parties (DocId, InputLineId, GoodsId, DepartmentId, RetailPrice, BarCode, RestQntty, MD, MW)
+    SELECT @DocId, InputLineId, GoodsId, DepartmentId, @NewRetailPrice, '', @Qntty, @MD, @MW FROM CD.Parties WHERE Id = @PartyId
+    SET @NewPartyId = SCOPE_IDENTITY()
+    UPDATE CD.Parties SET BarCode = '2' + RIGHT('00000000000' + CAST(@NewPartyId AS varchar(11)), 11) WHERE Id = @NewPartyId
+    INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, Note, MD, MW)
+    VALUES (@DocId, @NewPartyId, @Qntty, @Qntty * @NewRetailPrice, @Note, @MD, @MW)
+END
+INSERT INTO CA.RepriceWriteoffLines (LineId, NewPartyId, ReasonId, ReasonText, QualityLossMark, MD, MW)
+VALUES (@Id, @NewPartyId, @ReasonId, @ReasonText, @QualityLossMark, @MD, @MW)
+COMMIT
+GO
+-- Changes a write-off or repricing line that nobody has changed since it was read: the batch
+-- gets the old quantity back and gives the new one; a repricing's new batch takes the new
+-- quantity and price, unless it has moved since.
+CREATE PROCEDURE dbo.RepriceWriteoffLineUpdate
+    @Original_Id int,
+    @Original_MD datetime,
+    @Qntty int,
+    @NewRetailPrice decimal(19,2),
+    @ReasonId int,
+    @ReasonText varchar(250),
+    @QualityLossMark varchar(250),
+    @Note varchar(250),
+    @MW varchar(50),
+    @MD datetime OUTPUT
+AS
+SET NOCOUNT ON
+DECLARE @PartyId int, @Old int, @DocId int, @NewPartyId int, @Price decimal(19,2), @Rest int
+BEGIN TRAN
+SELECT @PartyId = PartyId, @Old = -Qntty, @DocId = DocId FROM CA.GoodsDocLines WHERE Id = @Original_Id AND MD = @Original_MD
+IF @PartyId IS NULL
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Строка изменена или удалена другим пользователем', 16, 1)
+    RETURN
+END
+SELECT @NewPartyId = NewPartyId FROM CA.RepriceWriteoffLines WHERE LineId = @Original_Id
+SELECT @Price = RetailPrice, @Rest = RestQntty FROM CD.Parties WHERE Id = @PartyId
+IF @Rest + @Old < @Qntty
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Остаток партии меньше количества строки', 16, 1)
+    RETURN
+END
+IF EXISTS (SELECT * FROM CA.GoodsDocLines WHERE PartyId = @NewPartyId AND DocId <> @DocId)
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Товар по новой цене уже в движении', 16, 1)
+    RETURN
+END
+SET @MD = GETDATE()
+UPDATE CD.Parties SET RestQntty = RestQntty + @Old - @Qntty, MD = @MD, MW = @MW WHERE Id = @PartyId
+UPDATE CA.GoodsDocLines SET Qntty = -@Qntty, RetailSum = -@Qntty * @Price, Note = @Note, MD = @MD, MW = @MW WHERE Id = @Original_Id
+UPDATE CD.Parties SET RetailPrice = @NewRetailPrice, RestQntty = @Qntty, MD = @MD, MW = @MW WHERE Id = @NewPartyId
+UPDATE CA.GoodsDocLines SET Qntty = @Qntty, RetailSum = @Qntty * @NewRetailPrice, Note = @Note, MD = @MD, MW = @MW
+WHERE DocId = @DocId AND PartyId = @NewPartyId
+UPDATE CA.RepriceWriteoffLines SET ReasonId = @ReasonId, ReasonText = @ReasonText, QualityLossMark = @QualityLossMark, MD = @MD, MW = @MW
+WHERE LineId = @Original_Id
+COMMIT
+GO
+-- Deletes a write-off or repricing line that nobody has changed since it was read: the batch
+-- gets its quantity back, and a repricing's new batch goes, unless it has moved since.
+CREATE PROCEDURE dbo.RepriceWriteoffLineDelete
+    @Original_Id int,
+    @Original_MD datetime
+AS
+SET NOCOUNT ON
+DECLARE @PartyId int, @Qntty int, @DocId int, @NewPartyId int
+BEGIN TRAN
+SELECT @PartyId = PartyId, @Qntty = Qntty, @DocId = DocId FROM CA.GoodsDocLines WHERE Id = @Original_Id AND MD = @Original_MD
+IF @PartyId IS NULL
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Строка изменена или удалена другим пользователем', 16, 1)
+    RETURN
+END
+SELECT @NewPartyId = NewPartyId FROM CA.RepriceWriteoffLines WHERE LineId = @Original_Id
+IF EXISTS (SELECT * FROM CA.GoodsDocLines WHERE PartyId = @NewPartyId AND DocId <> @DocId)
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Товар по новой цене уже в движении', 16, 1)
+    RETURN
+END
+UPDATE CD.Parties SET RestQntty = RestQntty - @Qntty, MD = GETDATE(), MW = SUSER_SNAME() WHERE Id = @PartyId
+DELETE FROM CA.RepriceWriteoffLines WHERE LineId = @Original_Id
+DELETE FROM CA.GoodsDocLines WHERE Id = @Original_Id OR (DocId = @DocId AND PartyId = @NewPartyId)
+DELETE FROM CD.Parties WHERE Id = @NewPartyId
+COMMIT
+GO

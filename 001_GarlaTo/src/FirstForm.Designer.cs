@@ -22,6 +22,8 @@ namespace GarlaTo
             this.openCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.stockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writeOffsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.repricesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.receptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ordersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dictionaryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -71,8 +73,23 @@ namespace GarlaTo
             // 
             // stockToolStripMenuItem
             // 
+            this.stockToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.writeOffsToolStripMenuItem,
+            this.repricesToolStripMenuItem});
             this.stockToolStripMenuItem.Name = "stockToolStripMenuItem";
             this.stockToolStripMenuItem.Text = "Склад";
+            // 
+            // writeOffsToolStripMenuItem
+            // 
+            this.writeOffsToolStripMenuItem.Name = "writeOffsToolStripMenuItem";
+            this.writeOffsToolStripMenuItem.Text = "Списания";
+            this.writeOffsToolStripMenuItem.Click += new System.EventHandler(this.writeOffsToolStripMenuItem_Click);
+            // 
+            // repricesToolStripMenuItem
+            // 
+            this.repricesToolStripMenuItem.Name = "repricesToolStripMenuItem";
+            this.repricesToolStripMenuItem.Text = "Переоценки";
+            this.repricesToolStripMenuItem.Click += new System.EventHandler(this.repricesToolStripMenuItem_Click);
             // 
             // receptionToolStripMenuItem
             // 
@@ -144,6 +161,8 @@ namespace GarlaTo
         internal System.Windows.Forms.ToolStripMenuItem openCashToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem closeCashToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem stockToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem writeOffsToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem repricesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem receptionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ordersToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem dictionaryToolStripMenuItem;

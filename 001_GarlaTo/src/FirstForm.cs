@@ -82,5 +82,15 @@ namespace GarlaTo
         {
             ShowForm(closeCashToolStripMenuItem, item => new CloseCash(item));
         }
+
+        private void writeOffsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(writeOffsToolStripMenuItem, item => new Stock.WriteOffs(item));
+        }
+
+        private void repricesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(repricesToolStripMenuItem, item => new Stock.Reprices(item));
+        }
     }
 }

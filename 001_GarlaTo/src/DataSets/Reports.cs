@@ -9,13 +9,260 @@ namespace GarlaTo.DataSets
     /// </summary>
     public partial class Reports : DataSet
     {
+        private Mx15_InfoDataTable tableMx15_Info;
+        private Mx15_DataDataTable tableMx15_Data;
+        private Torg16_InfoDataTable tableTorg16_Info;
+        private Torg16_DataDataTable tableTorg16_Data;
+
         public Reports()
         {
             DataSetName = "Reports";
+            tableMx15_Info = new Mx15_InfoDataTable();
+            Tables.Add(tableMx15_Info);
+            tableMx15_Data = new Mx15_DataDataTable();
+            Tables.Add(tableMx15_Data);
+            tableTorg16_Info = new Torg16_InfoDataTable();
+            Tables.Add(tableTorg16_Info);
+            tableTorg16_Data = new Torg16_DataDataTable();
+            Tables.Add(tableTorg16_Data);
+        }
+
+        public Mx15_InfoDataTable Mx15_Info
+        {
+            get { return tableMx15_Info; }
+        }
+
+        public Mx15_DataDataTable Mx15_Data
+        {
+            get { return tableMx15_Data; }
+        }
+
+        public Torg16_InfoDataTable Torg16_Info
+        {
+            get { return tableTorg16_Info; }
+        }
+
+        public Torg16_DataDataTable Torg16_Data
+        {
+            get { return tableTorg16_Data; }
+        }
+
+        /// <summary>
+        /// The header of a printed stock document: the pharmacy, number, date and note.
+        /// </summary>
+        public abstract class StockDocInfoDataTable<TRow> : TypedTable<TRow> where TRow : DataRow
+        {
+            protected StockDocInfoDataTable(string tableName) : base(tableName)
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("AptekaName", typeof(string));
+                AddColumn("DocNumber", typeof(string));
+                AddColumn("DocDate", typeof(DateTime));
+                AddColumn("Note", typeof(string));
+            }
+        }
+
+        public class StockDocInfoRow : DataRow
+        {
+            internal StockDocInfoRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public string DocNumber { get { return (string)this["DocNumber"]; } set { this["DocNumber"] = value; } }
+            public DateTime DocDate { get { return (DateTime)this["DocDate"]; } set { this["DocDate"] = value; } }
+        }
+
+        /// <summary>
+        /// The lines of a printed write-off or repricing.
+        /// </summary>
+        public abstract class StockDocDataDataTable<TRow> : TypedTable<TRow> where TRow : DataRow
+        {
+            protected StockDocDataDataTable(string tableName) : base(tableName)
+            {
+                AddColumn("Name", typeof(string));
+                AddColumn("ManufacturerName", typeof(string));
+                AddColumn("Qntty", typeof(int));
+                AddColumn("ReasonName", typeof(string));
+                AddColumn("ReasonText", typeof(string));
+                AddColumn("QualityLossMark", typeof(string));
+                AddColumn("Note", typeof(string));
+            }
+        }
+
+        public class Mx15_InfoDataTable : StockDocInfoDataTable<Mx15_InfoRow>
+        {
+            public Mx15_InfoDataTable() : base("Mx15_Info")
+            {
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new Mx15_InfoRow(builder);
+            }
+        }
+
+        public class Mx15_InfoRow : StockDocInfoRow
+        {
+            internal Mx15_InfoRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+        }
+
+        public class Mx15_DataDataTable : StockDocDataDataTable<Mx15_DataRow>
+        {
+            public Mx15_DataDataTable() : base("Mx15_Data")
+            {
+                AddColumn("OldBarCode", typeof(string));
+                AddColumn("OldRetailPrice", typeof(decimal));
+                AddColumn("OldRetailSum", typeof(decimal));
+                AddColumn("NewBarCode", typeof(string));
+                AddColumn("NewRetailPrice", typeof(decimal));
+                AddColumn("NewRetailSum", typeof(decimal));
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new Mx15_DataRow(builder);
+            }
+        }
+
+        public class Mx15_DataRow : DataRow
+        {
+            internal Mx15_DataRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+        }
+
+        public class Torg16_InfoDataTable : StockDocInfoDataTable<Torg16_InfoRow>
+        {
+            public Torg16_InfoDataTable() : base("Torg16_Info")
+            {
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new Torg16_InfoRow(builder);
+            }
+        }
+
+        public class Torg16_InfoRow : StockDocInfoRow
+        {
+            internal Torg16_InfoRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+        }
+
+        public class Torg16_DataDataTable : StockDocDataDataTable<Torg16_DataRow>
+        {
+            public Torg16_DataDataTable() : base("Torg16_Data")
+            {
+                AddColumn("Barcode", typeof(string));
+                AddColumn("RetailPrice", typeof(decimal));
+                AddColumn("RetailSum", typeof(decimal));
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new Torg16_DataRow(builder);
+            }
+        }
+
+        public class Torg16_DataRow : DataRow
+        {
+            internal Torg16_DataRow(DataRowBuilder builder) : base(builder)
+            {
+            }
         }
     }
 }
 
 namespace GarlaTo.DataSets.ReportsTableAdapters
 {
+    /// <summary>
+    /// The header of the printed write-off (Torg16, type 9) or repricing (Mx15, type 10).
+    /// </summary>
+    public abstract class StockDocInfoTableAdapter : TableAdapter
+    {
+        private readonly int docTypeId;
+
+        protected StockDocInfoTableAdapter(int docTypeId)
+        {
+            this.docTypeId = docTypeId;
+        }
+
+        protected int Fill(DataTable dataTable, int docId)
+        {
+            return Fill(dataTable, Command(@"SELECT d.Id, c.Name AS AptekaName, d.DocNumber, d.DocDate, d.Note
+FROM CA.Documents AS d LEFT OUTER JOIN CA.Contragents AS c ON c.Id = 0
+WHERE d.Id = @DocId AND d.DocTypeId = @DocTypeId", CommandType.Text,
+                Parameter("@DocId", SqlDbType.Int, docId),
+                Parameter("@DocTypeId", SqlDbType.Int, docTypeId)));
+        }
+    }
+
+    public partial class Mx15_InfoTableAdapter : StockDocInfoTableAdapter
+    {
+        public Mx15_InfoTableAdapter() : base(10)
+        {
+        }
+
+        public int Fill(Reports.Mx15_InfoDataTable dataTable, int docId)
+        {
+            return Fill((DataTable)dataTable, docId);
+        }
+    }
+
+    public partial class Torg16_InfoTableAdapter : StockDocInfoTableAdapter
+    {
+        public Torg16_InfoTableAdapter() : base(9)
+        {
+        }
+
+        public int Fill(Reports.Torg16_InfoDataTable dataTable, int docId)
+        {
+            return Fill((DataTable)dataTable, docId);
+        }
+    }
+
+    /// <summary>
+    /// The lines of a printed repricing: the quantity at the old and at the new price.
+    /// </summary>
+    public partial class Mx15_DataTableAdapter : TableAdapter
+    {
+        public int Fill(Reports.Mx15_DataDataTable dataTable, int docId)
+        {
+            return Fill(dataTable, Command(@"SELECT g.FullName AS Name, g.ManufacturerName, -l.Qntty AS Qntty,
+    rr.Name AS ReasonName, r.ReasonText, r.QualityLossMark, l.Note,
+    p.BarCode AS OldBarCode, p.RetailPrice AS OldRetailPrice, -l.RetailSum AS OldRetailSum,
+    np.BarCode AS NewBarCode, np.RetailPrice AS NewRetailPrice, CAST(-l.Qntty * np.RetailPrice AS decimal(19,2)) AS NewRetailSum
+FROM CA.GoodsDocLines AS l
+    INNER JOIN CA.RepriceWriteoffLines AS r ON r.LineId = l.Id
+    INNER JOIN CO.RepriceWriteoffReason AS rr ON rr.Id = r.ReasonId
+    INNER JOIN CD.Parties AS p ON p.Id = l.PartyId
+    INNER JOIN CD.Parties AS np ON np.Id = r.NewPartyId
+    INNER JOIN dbo.vwGoodsDetailed AS g ON g.Id = p.GoodsId
+WHERE l.DocId = @DocId
+ORDER BY l.Id", CommandType.Text, Parameter("@DocId", SqlDbType.Int, docId)));
+        }
+    }
+
+    /// <summary>
+    /// The lines of a printed write-off.
+    /// </summary>
+    public partial class Torg16_DataTableAdapter : TableAdapter
+    {
+        public int Fill(Reports.Torg16_DataDataTable dataTable, int docId)
+        {
+            return Fill(dataTable, Command(@"SELECT g.FullName AS Name, g.ManufacturerName, -l.Qntty AS Qntty,
+    rr.Name AS ReasonName, r.ReasonText, r.QualityLossMark, l.Note,
+    p.BarCode AS Barcode, p.RetailPrice, -l.RetailSum AS RetailSum
+FROM CA.GoodsDocLines AS l
+    INNER JOIN CA.RepriceWriteoffLines AS r ON r.LineId = l.Id
+    INNER JOIN CO.RepriceWriteoffReason AS rr ON rr.Id = r.ReasonId
+    INNER JOIN CD.Parties AS p ON p.Id = l.PartyId
+    INNER JOIN dbo.vwGoodsDetailed AS g ON g.Id = p.GoodsId
+WHERE l.DocId = @DocId
+ORDER BY l.Id", CommandType.Text, Parameter("@DocId", SqlDbType.Int, docId)));
+        }
+    }
 }

@@ -66,6 +66,35 @@ namespace GarlaTo.DataSets
             return Run(command, true);
         }
 
+        /// <summary>
+        /// Writes the added, changed and deleted rows, each through the command its maker gives
+        /// (null: such rows are not written); output parameters named as columns (@Id, @MD, …)
+        /// come back into the row, a command that touches no row is a concurrency fault, and each
+        /// written row is accepted.
+        /// </summary>
+        protected int Update(DataRow[] rows, Func<DataRow, SqlCommand> insert, Func<DataRow, SqlCommand> update, Func<DataRow, SqlCommand> delete)
+        {
+            int count = 0;
+            foreach (DataRow row in rows)
+            {
+                Func<DataRow, SqlCommand> maker = row.RowState == DataRowState.Added ? insert
+                    : row.RowState == DataRowState.Modified ? update
+                    : row.RowState == DataRowState.Deleted ? delete : null;
+                if (maker == null)
+                    continue;
+                SqlCommand command = maker(row);
+                if (Execute(command) == 0)
+                    throw new DBConcurrencyException("Строка изменена или удалена другим пользователем", null, new[] { row });
+                if (row.RowState != DataRowState.Deleted)
+                    foreach (SqlParameter parameter in command.Parameters)
+                        if (parameter.Direction != ParameterDirection.Input && row.Table.Columns.Contains(parameter.ParameterName.Substring(1)))
+                            row[parameter.ParameterName.Substring(1)] = parameter.Value;
+                row.AcceptChanges();
+                count++;
+            }
+            return count;
+        }
+
         private object Run(SqlCommand command, bool scalar)
         {
             bool close = command.Connection.State == ConnectionState.Closed;

@@ -55,6 +55,24 @@ namespace GarlaTo.Properties {
             }
         }
         
+        internal static string strDeleteDoc {
+            get {
+                return ResourceManager.GetString("strDeleteDoc", resourceCulture);
+            }
+        }
+        
+        internal static string strDeleteDocLine {
+            get {
+                return ResourceManager.GetString("strDeleteDocLine", resourceCulture);
+            }
+        }
+        
+        internal static string strDocIsChanged {
+            get {
+                return ResourceManager.GetString("strDocIsChanged", resourceCulture);
+            }
+        }
+        
         internal static string strError {
             get {
                 return ResourceManager.GetString("strError", resourceCulture);
@@ -70,6 +88,24 @@ namespace GarlaTo.Properties {
         internal static string strIncorrectComPortName {
             get {
                 return ResourceManager.GetString("strIncorrectComPortName", resourceCulture);
+            }
+        }
+        
+        internal static string strInsertDocLine {
+            get {
+                return ResourceManager.GetString("strInsertDocLine", resourceCulture);
+            }
+        }
+        
+        internal static string strUndefined {
+            get {
+                return ResourceManager.GetString("strUndefined", resourceCulture);
+            }
+        }
+        
+        internal static string strUpdateDocLine {
+            get {
+                return ResourceManager.GetString("strUpdateDocLine", resourceCulture);
             }
         }
     }

@@ -58,12 +58,12 @@ namespace GarlaTo.Stock
           timerAutoSearch.Stop();
         }
 
-        public Dictionary.PartiesRow CurrentRow
+        public DataSets.Dictionary.PartiesRow CurrentRow
         {
             get
             {
                 return partiesGridView.CurrentCell != null ?
-                  ((DataRowView)partiesGridView.CurrentCell.OwningRow.DataBoundItem).Row as Dictionary.PartiesRow :
+                  ((DataRowView)partiesGridView.CurrentCell.OwningRow.DataBoundItem).Row as DataSets.Dictionary.PartiesRow :
                   null;
             }
         }
@@ -98,7 +98,7 @@ namespace GarlaTo.Stock
             try
             {
                 partiesTableAdapter.Fill(dictionary.Parties, null, checkRest, supplierId, supplierDocId);
-                Dictionary.PartiesRow partiesRow;
+                DataSets.Dictionary.PartiesRow partiesRow;
                 if (partyId != null && (partiesRow = dictionary.Parties.FindById((int)partyId)) != null && (currentRowIndex = dictionary.Parties.Rows.IndexOf(partiesRow)) >= 0)
                     partiesGridView.CurrentCell = partiesGridView[nameDataGridViewTextBoxColumn.Index, currentRowIndex];
             }

@@ -209,7 +209,7 @@ namespace GarlaTo.Stock
         {
             // If the header or lines have unsaved changes, the user is asked to save them. The
             // method returns true while changes remain, after No or a failed save.
-            bool changed = repricesRow.RowState != DataRowState.Unchanged || stock.RepriceLines.HasChanges();
+            bool changed = repricesRow.RowState != DataRowState.Unchanged || Common.HasChanges(stock.RepriceLines);
             if (changed)
             {
                 if (MessageBox.Show(this, Properties.Resources.strDocIsChanged, Properties.Resources.strConfirmation, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
@@ -253,7 +253,7 @@ namespace GarlaTo.Stock
 
         private void toolStripInsert_Click(object sender, EventArgs e)
         {
-            RepriceLine line = new RepriceLine(ActionType.Add);
+            RepriceLine line = new RepriceLine(ActionType.Insert);
             if (line.ShowDialog(this) == DialogResult.OK)
             {
                 try

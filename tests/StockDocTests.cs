@@ -1,0 +1,163 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarlaTo.DataSets.StockTableAdapters;
+using Xunit;
+
+namespace GarlaTo.Tests
+{
+    /// <summary>
+    /// Write-offs and repricings as their forms save them: the headers through the list's adapter,
+    /// the lines through the document's, and the repricing act as RepriceRpt prints it.
+    /// </summary>
+    [Collection("Database")]
+    public class StockDocTests
+    {
+        private readonly DatabaseFixture database;
+        private readonly StockData data;
+
+        public StockDocTests(DatabaseFixture database)
+        {
+            this.database = database;
+            data = new StockData(database);
+        }
+
+        private int Rest(int party)
+        {
+            return (int)database.Scalar("SELECT RestQntty FROM CD.Parties WHERE Id = @p0", party);
+        }
+
+        private static T Header<T>(Func<T> create, Action<T> add) where T : DataSets.Stock.StockDocRow
+        {
+            T row = create();
+            row.DocDate = DateTime.Today;
+            row.MD = DateTime.Now;
+            row.MW = FirstForm.Login;
+            add(row);
+            return row;
+        }
+
+        /// <summary>
+        /// A saved repricing of qntty of the party at newPrice, as Reprice saves it.
+        /// </summary>
+        private DataSets.Stock.RepricesRow Reprice(DataSets.Stock stock, int party, int qntty, decimal newPrice)
+        {
+            DataSets.Stock.RepricesRow doc = Header(stock.Reprices.NewRepricesRow, stock.Reprices.AddRepricesRow);
+            new RepricesTableAdapter().Update(doc);
+            DataSets.Stock.RepriceLinesRow line = stock.RepriceLines.NewRepriceLinesRow();
+            line.DocId = doc.Id;
+            line.OldPartyId = party;
+            line.OldRetailPrice = 15.00m;
+            line.NewRetailPrice = newPrice;
+            line.Qntty = qntty;
+            line.ReasonId = 3;
+            line.QualityLossMark = "помята упаковка";
+            line.MD = DateTime.Now;
+            line.MW = FirstForm.Login;
+            stock.RepriceLines.AddRepriceLinesRow(line);
+            new RepriceLinesTableAdapter().Update(stock);
+            return doc;
+        }
+
+        [Fact]
+        public void WriteOffTakesTheQuantityOffThePartyAndItsDeletionGivesItBack()
+        {
+            int party = data.Party(data.Department, 5);
+            DataSets.Stock stock = new DataSets.Stock();
+            WriteOffsTableAdapter writeOffs = new WriteOffsTableAdapter();
+            DataSets.Stock.WriteOffsRow doc = Header(stock.WriteOffs.NewWriteOffsRow, stock.WriteOffs.AddWriteOffsRow);
+            writeOffs.Update(doc);
+            Assert.True(doc.Id > 0);
+            Assert.NotEmpty(doc.DocNumber);
+
+            DataSets.Stock.WriteOffLinesRow line = stock.WriteOffLines.NewWriteOffLinesRow();
+            line.DocId = doc.Id;
+            line.PartyId = party;
+            line.RetailPrice = 15.00m;
+            line.Qntty = 2;
+            line.RetailSum = 30.00m;
+            line.ReasonId = 1;
+            line.Note = "витрина";
+            line.MD = DateTime.Now;
+            line.MW = FirstForm.Login;
+            stock.WriteOffLines.AddWriteOffLinesRow(line);
+            WriteOffLinesTableAdapter lines = new WriteOffLinesTableAdapter();
+            lines.Update(stock);
+            Assert.Equal(3, Rest(party));
+
+            lines.Fill(stock.WriteOffLines, doc.Id);
+            DataSets.Stock.WriteOffLinesRow saved = stock.WriteOffLines.Single();
+            Assert.Equal(2, saved.Qntty);
+            Assert.Equal(30.00m, saved.RetailSum);
+            Assert.Equal("Истёк срок годности", saved.ReasonName);
+            Assert.Equal("Анальгин табл. 500мг №10", saved.Name);
+            int docId = doc.Id;
+            writeOffs.Fill(stock.WriteOffs);
+            DataSets.Stock.WriteOffsRow listed = stock.WriteOffs.Single(r => r.Id == docId);
+            Assert.Equal(1, listed.Lines);
+            Assert.Equal(30.00m, listed.DocSum);
+
+            // more than the party holds is refused, and the stock stays
+            saved.Qntty = 6;
+            Assert.Throws<SqlException>(() => lines.Update(stock.WriteOffLines));
+            Assert.Equal(3, Rest(party));
+            stock.WriteOffLines.RejectChanges();
+
+            listed.Delete();
+            writeOffs.Update(stock.WriteOffs);
+            Assert.Equal(5, Rest(party));
+            Assert.Equal(0, database.Scalar("SELECT COUNT(*) FROM CA.Documents WHERE Id = @p0", docId));
+        }
+
+        [Fact]
+        public void RepricingMovesTheQuantityOntoAPartyAtTheNewPrice()
+        {
+            int party = data.Party(data.Department, 5);
+            DataSets.Stock stock = new DataSets.Stock();
+            DataSets.Stock.RepricesRow doc = Reprice(stock, party, 3, 12.00m);
+            Assert.Equal(2, Rest(party));
+
+            RepriceLinesTableAdapter lines = new RepriceLinesTableAdapter();
+            lines.Fill(stock.RepriceLines, doc.Id);
+            DataSets.Stock.RepriceLinesRow line = stock.RepriceLines.Single();
+            Assert.Equal(party, line.OldPartyId);
+            Assert.Equal(15.00m, line.OldRetailPrice);
+            Assert.Equal(12.00m, line.NewRetailPrice);
+            Assert.Equal("Потеря качества", line.ReasonName);
+            int newParty = (int)line["NewPartyId"];
+            Assert.Equal(12.00m, database.Scalar("SELECT RetailPrice FROM CD.Parties WHERE Id = @p0", newParty));
+            Assert.Equal(3, Rest(newParty));
+            Assert.NotEqual(line["OldBarCode"], line["NewBarCode"]);
+
+            // a changed line moves the new quantity at the new price
+            line.Qntty = 4;
+            line.NewRetailPrice = 11.00m;
+            lines.Update(stock);
+            Assert.Equal(1, Rest(party));
+            Assert.Equal(4, Rest(newParty));
+            Assert.Equal(11.00m, database.Scalar("SELECT RetailPrice FROM CD.Parties WHERE Id = @p0", newParty));
+        }
+
+        [Fact]
+        public void RepriceActPrintsTheDocumentsHeaderAndLines()
+        {
+            int party = data.Party(data.Department, 5);
+            DataSets.Stock.RepricesRow doc = Reprice(new DataSets.Stock(), party, 2, 13.50m);
+            using (Stock.RepriceRpt form = new Stock.RepriceRpt(doc.Id))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal(string.Format("Акт об уценке ТМЦ №{0} от {1:d}", doc.DocNumber, DateTime.Today), form.Text);
+                DataSets.Reports reports = (DataSets.Reports)typeof(Stock.RepriceRpt).GetField("reports", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.Equal(doc.Id, reports.Mx15_Info[0]["Id"]);
+                DataSets.Reports.Mx15_DataRow line = reports.Mx15_Data.Single();
+                Assert.Equal(2, line["Qntty"]);
+                Assert.Equal(30.00m, line["OldRetailSum"]);
+                Assert.Equal(27.00m, line["NewRetailSum"]);
+                form.Close();
+            }
+        }
+    }
+}
