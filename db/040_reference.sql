@@ -64,4 +64,10 @@ INSERT INTO [CO].[Departments] ([Id], [Name], [ShortName], [MD], [MW]) VALUES
 SET IDENTITY_INSERT [CO].[Departments] OFF
 GO
 INSERT INTO [PR].[DepartmentOptions] ([DepartmentId], [MD], [MW]) VALUES (0, getdate(), 'admin')
+-- the reasons a write-off or repricing line is chosen from (001 Stock/RepriceLine, WriteOffLine)
+INSERT INTO [CO].[RepriceWriteoffReason] ([Name], [MD], [MW]) VALUES
+    (N'Истёк срок годности', getdate(), 'admin'),
+    (N'Бой, порча', getdate(), 'admin'),
+    (N'Потеря качества', getdate(), 'admin'),
+    (N'Прочее', getdate(), 'admin')
 GO

@@ -142,5 +142,15 @@ namespace GarlaTo
                 });
             }
         }
+
+        private void writeOffsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(writeOffsToolStripMenuItem, item => new Stock.WriteOffs(item));
+        }
+
+        private void repricesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(repricesToolStripMenuItem, item => new Stock.Reprices(item));
+        }
     }
 }
