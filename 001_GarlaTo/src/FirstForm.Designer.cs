@@ -29,6 +29,7 @@ namespace GarlaTo
             this.export1CToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.syncToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.serviceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.waybillsImportListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.lblMessage = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip.SuspendLayout();
@@ -76,8 +77,16 @@ namespace GarlaTo
             // 
             // receptionToolStripMenuItem
             // 
+            this.receptionToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.waybillsImportListToolStripMenuItem});
             this.receptionToolStripMenuItem.Name = "receptionToolStripMenuItem";
             this.receptionToolStripMenuItem.Text = "Приход";
+            // 
+            // waybillsImportListToolStripMenuItem
+            // 
+            this.waybillsImportListToolStripMenuItem.Name = "waybillsImportListToolStripMenuItem";
+            this.waybillsImportListToolStripMenuItem.Text = "Приём накладных поставщиков";
+            this.waybillsImportListToolStripMenuItem.Click += new System.EventHandler(this.waybillsImportListToolStripMenuItem_Click);
             // 
             // ordersToolStripMenuItem
             // 
@@ -153,5 +162,6 @@ namespace GarlaTo
         private System.Windows.Forms.ToolStripMenuItem serviceToolStripMenuItem;
         private System.Windows.Forms.StatusStrip statusStrip;
         internal System.Windows.Forms.ToolStripStatusLabel lblMessage;
+        internal System.Windows.Forms.ToolStripMenuItem waybillsImportListToolStripMenuItem;
     }
 }

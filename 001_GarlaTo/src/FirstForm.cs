@@ -82,5 +82,16 @@ namespace GarlaTo
         {
             ShowForm(closeCashToolStripMenuItem, item => new CloseCash(item));
         }
+
+        private void waybillsImportListToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(waybillsImportListToolStripMenuItem, item =>
+            {
+                Form form = new GarlaTo.ReceptionGoods.WaybillsImportList();
+                item.Tag = form;
+                form.FormClosed += delegate { item.Tag = null; };
+                return form;
+            });
+        }
     }
 }

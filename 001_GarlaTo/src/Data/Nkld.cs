@@ -172,7 +172,7 @@ namespace GarlaTo.Data
                     GTDNumber ,
                     CertificateNumber ,
                     CertifikateDate ,
-                    null,
+                    CertifikateOrgId,
                     RetailMarkup ,
                     RetailPrice ,
                     Note ,

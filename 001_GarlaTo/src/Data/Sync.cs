@@ -48,7 +48,7 @@ order by DepartmentId";
                         // The DBNull check covers a NULL DepartmentId only. When the table has no
                         // rows, ExecuteScalar returns null, the int cast throws, and the catch
                         // below reports it as DIException.
-                        if (Convert.IsDBNull(resObj))
+                        if (System.Convert.IsDBNull(resObj))
                         {
                             _isOffice = false;
                             return false;
@@ -117,7 +117,7 @@ WHERE (UserName = @UserName) AND (RoleName = 'DIAdmin')";
 
                         // ExecuteScalar gives null when the user is not in the DIAdmin role and
                         // DBNull when the matching UserId is NULL. Both count as not admin.
-                        if (Convert.IsDBNull(resObj) || resObj == null)
+                        if (System.Convert.IsDBNull(resObj) || resObj == null)
                         {
                             _isAdmin = false;
                             return false;

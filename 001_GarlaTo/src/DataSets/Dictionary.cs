@@ -13,9 +13,28 @@ namespace GarlaTo.DataSets
         {
             DataSetName = "Dictionary";
         }
+
+        /// <summary>
+        /// Goods with their names (dbo.vwGoodsDetailed), columns as the view gives them.
+        /// </summary>
+        public class vwGoodsDetailedDataTable : TypedTable<DataRow>
+        {
+            public vwGoodsDetailedDataTable() : base("vwGoodsDetailed")
+            {
+            }
+        }
     }
 }
 
 namespace GarlaTo.DataSets.DictionaryTableAdapters
 {
+    public partial class vwGoodsDetailedTableAdapter : TableAdapter
+    {
+        public Dictionary.vwGoodsDetailedDataTable GetData()
+        {
+            Dictionary.vwGoodsDetailedDataTable table = new Dictionary.vwGoodsDetailedDataTable();
+            Fill(table, Command("SELECT * FROM dbo.vwGoodsDetailed ORDER BY FullName", CommandType.Text));
+            return table;
+        }
+    }
 }

@@ -104,7 +104,7 @@ namespace GarlaTo.Sales
                 int? openUser = null;
                 // The lookup returns DBNull when the login has no user, and the opening is then
                 // recorded without a user id.
-                if (!Convert.IsDBNull(o))
+                if (!System.Convert.IsDBNull(o))
                     openUser = (int)o;
                 string comment = null;
                 DateTime? CreationDate = DateTime.Now;

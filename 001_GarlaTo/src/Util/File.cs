@@ -6,7 +6,7 @@ using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
 using GarlaTo.ReceptionGoods;
-using GarlaTo.DataSets.waybillsData;
+using static GarlaTo.DataSets.waybillsData;
 using System.Data.Odbc;
 using System.Text.RegularExpressions;
 using System.Data.OleDb;
@@ -107,7 +107,7 @@ namespace GarlaTo.Util
 
             // With the default 30, a file last written 31 days ago is skipped; the cutoff uses
             // local time, as GetLastWriteTime does.
-            DateTime compareDate = DateTime.Now.AddDays(Convert.ToDouble(FilesMinusDey) * -1);
+            DateTime compareDate = DateTime.Now.AddDays(System.Convert.ToDouble(FilesMinusDey) * -1);
 
             if (!Directory.Exists(directory))
                 throw new DIException("Не правильно задана директория с *.dbf файлами");
@@ -653,31 +653,31 @@ NACIMP, NACOPT from " + tableName;
                     row.EAN13 = item.EAN13;
                     row.NUMNAK = numNak.ToString();
                     row.DATAGOT = dateNak;
-                    row.KODNLKLEK = Convert.ToDouble(item.CODEPST);
-                    row.CENARAS = Convert.ToDouble(item.PRICE1);
-                    row.CENAPRBNDS = Convert.ToDouble(item.PRICE2N);
-                    row.CENAPROD = Convert.ToDouble(item.PRICE2);
-                    row.COUNT = Convert.ToDouble(item.QNT);
+                    row.KODNLKLEK = System.Convert.ToDouble(item.CODEPST);
+                    row.CENARAS = System.Convert.ToDouble(item.PRICE1);
+                    row.CENAPRBNDS = System.Convert.ToDouble(item.PRICE2N);
+                    row.CENAPROD = System.Convert.ToDouble(item.PRICE2);
+                    row.COUNT = System.Convert.ToDouble(item.QNT);
                     row.SERIJ = item.SER;
                     row.SROKGOD = item.GDATE;
                     row.NAMLEK = item.NAME;
                     row.NAMSTRANA = item.CNTR;
                     row.NAMZAVOD = item.FIRM;
-                    row.KOLUP = Convert.ToDouble(item.QNTPACK);
-                    row.PRCNDS = Convert.ToDouble(item.NDS);
+                    row.KOLUP = System.Convert.ToDouble(item.QNTPACK);
+                    row.PRCNDS = System.Convert.ToDouble(item.NDS);
                     row.PRCNSP = item.NSP;
-                    row.OBAS = Convert.ToDouble(item.GNVLS);
-                    row.CENAREE = Convert.ToDouble(item.REGPRC);
+                    row.OBAS = System.Convert.ToDouble(item.GNVLS);
+                    row.CENAREE = System.Convert.ToDouble(item.REGPRC);
                     row.DATAREE = item.DATEPRC;
                     row.NUMDECLARE = item.NUMGTD;
                     row.NUMBER = item.SERTIF;
                     row.SROK = item.SERTDATE;
                     row.NAMEPRINT = item.SERTORG;
-                    row.NDS10 = Convert.ToDouble(item.SUMNDS10);
+                    row.NDS10 = System.Convert.ToDouble(item.SUMNDS10);
                     // The SUMNDS18 value goes into the NDS20 column.
-                    row.NDS20 = Convert.ToDouble(item.SUMNDS18);
-                    row.NACIMP = Convert.ToDouble(item.PRCIMP);
-                    row.NACOPT = Convert.ToDouble(item.PRCOPT);
+                    row.NDS20 = System.Convert.ToDouble(item.SUMNDS18);
+                    row.NACIMP = System.Convert.ToDouble(item.PRCIMP);
+                    row.NACOPT = System.Convert.ToDouble(item.PRCOPT);
                     moronDataTable.Rows.Add(row);
                 }
                 catch (Exception ex)

@@ -50,15 +50,15 @@ namespace GarlaTo.Util
                 // Returning early leaves IsFileLoad false, so every call to Calculate then throws.
                 if (xmlNodeMax == null) return;
 
-                maxSum = Convert.ToDecimal(xmlNodeMax.Attributes["price"].Value, System.Globalization.CultureInfo.InvariantCulture);
-                maxMargin = Convert.ToDouble(xmlNodeMax.Attributes["margin"].Value, System.Globalization.CultureInfo.InvariantCulture);
+                maxSum = System.Convert.ToDecimal(xmlNodeMax.Attributes["price"].Value, System.Globalization.CultureInfo.InvariantCulture);
+                maxMargin = System.Convert.ToDouble(xmlNodeMax.Attributes["margin"].Value, System.Globalization.CultureInfo.InvariantCulture);
 
                 // получим минимальное значение
                 XmlNode xmlNodeMin = rulesItemInfo.SelectSingleNode("minPrice");
                 if (xmlNodeMin == null) return;
 
-                minSum = Convert.ToDecimal(xmlNodeMin.Attributes["price"].Value, System.Globalization.CultureInfo.InvariantCulture);
-                minMargin = Convert.ToDouble(xmlNodeMin.Attributes["margin"].Value, System.Globalization.CultureInfo.InvariantCulture);
+                minSum = System.Convert.ToDecimal(xmlNodeMin.Attributes["price"].Value, System.Globalization.CultureInfo.InvariantCulture);
+                minMargin = System.Convert.ToDouble(xmlNodeMin.Attributes["margin"].Value, System.Globalization.CultureInfo.InvariantCulture);
 
 
                 // Set only after both the min and max limits have parsed. The inner bands are
@@ -78,9 +78,9 @@ namespace GarlaTo.Util
 
                     // All numbers in the rules file use invariant culture, with '.' as the decimal
                     // separator, whatever the Windows locale is.
-                    item.Begin = Convert.ToDecimal(xn.Attributes["begin"].Value, System.Globalization.CultureInfo.InvariantCulture);
-                    item.End = Convert.ToDecimal(xn.Attributes["end"].Value, System.Globalization.CultureInfo.InvariantCulture);
-                    item.Margin = Convert.ToDouble(xn.Attributes["margin"].Value, System.Globalization.CultureInfo.InvariantCulture);
+                    item.Begin = System.Convert.ToDecimal(xn.Attributes["begin"].Value, System.Globalization.CultureInfo.InvariantCulture);
+                    item.End = System.Convert.ToDecimal(xn.Attributes["end"].Value, System.Globalization.CultureInfo.InvariantCulture);
+                    item.Margin = System.Convert.ToDouble(xn.Attributes["margin"].Value, System.Globalization.CultureInfo.InvariantCulture);
                     rules.Add(item);
                 }
 

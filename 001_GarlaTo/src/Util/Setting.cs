@@ -35,6 +35,7 @@ namespace GarlaTo.Util
         /// <returns></returns>
         public static int SetSettingDocument(XmlDocument doc)
         {
+            XmlIniFile.Save(doc);
             return 0;
         }
 
@@ -345,7 +346,7 @@ namespace GarlaTo.Util
             Encoding enc = Encoding.Unicode;
             byte[] byPass = enc.GetBytes(password);
             byte[] hashBytes = sha512.ComputeHash(byPass);
-            String hashPass = Convert.ToBase64String(hashBytes);
+            String hashPass = System.Convert.ToBase64String(hashBytes);
             return hashPass;
         }
 

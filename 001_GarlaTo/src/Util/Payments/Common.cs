@@ -25,7 +25,7 @@ namespace GarlaTo.Util.Payments
                 // folder of the executable.
                 string currDir = Directory.GetCurrentDirectory();
                 string combinePath = currDir + _fileName;
-                if (File.Exists(combinePath)) return combinePath;
+                if (System.IO.File.Exists(combinePath)) return combinePath;
                 return String.Empty;
             }
         }
