@@ -405,6 +405,7 @@ GO
 ALTER TABLE [CA].[Assortment] ADD CONSTRAINT FK_Assortment_Catalog FOREIGN KEY (CatalogId) REFERENCES [CO].[Catalog] (Id)
 GO
 ALTER TABLE [CA].[Goods] ADD CONSTRAINT FK_Goods_Assortment FOREIGN KEY (AssortmentId) REFERENCES [CA].[Assortment] (Id)
+GO
 -- reasons of write-off and repricing lines (001 Stock/RepriceLine, WriteOffLine)
 CREATE TABLE [CO].[RepriceWriteoffReason] (
     [Id] int IDENTITY(1,1) NOT NULL,

@@ -64,6 +64,7 @@ INSERT INTO [CO].[Departments] ([Id], [Name], [ShortName], [MD], [MW]) VALUES
 SET IDENTITY_INSERT [CO].[Departments] OFF
 GO
 INSERT INTO [PR].[DepartmentOptions] ([DepartmentId], [MD], [MW]) VALUES (0, getdate(), 'admin')
+GO
 -- the reasons a write-off or repricing line is chosen from (001 Stock/RepriceLine, WriteOffLine)
 INSERT INTO [CO].[RepriceWriteoffReason] ([Name], [MD], [MW]) VALUES
     (N'Истёк срок годности', getdate(), 'admin'),

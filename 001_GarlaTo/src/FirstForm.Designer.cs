@@ -33,6 +33,7 @@ namespace GarlaTo
             this.uploadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.downloadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.serviceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.waybillsImportListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.lblMessage = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip.SuspendLayout();
@@ -95,8 +96,16 @@ namespace GarlaTo
             // 
             // receptionToolStripMenuItem
             // 
+            this.receptionToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.waybillsImportListToolStripMenuItem});
             this.receptionToolStripMenuItem.Name = "receptionToolStripMenuItem";
             this.receptionToolStripMenuItem.Text = "Приход";
+            // 
+            // waybillsImportListToolStripMenuItem
+            // 
+            this.waybillsImportListToolStripMenuItem.Name = "waybillsImportListToolStripMenuItem";
+            this.waybillsImportListToolStripMenuItem.Text = "Приём накладных поставщиков";
+            this.waybillsImportListToolStripMenuItem.Click += new System.EventHandler(this.waybillsImportListToolStripMenuItem_Click);
             // 
             // ordersToolStripMenuItem
             // 
@@ -191,5 +200,6 @@ namespace GarlaTo
         private System.Windows.Forms.ToolStripMenuItem serviceToolStripMenuItem;
         private System.Windows.Forms.StatusStrip statusStrip;
         internal System.Windows.Forms.ToolStripStatusLabel lblMessage;
+        internal System.Windows.Forms.ToolStripMenuItem waybillsImportListToolStripMenuItem;
     }
 }

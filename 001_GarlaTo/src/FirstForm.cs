@@ -152,5 +152,16 @@ namespace GarlaTo
         {
             ShowForm(repricesToolStripMenuItem, item => new Stock.Reprices(item));
         }
+
+        private void waybillsImportListToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(waybillsImportListToolStripMenuItem, item =>
+            {
+                Form form = new GarlaTo.ReceptionGoods.WaybillsImportList();
+                item.Tag = form;
+                form.FormClosed += delegate { item.Tag = null; };
+                return form;
+            });
+        }
     }
 }

@@ -103,6 +103,16 @@ namespace GarlaTo.DataSets
             {
             }
         }
+
+        /// <summary>
+        /// Goods with their names (dbo.vwGoodsDetailed), columns as the view gives them.
+        /// </summary>
+        public class vwGoodsDetailedDataTable : TypedTable<DataRow>
+        {
+            public vwGoodsDetailedDataTable() : base("vwGoodsDetailed")
+            {
+            }
+        }
     }
 }
 
@@ -141,6 +151,16 @@ ORDER BY g.FullName, p.Id", CommandType.Text,
         public int Fill(Dictionary.RepriceWriteoffReasonDataTable dataTable)
         {
             return Fill(dataTable, Command("SELECT Id, Name FROM CO.RepriceWriteoffReason ORDER BY Id", CommandType.Text));
+        }
+    }
+
+    public partial class vwGoodsDetailedTableAdapter : TableAdapter
+    {
+        public Dictionary.vwGoodsDetailedDataTable GetData()
+        {
+            Dictionary.vwGoodsDetailedDataTable table = new Dictionary.vwGoodsDetailedDataTable();
+            Fill(table, Command("SELECT * FROM dbo.vwGoodsDetailed ORDER BY FullName", CommandType.Text));
+            return table;
         }
     }
 }
