@@ -400,3 +400,48 @@ CREATE TABLE [PR].[DeleteLog] (
     CONSTRAINT PK_DeleteLog PRIMARY KEY CLUSTERED (Id)
 )
 GO
+
+-- Export to 1C (003 Export_1C): the chart of accounts (a tree over ParentId), the subconto types
+-- and the posting types with a debit and a credit account of five subconto types each. Ids 0 and
+-- 1 of the accounts and subconto types are the "empty" rows (040_reference.sql).
+CREATE TABLE [CO].[LedgerAccounts] (
+    [Id] int IDENTITY(1,1) NOT NULL,
+    [ParentId] int NULL,
+    [AccountNumber] nvarchar(20) NULL,
+    [Name] nvarchar(150) NULL,
+    [Note] nvarchar(250) NULL,
+    [MD] datetime NOT NULL DEFAULT (getdate()),
+    [MW] varchar(50) NULL,
+    CONSTRAINT PK_LedgerAccounts PRIMARY KEY CLUSTERED (Id),
+    CONSTRAINT FK_LedgerAccounts_Parent FOREIGN KEY (ParentId) REFERENCES [CO].[LedgerAccounts] (Id)
+)
+GO
+CREATE TABLE [CO].[LedgerSubcontoTypes] (
+    [Id] int IDENTITY(1,1) NOT NULL,
+    [Name] nvarchar(100) NULL,
+    [MD] datetime NOT NULL DEFAULT (getdate()),
+    [MW] varchar(50) NULL,
+    CONSTRAINT PK_LedgerSubcontoTypes PRIMARY KEY CLUSTERED (Id)
+)
+GO
+CREATE TABLE [CO].[LedgerTransTypes] (
+    [Id] int IDENTITY(1,1) NOT NULL,
+    [Name] nvarchar(150) NULL,
+    [DebitLedgerAccountId] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerAccounts] (Id),
+    [DebitSubcontoTypeId1] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [DebitSubcontoTypeId2] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [DebitSubcontoTypeId3] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [DebitSubcontoTypeId4] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [DebitSubcontoTypeId5] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [CreditLedgerAccountId] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerAccounts] (Id),
+    [CreditSubcontoTypeId1] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [CreditSubcontoTypeId2] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [CreditSubcontoTypeId3] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [CreditSubcontoTypeId4] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [CreditSubcontoTypeId5] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [Note] nvarchar(250) NULL,
+    [MD] datetime NOT NULL DEFAULT (getdate()),
+    [MW] varchar(50) NULL,
+    CONSTRAINT PK_LedgerTransTypes PRIMARY KEY CLUSTERED (Id)
+)
+GO

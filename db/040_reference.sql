@@ -56,3 +56,17 @@ GO
 INSERT INTO [CD].[CashRegisters] ([DepartmentId], [Name], [KkmNumber], [MD], [MW]) VALUES
     (0, N'Касса 1', '00000001', getdate(), 'admin')
 GO
+-- the "empty" ledger accounts and subconto types 0 and 1: the chart of accounts hides them, a
+-- posting type side without an account or subconto takes 1 (003 Export_1C)
+SET IDENTITY_INSERT [CO].[LedgerAccounts] ON
+INSERT INTO [CO].[LedgerAccounts] ([Id], [ParentId], [AccountNumber], [Name], [MD], [MW]) VALUES
+    (0, NULL, NULL, NULL, getdate(), 'admin'),
+    (1, NULL, NULL, NULL, getdate(), 'admin')
+SET IDENTITY_INSERT [CO].[LedgerAccounts] OFF
+GO
+SET IDENTITY_INSERT [CO].[LedgerSubcontoTypes] ON
+INSERT INTO [CO].[LedgerSubcontoTypes] ([Id], [Name], [MD], [MW]) VALUES
+    (0, NULL, getdate(), 'admin'),
+    (1, NULL, getdate(), 'admin')
+SET IDENTITY_INSERT [CO].[LedgerSubcontoTypes] OFF
+GO

@@ -27,6 +27,8 @@ namespace GarlaTo
             this.dictionaryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.reportsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.export1CToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ledgerAccountsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ledgerTransTypesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.syncToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.serviceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
@@ -96,8 +98,23 @@ namespace GarlaTo
             // 
             // export1CToolStripMenuItem
             // 
+            this.export1CToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ledgerAccountsToolStripMenuItem,
+            this.ledgerTransTypesToolStripMenuItem});
             this.export1CToolStripMenuItem.Name = "export1CToolStripMenuItem";
             this.export1CToolStripMenuItem.Text = "Экспорт в 1С";
+            // 
+            // ledgerAccountsToolStripMenuItem
+            // 
+            this.ledgerAccountsToolStripMenuItem.Name = "ledgerAccountsToolStripMenuItem";
+            this.ledgerAccountsToolStripMenuItem.Text = "План счетов";
+            this.ledgerAccountsToolStripMenuItem.Click += new System.EventHandler(this.ledgerAccountsToolStripMenuItem_Click);
+            // 
+            // ledgerTransTypesToolStripMenuItem
+            // 
+            this.ledgerTransTypesToolStripMenuItem.Name = "ledgerTransTypesToolStripMenuItem";
+            this.ledgerTransTypesToolStripMenuItem.Text = "Типы проводок";
+            this.ledgerTransTypesToolStripMenuItem.Click += new System.EventHandler(this.ledgerTransTypesToolStripMenuItem_Click);
             // 
             // syncToolStripMenuItem
             // 
@@ -149,6 +166,8 @@ namespace GarlaTo
         private System.Windows.Forms.ToolStripMenuItem dictionaryToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem reportsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem export1CToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem ledgerAccountsToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem ledgerTransTypesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem syncToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem serviceToolStripMenuItem;
         private System.Windows.Forms.StatusStrip statusStrip;

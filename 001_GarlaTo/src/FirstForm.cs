@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Windows.Forms;
+using IntegrationInterface;
 using GarlaTo.Sales;
 using GarlaTo.Util;
 
@@ -81,6 +82,31 @@ namespace GarlaTo
         private void closeCashToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ShowForm(closeCashToolStripMenuItem, item => new CloseCash(item));
+        }
+
+        /// <summary>
+        /// Opens a plug-in form as IGarlaToForm asks: connection, login and the menu item.
+        /// </summary>
+        private void ShowGarlaToForm(ToolStripMenuItem menuItem, Func<IGarlaToForm> create)
+        {
+            ShowForm(menuItem, item =>
+            {
+                IGarlaToForm form = create();
+                form.ConnectionString = Properties.Settings.Default.ValmeTorConnectionString;
+                form.Login = Login;
+                form.CommonProperty = item;
+                return (Form)form;
+            });
+        }
+
+        private void ledgerAccountsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowGarlaToForm(ledgerAccountsToolStripMenuItem, () => new Export_1C.LedgerAccounts());
+        }
+
+        private void ledgerTransTypesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowGarlaToForm(ledgerTransTypesToolStripMenuItem, () => new Export_1C.LedgerTransTypes());
         }
     }
 }

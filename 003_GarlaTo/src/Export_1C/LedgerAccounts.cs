@@ -26,6 +26,7 @@ namespace GarlaTo.Export_1C {
 
         private ToolStripMenuItem menuItem = null;
         private LedgerAccountsModel ledgerAccountsModel = null;
+        private string mw = null;
 
         private List< LedgerAccountsRow > treePath = new List< LedgerAccountsRow >();
 

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using GarlaTo.Tree;
 using System.Windows.Forms;
-using GarlaTo.DataSets.Export_1C;
+using static GarlaTo.DataSets.Export_1C;
 using System.Data;
 
 namespace GarlaTo.Export_1C

@@ -16,6 +16,7 @@ namespace GarlaTo.Export_1C
 
         private ToolStripMenuItem menuItem = null;
         private DataGridViewCell clickedCell = null;
+        private string mw = null;
 
         /// <summary>
         /// Without a menu item, no Tag is set or cleared.
@@ -174,7 +175,7 @@ namespace GarlaTo.Export_1C
                         frmLedgerTransType.CtSubcontoId4, frmLedgerTransType.CtSubcontoName4,
                         frmLedgerTransType.CtSubcontoId5, frmLedgerTransType.CtSubcontoName5,
                         frmLedgerTransType.TransTypeNote,
-                        DateTime.Now, Form.MW);
+                        DateTime.Now, mw);
                     // Only this row is sent. On success the adapter accepts its changes, so the
                     // row becomes Unchanged and keeps its database values.
                     ledgerTransTypesTableAdapter.Update(ledgerTransTypesRow);
@@ -214,7 +215,7 @@ namespace GarlaTo.Export_1C
                 {
                     // Only ids are handed to the dialog. Account numbers and dimension names are
                     // read back from it after OK.
-                    LedgerTransType frmLedgerTransType = new LedgerTransType(ActionType.Update, this);
+                    LedgerTransType frmLedgerTransType = new LedgerTransType(ActionType.Edit, this);
                     frmLedgerTransType.TransTypeName = ledgerTransTypesRow.Name;
                     frmLedgerTransType.TransTypeNote = ledgerTransTypesRow.Note;
                     frmLedgerTransType.DtAccountId = ledgerTransTypesRow.DebitLedgerAccountId;
@@ -342,8 +343,8 @@ namespace GarlaTo.Export_1C
 
         public string Login
         {
-            get { return Form.mw; }
-            set { Form.mw = value; }
+            get { return mw; }
+            set { mw = value; }
         }
 
         public Form MailForm
