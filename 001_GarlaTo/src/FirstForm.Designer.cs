@@ -29,6 +29,8 @@ namespace GarlaTo
             this.dictionaryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.reportsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.export1CToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ledgerAccountsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ledgerTransTypesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.syncToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.uploadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.downloadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -124,8 +126,23 @@ namespace GarlaTo
             // 
             // export1CToolStripMenuItem
             // 
+            this.export1CToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ledgerAccountsToolStripMenuItem,
+            this.ledgerTransTypesToolStripMenuItem});
             this.export1CToolStripMenuItem.Name = "export1CToolStripMenuItem";
             this.export1CToolStripMenuItem.Text = "Экспорт в 1С";
+            // 
+            // ledgerAccountsToolStripMenuItem
+            // 
+            this.ledgerAccountsToolStripMenuItem.Name = "ledgerAccountsToolStripMenuItem";
+            this.ledgerAccountsToolStripMenuItem.Text = "План счетов";
+            this.ledgerAccountsToolStripMenuItem.Click += new System.EventHandler(this.ledgerAccountsToolStripMenuItem_Click);
+            // 
+            // ledgerTransTypesToolStripMenuItem
+            // 
+            this.ledgerTransTypesToolStripMenuItem.Name = "ledgerTransTypesToolStripMenuItem";
+            this.ledgerTransTypesToolStripMenuItem.Text = "Типы проводок";
+            this.ledgerTransTypesToolStripMenuItem.Click += new System.EventHandler(this.ledgerTransTypesToolStripMenuItem_Click);
             // 
             // syncToolStripMenuItem
             // 
@@ -194,6 +211,8 @@ namespace GarlaTo
         private System.Windows.Forms.ToolStripMenuItem dictionaryToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem reportsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem export1CToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem ledgerAccountsToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem ledgerTransTypesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem syncToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem uploadToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem downloadToolStripMenuItem;

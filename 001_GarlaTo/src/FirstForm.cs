@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Windows.Forms;
+using IntegrationInterface;
 using GarlaTo.Sales;
 using GarlaTo.Util;
 
@@ -162,6 +163,31 @@ namespace GarlaTo
                 form.FormClosed += delegate { item.Tag = null; };
                 return form;
             });
+        }
+
+        /// <summary>
+        /// Opens a plug-in form as IGarlaToForm asks: connection, login and the menu item.
+        /// </summary>
+        private void ShowGarlaToForm(ToolStripMenuItem menuItem, Func<IGarlaToForm> create)
+        {
+            ShowForm(menuItem, item =>
+            {
+                IGarlaToForm form = create();
+                form.ConnectionString = Properties.Settings.Default.ValmeTorConnectionString;
+                form.Login = Login;
+                form.CommonProperty = item;
+                return (Form)form;
+            });
+        }
+
+        private void ledgerAccountsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowGarlaToForm(ledgerAccountsToolStripMenuItem, () => new Export_1C.LedgerAccounts());
+        }
+
+        private void ledgerTransTypesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowGarlaToForm(ledgerTransTypesToolStripMenuItem, () => new Export_1C.LedgerTransTypes());
         }
     }
 }
