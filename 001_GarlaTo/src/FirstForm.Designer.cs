@@ -25,6 +25,7 @@ namespace GarlaTo
             this.receptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ordersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dictionaryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.assortmentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.reportsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.export1CToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.syncToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -86,8 +87,16 @@ namespace GarlaTo
             // 
             // dictionaryToolStripMenuItem
             // 
+            this.dictionaryToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.assortmentToolStripMenuItem});
             this.dictionaryToolStripMenuItem.Name = "dictionaryToolStripMenuItem";
             this.dictionaryToolStripMenuItem.Text = "Справочники";
+            // 
+            // assortmentToolStripMenuItem
+            // 
+            this.assortmentToolStripMenuItem.Name = "assortmentToolStripMenuItem";
+            this.assortmentToolStripMenuItem.Text = "Ассортимент";
+            this.assortmentToolStripMenuItem.Click += new System.EventHandler(this.assortmentToolStripMenuItem_Click);
             // 
             // reportsToolStripMenuItem
             // 
@@ -147,6 +156,7 @@ namespace GarlaTo
         private System.Windows.Forms.ToolStripMenuItem receptionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ordersToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem dictionaryToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem assortmentToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem reportsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem export1CToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem syncToolStripMenuItem;

@@ -82,5 +82,10 @@ namespace GarlaTo
         {
             ShowForm(closeCashToolStripMenuItem, item => new CloseCash(item));
         }
+
+        private void assortmentToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(assortmentToolStripMenuItem, item => new Dictionary.Assortment());
+        }
     }
 }

@@ -10,8 +10,8 @@ namespace GarlaTo.Data
     /// </summary>
     public class Catalog
     {
-        private static Dictionary.CatalogDataTable _data;
-        public static Dictionary.CatalogDataTable Data
+        private static DataSets.Dictionary.CatalogDataTable _data;
+        public static DataSets.Dictionary.CatalogDataTable Data
         {
             get
             {
@@ -20,7 +20,7 @@ namespace GarlaTo.Data
                     CatalogTableAdapter ta = new CatalogTableAdapter();
                     // Sync.IsAdmin is read only on the first load. If it changes, call ClearData
                     // so the next read uses the new value.
-                    _data = ta.GetData(GarlaTo.Sync.IsAdmin);
+                    _data = ta.GetData(Sync.IsAdmin);
                 }
                 
                 return _data;

@@ -10,15 +10,15 @@ namespace GarlaTo.Data
     /// </summary>
     public class Country
     {
-        private static Dictionary.CountriesDataTable _data = null;
-        public static Dictionary.CountriesDataTable Data
+        private static DataSets.Dictionary.CountriesDataTable _data = null;
+        public static DataSets.Dictionary.CountriesDataTable Data
         {
             get
             {
                 if (_data == null)
                 {
                     CountriesTableAdapter da = new CountriesTableAdapter();
-                    _data = da.GetData(GarlaTo.Sync.IsAdmin);
+                    _data = da.GetData(Sync.IsAdmin);
                 }
                 return _data;
             }

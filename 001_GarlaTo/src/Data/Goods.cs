@@ -16,9 +16,9 @@ namespace GarlaTo.Data
     /// </summary>
     public class Goods
     {
-        private static Dictionary.vwGoodsDetailedDataTable _data = null;
+        private static DataSets.Dictionary.vwGoodsDetailedDataTable _data = null;
         
-        public static Dictionary.vwGoodsDetailedDataTable Data
+        public static DataSets.Dictionary.vwGoodsDetailedDataTable Data
         {
             get
             {

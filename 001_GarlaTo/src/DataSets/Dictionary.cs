@@ -9,13 +9,273 @@ namespace GarlaTo.DataSets
     /// </summary>
     public partial class Dictionary : DataSet
     {
+        private AssortmentDataTable tableAssortment;
+
         public Dictionary()
         {
             DataSetName = "Dictionary";
+            tableAssortment = new AssortmentDataTable();
+            Tables.Add(tableAssortment);
+        }
+
+        public AssortmentDataTable Assortment
+        {
+            get { return tableAssortment; }
+        }
+
+        /// <summary>
+        /// The assortment items with the names of their catalog and medicinal form.
+        /// </summary>
+        public class AssortmentDataTable : TypedTable<AssortmentRow>
+        {
+            public AssortmentDataTable() : base("Assortment")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("Name", typeof(string));
+                AddColumn("CatalogId", typeof(int));
+                AddColumn("CatalogName", typeof(string));
+                AddColumn("MedFormId", typeof(int));
+                AddColumn("MedFormName", typeof(string));
+                AddColumn("ABList", typeof(string));
+                AddColumn("NotPatentedRus", typeof(string));
+                AddColumn("NotPatentedLat", typeof(string));
+                AddColumn("GNVLS", typeof(bool));
+                AddColumn("Mandatory", typeof(bool));
+                AddColumn("StoreTemperature", typeof(string));
+                AddColumn("BeforeOverdue", typeof(int));
+                AddColumn("NoRecipe", typeof(bool));
+                AddColumn("ReferentPrice", typeof(decimal));
+                AddColumn("ReferentDate", typeof(DateTime));
+                AddColumn("Note", typeof(string));
+                AddColumn("MD", typeof(DateTime));
+            }
+
+            public AssortmentRow NewAssortmentRow()
+            {
+                return (AssortmentRow)NewRow();
+            }
+
+            public AssortmentRow FindById(int id)
+            {
+                foreach (AssortmentRow row in this)
+                    if (row.Id == id)
+                        return row;
+                return null;
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new AssortmentRow(builder);
+            }
+        }
+
+        public class AssortmentRow : DataRow
+        {
+            internal AssortmentRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int Id { get { return (int)this["Id"]; } set { this["Id"] = value; } }
+            public string Name { get { return (string)this["Name"]; } set { this["Name"] = value; } }
+            public bool GNVLS { get { return (bool)this["GNVLS"]; } set { this["GNVLS"] = value; } }
+            public bool Mandatory { get { return (bool)this["Mandatory"]; } set { this["Mandatory"] = value; } }
+            public bool NoRecipe { get { return (bool)this["NoRecipe"]; } set { this["NoRecipe"] = value; } }
+            public DateTime MD { get { return (DateTime)this["MD"]; } set { this["MD"] = value; } }
+        }
+
+        /// <summary>
+        /// A dictionary of names (catalog, countries, manufacturers, medicinal forms).
+        /// </summary>
+        public abstract class NamesDataTable : TypedTable<DataRow>
+        {
+            protected NamesDataTable(string tableName) : base(tableName)
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("Name", typeof(string));
+            }
+        }
+
+        public class CatalogDataTable : NamesDataTable
+        {
+            public CatalogDataTable() : base("Catalog") { }
+        }
+
+        public class CountriesDataTable : NamesDataTable
+        {
+            public CountriesDataTable() : base("Countries") { }
+        }
+
+        public class ManufacturersDataTable : NamesDataTable
+        {
+            public ManufacturersDataTable() : base("Manufacturers") { }
+        }
+
+        public class MedFormDataTable : NamesDataTable
+        {
+            public MedFormDataTable() : base("MedForm") { }
+        }
+
+        /// <summary>
+        /// The goods with their names (vwGoodsDetailed) and the fields of CA.Goods.
+        /// </summary>
+        public class vwGoodsDetailedDataTable : TypedTable<vwGoodsDetailedRow>
+        {
+            public vwGoodsDetailedDataTable() : base("vwGoodsDetailed")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("FullName", typeof(string));
+                AddColumn("ManufacturerName", typeof(string));
+                AddColumn("CountryName", typeof(string));
+                AddColumn("RetailPack", typeof(int));
+                AddColumn("AssortmentId", typeof(int));
+                AddColumn("ManufacturerId", typeof(int));
+                AddColumn("CountryId", typeof(int));
+                AddColumn("WholesalePack", typeof(int));
+                AddColumn("ChildId", typeof(int));
+                AddColumn("AllowUnPack", typeof(bool));
+                AddColumn("ManufactureBarCode", typeof(string));
+                AddColumn("FixedPrice", typeof(decimal));
+                AddColumn("DefekturaAggregate", typeof(bool));
+                AddColumn("ToDelete", typeof(bool));
+                AddColumn("Note", typeof(string));
+                AddColumn("MD", typeof(DateTime));
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new vwGoodsDetailedRow(builder);
+            }
+        }
+
+        public class vwGoodsDetailedRow : DataRow
+        {
+            internal vwGoodsDetailedRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int Id { get { return (int)this["Id"]; } set { this["Id"] = value; } }
+            public int RetailPack { get { return (int)this["RetailPack"]; } set { this["RetailPack"] = value; } }
+            public int ManufacturerId { get { return (int)this["ManufacturerId"]; } set { this["ManufacturerId"] = value; } }
+            public int CountryId { get { return (int)this["CountryId"]; } set { this["CountryId"] = value; } }
+            public int WholesalePack { get { return (int)this["WholesalePack"]; } set { this["WholesalePack"] = value; } }
+            public bool AllowUnPack { get { return (bool)this["AllowUnPack"]; } set { this["AllowUnPack"] = value; } }
+            public bool DefekturaAggregate { get { return (bool)this["DefekturaAggregate"]; } set { this["DefekturaAggregate"] = value; } }
+            public bool ToDelete { get { return (bool)this["ToDelete"]; } set { this["ToDelete"] = value; } }
+            public DateTime MD { get { return (DateTime)this["MD"]; } set { this["MD"] = value; } }
         }
     }
 }
 
 namespace GarlaTo.DataSets.DictionaryTableAdapters
 {
+    /// <summary>
+    /// The assortment; rows marked ToDelete only for an administrator.
+    /// </summary>
+    public partial class AssortmentTableAdapter : TableAdapter
+    {
+        private static readonly string[] Columns = { "Name", "ABList", "NotPatentedRus", "NotPatentedLat", "StoreTemperature", "Note",
+            "CatalogId", "MedFormId", "BeforeOverdue", "GNVLS", "Mandatory", "NoRecipe", "ReferentPrice", "ReferentDate" };
+        private static readonly SqlDbType[] Types = { SqlDbType.NVarChar, SqlDbType.NVarChar, SqlDbType.NVarChar, SqlDbType.NVarChar,
+            SqlDbType.NVarChar, SqlDbType.VarChar, SqlDbType.Int, SqlDbType.Int, SqlDbType.Int, SqlDbType.Bit, SqlDbType.Bit, SqlDbType.Bit,
+            SqlDbType.Decimal, SqlDbType.DateTime };
+
+        public int Fill(Dictionary.AssortmentDataTable dataTable, bool isAdmin)
+        {
+            return Fill(dataTable, Command(@"SELECT a.Id, a.Name, a.CatalogId, c.Name AS CatalogName, a.MedFormId, m.Name AS MedFormName,
+a.ABList, a.NotPatentedRus, a.NotPatentedLat, a.GNVLS, a.Mandatory, a.StoreTemperature, a.BeforeOverdue, a.NoRecipe,
+a.ReferentPrice, a.ReferentDate, a.Note, a.MD
+FROM CA.Assortment AS a LEFT OUTER JOIN CO.Catalog AS c ON c.Id = a.CatalogId LEFT OUTER JOIN CO.MedForm AS m ON m.Id = a.MedFormId
+WHERE a.ToDelete = 0 OR @IsAdmin = 1
+ORDER BY a.Name", CommandType.Text, Parameter("@IsAdmin", SqlDbType.Bit, isAdmin)));
+        }
+
+        /// <summary>
+        /// Writes a new row (it gets its Id) or a changed one, if nobody has changed it since it
+        /// was read; the row gets its new MD.
+        /// </summary>
+        public int Update(Dictionary.AssortmentRow row)
+        {
+            bool added = row.RowState == DataRowState.Added;
+            SqlCommand command = added
+                ? Command("INSERT INTO CA.Assortment (" + string.Join(", ", Columns) + ", MD, MW) VALUES (@" + string.Join(", @", Columns)
+                    + ", GETDATE(), @MW)", CommandType.Text)
+                : Command("UPDATE CA.Assortment SET " + string.Join(", ", Array.ConvertAll(Columns, c => c + " = @" + c))
+                    + ", MD = GETDATE(), MW = @MW WHERE Id = @Original_Id AND MD = @Original_MD", CommandType.Text,
+                    Parameter("@Original_Id", SqlDbType.Int, row.Id),
+                    Parameter("@Original_MD", SqlDbType.DateTime, row.MD));
+            for (int i = 0; i < Columns.Length; i++)
+                command.Parameters.Add(Parameter("@" + Columns[i], Types[i], row[Columns[i]]));
+            command.Parameters.Add(Parameter("@MW", SqlDbType.VarChar, FirstForm.Login));
+            if (added)
+                command.CommandText += " SELECT SCOPE_IDENTITY()";
+            else if (Execute(command) != 1)
+                throw new DBConcurrencyException("Запись изменена или удалена другим пользователем");
+            if (added)
+                row.Id = Convert.ToInt32(Scalar(command));
+            row.MD = (DateTime)Scalar(Command("SELECT MD FROM CA.Assortment WHERE Id = @Id", CommandType.Text,
+                Parameter("@Id", SqlDbType.Int, row.Id)));
+            row.AcceptChanges();
+            return 1;
+        }
+    }
+
+    /// <summary>
+    /// The adapters of the dictionaries of names: rows marked ToDelete only for an administrator.
+    /// </summary>
+    public abstract class NamesTableAdapter<TTable> : TableAdapter where TTable : DataTable, new()
+    {
+        private readonly string table;
+
+        protected NamesTableAdapter(string table)
+        {
+            this.table = table;
+        }
+
+        public int Fill(TTable dataTable, bool isAdmin)
+        {
+            return Fill(dataTable, Command("SELECT Id, Name FROM " + table + " WHERE ToDelete = 0 OR @IsAdmin = 1 ORDER BY Name",
+                CommandType.Text, Parameter("@IsAdmin", SqlDbType.Bit, isAdmin)));
+        }
+
+        public TTable GetData(bool isAdmin)
+        {
+            TTable dataTable = new TTable();
+            Fill(dataTable, isAdmin);
+            return dataTable;
+        }
+    }
+
+    public partial class CatalogTableAdapter : NamesTableAdapter<Dictionary.CatalogDataTable>
+    {
+        public CatalogTableAdapter() : base("CO.Catalog") { }
+    }
+
+    public partial class CountriesTableAdapter : NamesTableAdapter<Dictionary.CountriesDataTable>
+    {
+        public CountriesTableAdapter() : base("CO.Countries") { }
+    }
+
+    public partial class ManufacturersTableAdapter : NamesTableAdapter<Dictionary.ManufacturersDataTable>
+    {
+        public ManufacturersTableAdapter() : base("CO.Manufacturers") { }
+    }
+
+    public partial class MedFormTableAdapter : NamesTableAdapter<Dictionary.MedFormDataTable>
+    {
+        public MedFormTableAdapter() : base("CO.MedForm") { }
+    }
+
+    public partial class vwGoodsDetailedTableAdapter : TableAdapter
+    {
+        public Dictionary.vwGoodsDetailedDataTable GetData()
+        {
+            Dictionary.vwGoodsDetailedDataTable dataTable = new Dictionary.vwGoodsDetailedDataTable();
+            Fill(dataTable, Command(@"SELECT v.Id, v.FullName, v.ManufacturerName, v.CountryName, v.RetailPack, g.AssortmentId,
+g.ManufacturerId, g.CountryId, g.WholesalePack, g.ChildId, g.AllowUnPack, g.ManufactureBarCode, g.FixedPrice,
+g.DefekturaAggregate, g.ToDelete, g.Note, g.MD
+FROM vwGoodsDetailed AS v INNER JOIN CA.Goods AS g ON g.Id = v.Id
+ORDER BY v.FullName", CommandType.Text));
+            return dataTable;
+        }
+    }
 }

@@ -78,6 +78,78 @@ namespace GarlaTo.DataSets
             public DateTime ReadyBefore { get { return (DateTime)this["ReadyBefore"]; } set { this["ReadyBefore"] = value; } }
             public int GoodsId { get { return (int)this["GoodsId"]; } set { this["GoodsId"] = value; } }
         }
+
+        /// <summary>
+        /// The departments, for the choice of a department.
+        /// </summary>
+        public class DepartmentsDataTable : TypedTable<DepartmentsRow>
+        {
+            public DepartmentsDataTable() : base("Departments")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("Name", typeof(string));
+            }
+
+            public DepartmentsRow NewDepartmentsRow()
+            {
+                return (DepartmentsRow)NewRow();
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new DepartmentsRow(builder);
+            }
+        }
+
+        public class DepartmentsRow : DataRow
+        {
+            internal DepartmentsRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int Id { get { return (int)this["Id"]; } set { this["Id"] = value; } }
+            public string Name { get { return (string)this["Name"]; } set { this["Name"] = value; } }
+        }
+
+        /// <summary>
+        /// One party with its goods, supplier invoice line and department (PartyesDetail).
+        /// </summary>
+        public class PartyDetailDataTable : TypedTable<DataRow>
+        {
+            public PartyDetailDataTable() : base("PartyDetail")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("FullName", typeof(string));
+                AddColumn("ManufacturerName", typeof(string));
+                AddColumn("cName", typeof(string));
+                AddColumn("ContragentDocNumber", typeof(string));
+                AddColumn("ContragentDocDate", typeof(DateTime));
+                AddColumn("BatchNumber", typeof(string));
+                AddColumn("ReadyBefore", typeof(DateTime));
+                AddColumn("SupplierPrice", typeof(decimal));
+                AddColumn("RetailPrice", typeof(decimal));
+                AddColumn("DocQntty", typeof(int));
+                AddColumn("RestQntty", typeof(int));
+                AddColumn("BarCode", typeof(string));
+                AddColumn("DepartmentName", typeof(string));
+            }
+        }
+
+        /// <summary>
+        /// The movement lines of one party, the incoming one first (PartyesDetail).
+        /// </summary>
+        public class PartyMovesDataTable : TypedTable<DataRow>
+        {
+            public PartyMovesDataTable() : base("PartyMoves")
+            {
+                AddColumn("DocDate", typeof(DateTime));
+                AddColumn("DocTypeName", typeof(string));
+                AddColumn("DocNumber", typeof(string));
+                AddColumn("DepartmentName", typeof(string));
+                AddColumn("Qntty", typeof(int));
+                AddColumn("RetailSum", typeof(decimal));
+            }
+        }
     }
 }
 
@@ -104,6 +176,81 @@ namespace GarlaTo.DataSets.UtilTableAdapters
         {
             return Scalar(Command("SELECT (SELECT TOP (1) Id FROM CD.DepartmentUsers WHERE Login = @Login)", CommandType.Text,
                 Parameter("@Login", SqlDbType.VarChar, login)));
+        }
+    }
+
+    public partial class UtilQueries
+    {
+        /// <summary>
+        /// The department of this database (PR.DepartmentOptions), null where none is set.
+        /// </summary>
+        public int? CurrentDepartment()
+        {
+            object o = Scalar(Command("SELECT TOP (1) DepartmentId FROM PR.DepartmentOptions ORDER BY DepartmentId", CommandType.Text));
+            return o == null || o == DBNull.Value ? null : (int?)o;
+        }
+
+        /// <summary>
+        /// The retail value of all stock, null when there is none.
+        /// </summary>
+        public decimal? AllPartySumm()
+        {
+            object o = Scalar(Command("SELECT SUM(RestQntty * RetailPrice) FROM CD.Parties WHERE RestQntty > 0", CommandType.Text));
+            return o == null || o == DBNull.Value ? null : (decimal?)o;
+        }
+
+        /// <summary>
+        /// The goods a pack of goodsId is split into, DBNull where none.
+        /// </summary>
+        public object GoodChildId(int goodsId)
+        {
+            return Scalar(Command("SELECT (SELECT ChildId FROM CA.Goods WHERE Id = @GoodsId)", CommandType.Text,
+                Parameter("@GoodsId", SqlDbType.Int, goodsId)));
+        }
+    }
+
+    public partial class DepartmentsTableAdapter : TableAdapter
+    {
+        public Util.DepartmentsDataTable GetData()
+        {
+            Util.DepartmentsDataTable table = new Util.DepartmentsDataTable();
+            Fill(table, Command("SELECT Id, Name FROM CO.Departments ORDER BY Name", CommandType.Text));
+            return table;
+        }
+    }
+
+    /// <summary>
+    /// Made by the stock list's designer; the list is filled by Data.Party.PopulatePartyTable.
+    /// </summary>
+    public partial class CurrentPartyTableAdapter : TableAdapter
+    {
+    }
+
+    public partial class PartyDetailTableAdapter : TableAdapter
+    {
+        public int Fill(Util.PartyDetailDataTable dataTable, int partyId)
+        {
+            return Fill(dataTable, Command(@"SELECT p.Id, g.FullName, g.ManufacturerName, c.Name AS cName, il.ContragentDocNumber,
+il.ContragentDocDate, il.BatchNumber, il.ReadyBefore, il.SupplierPrice, p.RetailPrice, il.DocQntty, p.RestQntty, p.BarCode,
+dep.Name AS DepartmentName
+FROM CD.Parties AS p INNER JOIN vwGoodsDetailed AS g ON g.Id = p.GoodsId
+LEFT OUTER JOIN CD.InputLines AS il ON il.Id = p.InputLineId
+LEFT OUTER JOIN CA.Contragents AS c ON c.Id = il.ContragentId
+LEFT OUTER JOIN CO.Departments AS dep ON dep.Id = p.DepartmentId
+WHERE p.Id = @PartyId", CommandType.Text, Parameter("@PartyId", SqlDbType.Int, partyId)));
+        }
+    }
+
+    public partial class PartyMovesTableAdapter : TableAdapter
+    {
+        public int Fill(Util.PartyMovesDataTable dataTable, int partyId)
+        {
+            return Fill(dataTable, Command(@"SELECT d.DocDate, t.Name AS DocTypeName, d.DocNumber, dep.Name AS DepartmentName, l.Qntty, l.RetailSum
+FROM CA.GoodsDocLines AS l INNER JOIN CA.Documents AS d ON d.Id = l.DocId
+INNER JOIN CO.DocTypes AS t ON t.Id = d.DocTypeId
+LEFT OUTER JOIN CO.Departments AS dep ON dep.Id = d.DepartmentId
+WHERE l.PartyId = @PartyId
+ORDER BY d.DocDate, l.Id", CommandType.Text, Parameter("@PartyId", SqlDbType.Int, partyId)));
         }
     }
 }

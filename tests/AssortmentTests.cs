@@ -1,0 +1,91 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarlaTo.Dictionary;
+using Xunit;
+
+namespace GarlaTo.Tests
+{
+    /// <summary>
+    /// The assortment dictionary as the main menu opens it: an item and its goods added through
+    /// the details form, and the list's filter.
+    /// </summary>
+    [Collection("Database")]
+    public class AssortmentTests
+    {
+        private readonly DatabaseFixture database;
+
+        public AssortmentTests(DatabaseFixture database)
+        {
+            this.database = database;
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// Clicks the button and closes every message box it shows; returns their texts.
+        /// </summary>
+        private static string Click(Form form, string button)
+        {
+            string boxes = "";
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    if (open.GetType().Name == "MessageBoxForm" && open.Visible)
+                    {
+                        boxes += string.Join(" ", open.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(open)));
+                        open.DialogResult = DialogResult.OK;
+                    }
+            };
+            timer.Start();
+            object control = form.GetType().GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            if (control is Button)
+                ((Button)control).PerformClick();
+            else
+                ((ToolStripButton)control).PerformClick();
+            timer.Stop();
+            return boxes;
+        }
+
+        [Fact]
+        public void AddsAnItemWithItsGoodsRefusesTheSameGoodsTwiceAndFindsItByTheFilter()
+        {
+            database.Scalar("INSERT INTO CO.Manufacturers (Name) VALUES (N'Фармстандарт')");
+            database.Scalar("INSERT INTO CO.Countries (Name) VALUES (N'Россия')");
+            string name = "Цитрамон табл. №" + new Random().Next(1000000);
+            using (FirstForm main = new FirstForm())
+            {
+                main.Show();
+                main.assortmentToolStripMenuItem.PerformClick();
+                Form list = main.MdiChildren.OfType<Assortment>().FirstOrDefault();
+                Click(list, "addButton");
+                Form details = main.MdiChildren.OfType<AssortmentDetails>().Single();
+                Field<TextBox>(details, "txbName").Text = name;
+                Field<CheckBox>(details, "chbGNVLS").Checked = true;
+                Assert.Equal("", Click(details, "btnSave"));
+                object id = database.Scalar("SELECT Id FROM CA.Assortment WHERE Name = @p0 AND GNVLS = 1", name);
+                Assert.NotNull(id);
+
+                Field<ComboBox>(details, "cbManufacturer").SelectedIndex = 0;
+                Field<ComboBox>(details, "cbCountry").SelectedIndex = 0;
+                Field<NumericUpDown>(details, "nudRetailPack").Value = 10;
+                Assert.Equal("", Click(details, "btnGoodsAdd"));
+                Assert.Contains("Такой товар уже есть", Click(details, "btnGoodsAdd"));
+                Assert.Equal(1, database.Scalar("SELECT COUNT(*) FROM CA.Goods WHERE AssortmentId = @p0 AND RetailPack = 10", id));
+                Assert.Equal(1, Field<DataGridView>(details, "dgvGoods").Rows.Count);
+
+                Field<ToolStripTextBox>(list, "txbFilter").Text = name;
+                Click(list, "btnFiltr");
+                DataGridView grid = Field<DataGridView>(list, "dgvAssortment");
+                Assert.Equal(1, grid.RowCount);
+                Assert.Equal(name, grid.Rows[0].Cells[1].Value);
+            }
+        }
+    }
+}
