@@ -21,6 +21,7 @@ namespace GarlaTo
             this.salesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.partiesListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.stockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.receptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ordersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -54,7 +55,8 @@ namespace GarlaTo
             // 
             this.salesToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.openCashToolStripMenuItem,
-            this.closeCashToolStripMenuItem});
+            this.closeCashToolStripMenuItem,
+            this.partiesListToolStripMenuItem});
             this.salesToolStripMenuItem.Name = "salesToolStripMenuItem";
             this.salesToolStripMenuItem.Text = "Продажи";
             // 
@@ -69,6 +71,12 @@ namespace GarlaTo
             this.closeCashToolStripMenuItem.Name = "closeCashToolStripMenuItem";
             this.closeCashToolStripMenuItem.Text = "Закрытие смены, X-отчёт";
             this.closeCashToolStripMenuItem.Click += new System.EventHandler(this.closeCashToolStripMenuItem_Click);
+            // 
+            // partiesListToolStripMenuItem
+            // 
+            this.partiesListToolStripMenuItem.Name = "partiesListToolStripMenuItem";
+            this.partiesListToolStripMenuItem.Text = "Текущие остатки";
+            this.partiesListToolStripMenuItem.Click += new System.EventHandler(this.partiesListToolStripMenuItem_Click);
             // 
             // stockToolStripMenuItem
             // 
@@ -152,6 +160,7 @@ namespace GarlaTo
         private System.Windows.Forms.ToolStripMenuItem salesToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem openCashToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem closeCashToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem partiesListToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem stockToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem receptionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ordersToolStripMenuItem;

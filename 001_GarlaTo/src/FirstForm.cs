@@ -83,6 +83,11 @@ namespace GarlaTo
             ShowForm(closeCashToolStripMenuItem, item => new CloseCash(item));
         }
 
+        private void partiesListToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(partiesListToolStripMenuItem, item => new PartiesList());
+        }
+
         private void assortmentToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ShowForm(assortmentToolStripMenuItem, item => new Dictionary.Assortment());
