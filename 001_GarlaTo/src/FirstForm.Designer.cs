@@ -21,12 +21,14 @@ namespace GarlaTo
             this.salesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.partiesListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.stockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeOffsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.repricesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.receptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ordersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dictionaryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.assortmentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.reportsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.export1CToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ledgerAccountsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -60,7 +62,8 @@ namespace GarlaTo
             // 
             this.salesToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.openCashToolStripMenuItem,
-            this.closeCashToolStripMenuItem});
+            this.closeCashToolStripMenuItem,
+            this.partiesListToolStripMenuItem});
             this.salesToolStripMenuItem.Name = "salesToolStripMenuItem";
             this.salesToolStripMenuItem.Text = "Продажи";
             // 
@@ -75,6 +78,12 @@ namespace GarlaTo
             this.closeCashToolStripMenuItem.Name = "closeCashToolStripMenuItem";
             this.closeCashToolStripMenuItem.Text = "Закрытие смены, X-отчёт";
             this.closeCashToolStripMenuItem.Click += new System.EventHandler(this.closeCashToolStripMenuItem_Click);
+            // 
+            // partiesListToolStripMenuItem
+            // 
+            this.partiesListToolStripMenuItem.Name = "partiesListToolStripMenuItem";
+            this.partiesListToolStripMenuItem.Text = "Текущие остатки";
+            this.partiesListToolStripMenuItem.Click += new System.EventHandler(this.partiesListToolStripMenuItem_Click);
             // 
             // stockToolStripMenuItem
             // 
@@ -116,8 +125,16 @@ namespace GarlaTo
             // 
             // dictionaryToolStripMenuItem
             // 
+            this.dictionaryToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.assortmentToolStripMenuItem});
             this.dictionaryToolStripMenuItem.Name = "dictionaryToolStripMenuItem";
             this.dictionaryToolStripMenuItem.Text = "Справочники";
+            // 
+            // assortmentToolStripMenuItem
+            // 
+            this.assortmentToolStripMenuItem.Name = "assortmentToolStripMenuItem";
+            this.assortmentToolStripMenuItem.Text = "Ассортимент";
+            this.assortmentToolStripMenuItem.Click += new System.EventHandler(this.assortmentToolStripMenuItem_Click);
             // 
             // reportsToolStripMenuItem
             // 
@@ -203,12 +220,14 @@ namespace GarlaTo
         private System.Windows.Forms.ToolStripMenuItem salesToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem openCashToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem closeCashToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem partiesListToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem stockToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem writeOffsToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem repricesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem receptionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ordersToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem dictionaryToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem assortmentToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem reportsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem export1CToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem ledgerAccountsToolStripMenuItem;

@@ -189,5 +189,15 @@ namespace GarlaTo
         {
             ShowGarlaToForm(ledgerTransTypesToolStripMenuItem, () => new Export_1C.LedgerTransTypes());
         }
+
+        private void partiesListToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(partiesListToolStripMenuItem, item => new PartiesList());
+        }
+
+        private void assortmentToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(assortmentToolStripMenuItem, item => new Dictionary.Assortment());
+        }
     }
 }
