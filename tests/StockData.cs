@@ -32,11 +32,13 @@ namespace GarlaTo.Tests
         }
 
         /// <summary>
-        /// A batch received by a supplier invoice of the department, with its rest now.
+        /// A batch of 10 received by a supplier invoice of the department (a new one when invoice is
+        /// 0), with its rest now.
         /// </summary>
-        public int Party(int department, int restQntty)
+        public int Party(int department, int restQntty, int invoice = 0)
         {
-            int invoice = Document(2, department, DateTime.Today.AddDays(-1));
+            if (invoice == 0)
+                invoice = Document(2, department, DateTime.Today.AddDays(-1));
             int inputLine = Insert(@"INSERT INTO CD.InputLines (DocId, GoodsId, DocQntty, Qntty, SupplierPrice, BatchNumber, ContragentId, ContragentDocDate)
 VALUES (@p0, @p1, 10, 10, 12.50, 'С-01', @p2, @p3)", invoice, Goods, Supplier, DateTime.Today.AddDays(-2));
             return Insert(@"INSERT INTO CD.Parties (DocId, InputLineId, GoodsId, DepartmentId, RetailPrice, BarCode, RestQntty)

@@ -25,6 +25,7 @@ namespace GarlaTo
             this.stockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeOffsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.repricesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.shiftsOutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shiftsInToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.receptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ordersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -91,6 +92,7 @@ namespace GarlaTo
             this.stockToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.writeOffsToolStripMenuItem,
             this.repricesToolStripMenuItem,
+            this.shiftsOutToolStripMenuItem,
             this.shiftsInToolStripMenuItem});
             this.stockToolStripMenuItem.Name = "stockToolStripMenuItem";
             this.stockToolStripMenuItem.Text = "Склад";
@@ -106,6 +108,12 @@ namespace GarlaTo
             this.repricesToolStripMenuItem.Name = "repricesToolStripMenuItem";
             this.repricesToolStripMenuItem.Text = "Переоценки";
             this.repricesToolStripMenuItem.Click += new System.EventHandler(this.repricesToolStripMenuItem_Click);
+            // 
+            // shiftsOutToolStripMenuItem
+            // 
+            this.shiftsOutToolStripMenuItem.Name = "shiftsOutToolStripMenuItem";
+            this.shiftsOutToolStripMenuItem.Text = "Внутренние расходные документы";
+            this.shiftsOutToolStripMenuItem.Click += new System.EventHandler(this.shiftsOutToolStripMenuItem_Click);
             // 
             // shiftsInToolStripMenuItem
             // 
@@ -232,6 +240,7 @@ namespace GarlaTo
         private System.Windows.Forms.ToolStripMenuItem stockToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem writeOffsToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem repricesToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem shiftsOutToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem shiftsInToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem receptionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ordersToolStripMenuItem;

@@ -154,6 +154,11 @@ namespace GarlaTo
             ShowForm(repricesToolStripMenuItem, item => new Stock.Reprices(item));
         }
 
+        private void shiftsOutToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(shiftsOutToolStripMenuItem, item => new Stock.ShiftsOut(item));
+        }
+
         private void shiftsInToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ShowForm(shiftsInToolStripMenuItem, item => new Stock.ShiftsIn(item));

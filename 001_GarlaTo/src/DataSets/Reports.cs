@@ -28,6 +28,7 @@ namespace GarlaTo.DataSets
             Tables.Add(tableTorg16_Data);
             tableZennik = new ZennikDataTable();
             Tables.Add(tableZennik);
+            InitTorg13();
         }
 
         public Mx15_InfoDataTable Mx15_Info
@@ -197,6 +198,61 @@ namespace GarlaTo.DataSets
                 AddColumn("BarCode", typeof(string));
             }
         }
+
+        // The internal transfer note ТОРГ-13 (Stock/ShiftOutRpt) -----------------------------------
+
+        private Torg13_InfoDataTable tableTorg13_Info;
+        private Torg13_DataDataTable tableTorg13_Data;
+
+        private void InitTorg13()
+        {
+            Tables.Add(tableTorg13_Info = new Torg13_InfoDataTable());
+            Tables.Add(tableTorg13_Data = new Torg13_DataDataTable());
+        }
+
+        public Torg13_InfoDataTable Torg13_Info { get { return tableTorg13_Info; } }
+
+        public Torg13_DataDataTable Torg13_Data { get { return tableTorg13_Data; } }
+
+        /// <summary>
+        /// The header of a printed outgoing transfer, with the department that receives it.
+        /// </summary>
+        public class Torg13_InfoDataTable : StockDocInfoDataTable<Torg13_InfoRow>
+        {
+            public Torg13_InfoDataTable() : base("Torg13_Info")
+            {
+                AddColumn("DepartmentName", typeof(string));
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new Torg13_InfoRow(builder);
+            }
+        }
+
+        public class Torg13_InfoRow : StockDocInfoRow
+        {
+            internal Torg13_InfoRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+        }
+
+        /// <summary>
+        /// The lines of a printed outgoing transfer.
+        /// </summary>
+        public class Torg13_DataDataTable : TypedTable<DataRow>
+        {
+            public Torg13_DataDataTable() : base("Torg13_Data")
+            {
+                AddColumn("Name", typeof(string));
+                AddColumn("ManufacturerName", typeof(string));
+                AddColumn("Barcode", typeof(string));
+                AddColumn("RetailPrice", typeof(decimal));
+                AddColumn("Qntty", typeof(int));
+                AddColumn("RetailSum", typeof(decimal));
+                AddColumn("Note", typeof(string));
+            }
+        }
     }
 }
 
@@ -310,6 +366,31 @@ FROM CD.Parties AS p INNER JOIN vwGoodsDetailed AS g ON g.Id = p.GoodsId
 WHERE p.Id IN (" + string.Join(", ", names) + @")
 ORDER BY g.FullName, p.Id";
             return Fill(dataTable, command);
+        }
+    }
+
+    public partial class Torg13_InfoTableAdapter : TableAdapter
+    {
+        public int Fill(Reports.Torg13_InfoDataTable dataTable, int docId)
+        {
+            return Fill(dataTable, Command(@"SELECT d.Id, c.Name AS AptekaName, d.DocNumber, d.DocDate, d.Note, ISNULL(dep.ShortName, dep.Name) AS DepartmentName
+FROM CA.Documents AS d LEFT OUTER JOIN CA.Contragents AS c ON c.Id = 0
+    LEFT OUTER JOIN CO.Departments AS dep ON dep.Id = d.ShiftDepartmentId
+WHERE d.Id = @DocId AND d.DocTypeId = 4", CommandType.Text, Parameter("@DocId", SqlDbType.Int, docId)));
+        }
+    }
+
+    public partial class Torg13_DataTableAdapter : TableAdapter
+    {
+        public int Fill(Reports.Torg13_DataDataTable dataTable, int docId)
+        {
+            return Fill(dataTable, Command(@"SELECT g.FullName AS Name, g.ManufacturerName, p.BarCode AS Barcode, p.RetailPrice,
+    -l.Qntty AS Qntty, -l.RetailSum AS RetailSum, l.Note
+FROM CA.GoodsDocLines AS l
+    INNER JOIN CD.Parties AS p ON p.Id = l.PartyId
+    INNER JOIN dbo.vwGoodsDetailed AS g ON g.Id = p.GoodsId
+WHERE l.DocId = @DocId
+ORDER BY l.Id", CommandType.Text, Parameter("@DocId", SqlDbType.Int, docId)));
         }
     }
 }
