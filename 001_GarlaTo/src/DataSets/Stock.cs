@@ -321,6 +321,16 @@ namespace GarlaTo.DataSets
         public ShiftInLinesDownloadDataTable ShiftInLinesDownload { get { return tableShiftInLinesDownload; } }
 
         /// <summary>
+        /// Numbers column -1, -2, … in new rows until the server's Id comes back.
+        /// </summary>
+        private static void Identity(DataColumn column)
+        {
+            column.AutoIncrement = true;
+            column.AutoIncrementSeed = -1;
+            column.AutoIncrementStep = -1;
+        }
+
+        /// <summary>
         /// Called by Stock/ShiftIn: the sum of an incoming line follows its real quantity.
         /// </summary>
         public void Init()
@@ -335,7 +345,7 @@ namespace GarlaTo.DataSets
         {
             public ShiftsOutDataTable() : base("ShiftsOut")
             {
-                AddColumn("Id", typeof(int));
+                Identity(AddColumn("Id", typeof(int)));
                 AddColumn("DocNumber", typeof(string));
                 AddColumn("DocDate", typeof(DateTime));
                 AddColumn("DepartmentId", typeof(int));
@@ -373,7 +383,7 @@ namespace GarlaTo.DataSets
             public int Id { get { return (int)this["Id"]; } set { this["Id"] = value; } }
             public string DocNumber { get { return this["DocNumber"] as string; } set { this["DocNumber"] = value; } }
             public DateTime DocDate { get { return (DateTime)this["DocDate"]; } set { this["DocDate"] = value; } }
-            public int DepartmentId { get { return (int)this["DepartmentId"]; } set { this["DepartmentId"] = value; } }
+            public int DepartmentId { get { return IsNull("DepartmentId") ? 0 : (int)this["DepartmentId"]; } set { this["DepartmentId"] = value; } }
             public string DepartmentName { get { return this["DepartmentName"] as string; } set { this["DepartmentName"] = value; } }
             public string Note { get { return this["Note"] as string; } set { this["Note"] = value; } }
             public DateTime MD { get { return (DateTime)this["MD"]; } set { this["MD"] = value; } }
@@ -390,7 +400,7 @@ namespace GarlaTo.DataSets
         {
             public ShiftOutLinesDataTable() : base("ShiftOutLines")
             {
-                AddColumn("Id", typeof(int));
+                Identity(AddColumn("Id", typeof(int)));
                 AddColumn("DocId", typeof(int));
                 AddColumn("PartyId", typeof(int));
                 AddColumn("Name", typeof(string));
@@ -657,7 +667,7 @@ namespace GarlaTo.DataSets
         {
             public ShiftsInDataTable() : base("ShiftsIn")
             {
-                AddColumn("Id", typeof(int));
+                Identity(AddColumn("Id", typeof(int)));
                 AddColumn("DocDate", typeof(DateTime));
                 AddColumn("DocNumber", typeof(string));
                 AddColumn("DepartmentId", typeof(int));
@@ -696,7 +706,7 @@ namespace GarlaTo.DataSets
             public int Id { get { return (int)this["Id"]; } set { this["Id"] = value; } }
             public DateTime DocDate { get { return (DateTime)this["DocDate"]; } set { this["DocDate"] = value; } }
             public string DocNumber { get { return this["DocNumber"] as string; } set { this["DocNumber"] = value; } }
-            public int DepartmentId { get { return (int)this["DepartmentId"]; } set { this["DepartmentId"] = value; } }
+            public int DepartmentId { get { return IsNull("DepartmentId") ? 0 : (int)this["DepartmentId"]; } set { this["DepartmentId"] = value; } }
             public string DepartmentName { get { return this["DepartmentName"] as string; } set { this["DepartmentName"] = value; } }
             public string Note { get { return this["Note"] as string; } set { this["Note"] = value; } }
             public string ContragentDocDateStr { get { return this["ContragentDocDateStr"] as string; } set { this["ContragentDocDateStr"] = value; } }
@@ -801,7 +811,7 @@ namespace GarlaTo.DataSets
         {
             public ShiftInDownloadDataTable() : base("ShiftInDownload")
             {
-                AddColumn("Id", typeof(int));
+                Identity(AddColumn("Id", typeof(int)));
                 AddColumn("DocDate", typeof(DateTime));
                 AddColumn("DocNumber", typeof(string));
                 AddColumn("ContragentId", typeof(int));
