@@ -24,6 +24,7 @@ namespace GarlaTo
             this.stockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.receptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ordersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.requisitionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dictionaryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.reportsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.export1CToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -81,8 +82,16 @@ namespace GarlaTo
             // 
             // ordersToolStripMenuItem
             // 
+            this.ordersToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.requisitionsToolStripMenuItem});
             this.ordersToolStripMenuItem.Name = "ordersToolStripMenuItem";
             this.ordersToolStripMenuItem.Text = "Заказы";
+            // 
+            // requisitionsToolStripMenuItem
+            // 
+            this.requisitionsToolStripMenuItem.Name = "requisitionsToolStripMenuItem";
+            this.requisitionsToolStripMenuItem.Text = "Заявки и заказы поставщикам";
+            this.requisitionsToolStripMenuItem.Click += new System.EventHandler(this.requisitionsToolStripMenuItem_Click);
             // 
             // dictionaryToolStripMenuItem
             // 
@@ -146,6 +155,7 @@ namespace GarlaTo
         private System.Windows.Forms.ToolStripMenuItem stockToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem receptionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ordersToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem requisitionsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem dictionaryToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem reportsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem export1CToolStripMenuItem;

@@ -82,5 +82,10 @@ namespace GarlaTo
         {
             ShowForm(closeCashToolStripMenuItem, item => new CloseCash(item));
         }
+
+        private void requisitionsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(requisitionsToolStripMenuItem, item => new ReceptionGoods.Orders());
+        }
     }
 }

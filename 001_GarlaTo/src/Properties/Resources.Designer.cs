@@ -72,5 +72,35 @@ namespace GarlaTo.Properties {
                 return ResourceManager.GetString("strIncorrectComPortName", resourceCulture);
             }
         }
+        
+        internal static string strDeleteRequisition {
+            get {
+                return ResourceManager.GetString("strDeleteRequisition", resourceCulture);
+            }
+        }
+        
+        internal static string strNoDepartments {
+            get {
+                return ResourceManager.GetString("strNoDepartments", resourceCulture);
+            }
+        }
+        
+        internal static string strOrderIsChanged {
+            get {
+                return ResourceManager.GetString("strOrderIsChanged", resourceCulture);
+            }
+        }
+        
+        internal static string strRowChanged {
+            get {
+                return ResourceManager.GetString("strRowChanged", resourceCulture);
+            }
+        }
+        
+        internal static string strUndefined {
+            get {
+                return ResourceManager.GetString("strUndefined", resourceCulture);
+            }
+        }
     }
 }

@@ -1,19 +1,10 @@
 using System;
 using System.Text;
-using GarlaTo.Utils;
 using System.Data.SqlClient;
 using GarlaTo.Data;
 using System.Data;
 using System.Windows.Forms;
-using GarlaTo.Commands;
-using ReCode.Stuff;
 using GarlaTo.DataSets;
-using GarlaTo.Stuff;
-using GarlaTo.DataSets.NOrderTableAdapters;
-using GarlaTo.Stuff.NonDataControlers;
-using GarlaTo.DataSets.SelectGoodsToFastRejectionTableAdapters;
-using GarlaTo.BaseClassLibrary;
-using GarlaTo.DataSets.NPriceTableAdapters;
 
 namespace GarlaTo.Data
 {

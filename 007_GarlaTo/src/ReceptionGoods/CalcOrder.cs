@@ -10,7 +10,7 @@ namespace GarlaTo.ReceptionGoods
     /// Dialog for order calculation parameters. All values except the period are stored between
     /// sessions, and only when the dialog closes with OK.
     /// </summary>
-    public class CalcOrder : Form
+    public class CalcOrder : GarlaTo.SwordfishControls.ThreeGridForm
     {
         private GroupBox groupBoxPeriod;
         private DateTimePicker dateTimePicker1;

@@ -673,7 +673,7 @@ namespace GarlaTo.ReceptionGoods
             // sfd
             // 
             this.sfd.DefaultExt = "csv";
-            this.sfd.Filter = "\"Csv files (*.csv)|*.csv\";";
+            this.sfd.Filter = "Csv files (*.csv)|*.csv";
             this.sfd.ValidateNames = false;
             // 
             // Order

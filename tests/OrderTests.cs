@@ -1,0 +1,165 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarlaTo.DataSets;
+using GarlaTo.ReceptionGoods;
+using Xunit;
+
+namespace GarlaTo.Tests
+{
+    /// <summary>
+    /// A purchase order built from a requisition, as the main menu starts it: the needs from the
+    /// department's sales, the automatic ordering over the suppliers' offers, saving, reopening
+    /// and the CSV export.
+    /// </summary>
+    [Collection("Database")]
+    public class OrderTests
+    {
+        private readonly DatabaseFixture database;
+        private readonly StockData data;
+        private readonly int department;
+        private readonly int[] offers;
+
+        /// <summary>
+        /// A department that sold 10 of the goods on each of the last 20 days at 15.00 and has 5
+        /// left; three suppliers offer the goods at 10 (5 in stock), 12 and 14.
+        /// </summary>
+        public OrderTests(DatabaseFixture database)
+        {
+            this.database = database;
+            data = new StockData(database);
+            department = data.Insert("INSERT INTO CO.Departments (Name) VALUES (N'Аптека на Садовой')");
+            database.Scalar("UPDATE CA.Goods SET DefekturaAggregate = 1 WHERE Id = @p0", data.Goods);
+            int party = data.Party(department, 5);
+            for (int day = 1; day <= 20; day++)
+                data.Line(data.Document(3, department, DateTime.Today.AddDays(-day)), party, -10);
+            offers = new[] { Offer(data.Supplier, 10m, 5), Offer(Supplier(), 12m, 100), Offer(Supplier(), 14m, 100) };
+        }
+
+        private int Supplier()
+        {
+            return data.Insert("INSERT INTO CA.Contragents (Name, IsSeller) VALUES (N'Фарм-Оптовик', 1)");
+        }
+
+        private int Offer(int supplier, decimal price, int qntty)
+        {
+            int code = data.Insert(@"INSERT INTO CA.GoodsVsContragents (GoodsId, ContragentId, GoodsCode, GoodsName)
+VALUES (@p0, @p1, 101, N'Анальгин 0,5 N10')", data.Goods, supplier);
+            data.Insert(@"INSERT INTO PR.PriceLinesParsed (ContragentId, GoodsVsContragentsId, GoodsId, Price, Qntty)
+VALUES (@p0, @p1, @p2, @p3, @p4)", supplier, code, data.Goods, price, qntty);
+            return code;
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// Clicks and accepts the dialog the click opens, after prepare has filled it in; a
+        /// message box on the way is closed and its text kept in messages.
+        /// </summary>
+        private void Accept<T>(Action click, Action<T> prepare, params string[] expected) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                {
+                    if (dialog.GetType().Name == "MessageBoxForm")
+                        messages.Add((string)dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog));
+                    else if (dialog is T)
+                        prepare((T)dialog);
+                    dialog.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            try
+            {
+                click();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            Assert.Equal(expected, messages);
+            messages.Clear();
+        }
+
+        private readonly System.Collections.Generic.List<string> messages = new System.Collections.Generic.List<string>();
+
+        private static int?[] Ordered(waybillsData ds, int[] offers)
+        {
+            return offers.Select(o => ds.OrderS.Single(s => s.GoodsVsContragentsId == o))
+                .Select(s => s.IsOrderQnttyNull() ? (int?)null : s.OrderQntty).ToArray();
+        }
+
+        [Fact]
+        public void CalculatesOrdersSavesReopensAndExports()
+        {
+            using (FirstForm main = new FirstForm())
+            {
+                main.Show();
+                Accept<Form>(main.requisitionsToolStripMenuItem.PerformClick, f => { });
+                Orders orders = main.MdiChildren.OfType<Orders>().Single();
+                Accept<Form>(Field<ToolStripButton>(orders, "toolStripButtonCreate").PerformClick, f => { });
+                Order order = main.MdiChildren.OfType<Order>().Single();
+                waybillsData ds = Field<waybillsData>(order, "waybillsData");
+                Field<ToolStripComboBox>(order, "toolStripComboBoxDepartment").ComboBox.SelectedValue = department;
+
+                Accept<CalcOrder>(Field<ToolStripButton>(order, "toolStripButtonCalcOrder").PerformClick, calc =>
+                {
+                    calc.ForDaysPeek = 1;
+                    calc.PeekCoeff = 2;
+                    calc.UseThirdCategory = false;
+                    calc.StoreCoef = 0.06f;
+                    calc.IputCost = 1;
+                    calc.PriceForRound = 80;
+                    calc.Aggregative = true;
+                });
+                // Wilson's size of 200 sold at 15.00: sqrt(2 * 200 * 1 / (0.06 * 15)) = 21.08, less 5 in stock
+                waybillsData.OrderMRow goods = ds.OrderM.Single(m => m.Id == data.Goods);
+                Assert.Equal(17, goods.NeedQntty);
+
+                // the cheapest offer first, as far as its stock goes
+                Accept<OrderParams>(Field<ToolStripButton>(order, "toolStripButtonAggregative").PerformClick, p => p.MinPercent = 0);
+                Assert.Equal(new int?[] { 5, 12, null }, Ordered(ds, offers));
+                // by hand
+                ds.OrderS.Single(s => s.GoodsVsContragentsId == offers[2]).OrderQntty = 3;
+                Accept<Form>(Field<ToolStripButton>(order, "toolStripButtonSave").PerformClick, f => { });
+                int requisition = Field<waybillsData.RequisitionsRow>(order, "requisitionsRow").Id;
+                Assert.Equal(3, database.Scalar(@"SELECT COUNT(*) FROM CA.Documents WHERE DocTypeId = 11 AND ParentId = @p0
+AND DepartmentId = @p1 AND Note = @p2", requisition, department, department.ToString()));
+                Assert.Equal(236m, database.Scalar(@"SELECT SUM(l.QnttySum) FROM CD.ManageDocLines l
+INNER JOIN CA.Documents d ON d.Id = l.DocId WHERE d.ParentId = @p0", requisition));
+                Assert.Null(ds.OrderLines.GetChanges());
+                // the binding of the note writes it again on closing, which asks to save: not now
+                Accept<Form>(order.Close, f => { }, "Заказ изменён. Сохранить изменения?");
+
+                Accept<Form>(Field<ToolStripButton>(orders, "toolStripButtonOpen").PerformClick, f => { });
+                order = main.MdiChildren.OfType<Order>().Single();
+                ds = Field<waybillsData>(order, "waybillsData");
+                Assert.Equal(new int?[] { 5, 12, 3 }, Ordered(ds, offers));
+
+                string file = Path.Combine(Path.GetTempPath(), "order-" + requisition + ".csv");
+                SaveFileDialog sfd = Field<SaveFileDialog>(order, "sfd");
+                sfd.InitialDirectory = Path.GetDirectoryName(file);
+                sfd.FileName = file;
+                try
+                {
+                    Accept<Form>(Field<ToolStripButton>(order, "toolStripButton1").PerformClick, dialog => dialog.AcceptButton.PerformClick());
+                }
+                catch (Win32Exception)
+                {
+                    // no program here opens the file
+                }
+                string[] lines = File.ReadAllLines(file, System.Text.Encoding.GetEncoding(1251));
+                Assert.Equal(ds.OrderM.Count + 1, lines.Length);
+                Assert.Contains("Анальгин табл. 500мг №10;;;1;5;;20;;236,00", lines);
+            }
+        }
+    }
+}
