@@ -199,5 +199,10 @@ namespace GarlaTo
         {
             ShowForm(assortmentToolStripMenuItem, item => new Dictionary.Assortment());
         }
+
+        private void requisitionsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(requisitionsToolStripMenuItem, item => new ReceptionGoods.Orders());
+        }
     }
 }
