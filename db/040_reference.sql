@@ -56,3 +56,10 @@ GO
 INSERT INTO [CD].[CashRegisters] ([DepartmentId], [Name], [KkmNumber], [MD], [MW]) VALUES
     (0, N'Касса 1', '00000001', getdate(), 'admin')
 GO
+-- document type 14: a refusal, goods a customer asked for and the pharmacy lacked (001 Sales/
+-- CashReceipt.cs "Отказ", Data/Refusals.cs); its lines (goods, quantity) are in CD.ManageDocLines
+SET IDENTITY_INSERT [CO].[DocTypes] ON
+INSERT INTO [CO].[DocTypes] ([Id], [Name], [ShortName], [MD], [MW]) VALUES
+    (14, N'Отказ покупателю', N'Отказ', getdate(), 'admin')
+SET IDENTITY_INSERT [CO].[DocTypes] OFF
+GO

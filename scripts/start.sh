@@ -7,7 +7,9 @@ exe=001_GarlaTo/bin/Debug/net48/GarlaTo.exe
 [ -f "$exe" ] || dotnet build GarlaTo.sln -nologo -v:q
 bash stubs/SqlServer/start.sh
 export MONO_IOMAP=all
+# the program reads its data files (TypePayments.xml, …) from the working folder
+cd "$(dirname "$exe")"
 if [ -z "${DISPLAY:-}" ]; then
-  exec xvfb-run -a -s "-screen 0 1280x800x24" mono "$exe" "$@"
+  exec xvfb-run -a -s "-screen 0 1280x800x24" mono GarlaTo.exe "$@"
 fi
-exec mono "$exe" "$@"
+exec mono GarlaTo.exe "$@"

@@ -21,6 +21,7 @@ namespace GarlaTo
             this.salesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.cashReceiptToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.stockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.receptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ordersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -53,8 +54,10 @@ namespace GarlaTo
             // 
             this.salesToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.openCashToolStripMenuItem,
-            this.closeCashToolStripMenuItem});
+            this.closeCashToolStripMenuItem,
+            this.cashReceiptToolStripMenuItem});
             this.salesToolStripMenuItem.Name = "salesToolStripMenuItem";
+            this.salesToolStripMenuItem.Tag = 0;
             this.salesToolStripMenuItem.Text = "Продажи";
             // 
             // openCashToolStripMenuItem
@@ -68,6 +71,12 @@ namespace GarlaTo
             this.closeCashToolStripMenuItem.Name = "closeCashToolStripMenuItem";
             this.closeCashToolStripMenuItem.Text = "Закрытие смены, X-отчёт";
             this.closeCashToolStripMenuItem.Click += new System.EventHandler(this.closeCashToolStripMenuItem_Click);
+            // 
+            // cashReceiptToolStripMenuItem
+            // 
+            this.cashReceiptToolStripMenuItem.Name = "cashReceiptToolStripMenuItem";
+            this.cashReceiptToolStripMenuItem.Text = "Касса";
+            this.cashReceiptToolStripMenuItem.Click += new System.EventHandler(this.cashReceiptToolStripMenuItem_Click);
             // 
             // stockToolStripMenuItem
             // 
@@ -143,6 +152,7 @@ namespace GarlaTo
         private System.Windows.Forms.ToolStripMenuItem salesToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem openCashToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem closeCashToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem cashReceiptToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem stockToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem receptionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ordersToolStripMenuItem;

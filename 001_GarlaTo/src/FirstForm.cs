@@ -82,5 +82,25 @@ namespace GarlaTo
         {
             ShowForm(closeCashToolStripMenuItem, item => new CloseCash(item));
         }
+
+        /// <summary>
+        /// Opens the sale on the open shift of the attached register: the item's Tag gets the
+        /// shift's id (the Tag protocol of CashOperation).
+        /// </summary>
+        private void cashReceiptToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!(cashReceiptToolStripMenuItem.Tag is Form))
+            {
+                DataSets.Sales.CashRegisterCloseDataTable shifts = new DataSets.Sales.CashRegisterCloseDataTable();
+                new DataSets.SalesTableAdapters.CashRegisterCloseTableAdapter().Fill(shifts, CashRecorder.SerialNumber);
+                if (shifts.Count == 0)
+                {
+                    MessageBox.Show(this, "Смена на кассе не открыта. Откройте смену.", Properties.Resources.strError, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                cashReceiptToolStripMenuItem.Tag = shifts[0].id;
+            }
+            ShowForm(cashReceiptToolStripMenuItem, item => new CashReceipt(item));
+        }
     }
 }

@@ -11,6 +11,9 @@ namespace GarlaTo.DataSets
     {
         private CashRegisterOpenDataTable tableCashRegisterOpen;
         private CashRegisterCloseDataTable tableCashRegisterClose;
+        private GoodsSearchDataTable tableGoodsSearch;
+        private CashRegisterLinesDataTable tableCashRegisterLines;
+        private NewCashRegisterDocDataTable tableNewCashRegisterDoc;
 
         public Sales()
         {
@@ -19,6 +22,12 @@ namespace GarlaTo.DataSets
             Tables.Add(tableCashRegisterOpen);
             tableCashRegisterClose = new CashRegisterCloseDataTable();
             Tables.Add(tableCashRegisterClose);
+            tableGoodsSearch = new GoodsSearchDataTable();
+            Tables.Add(tableGoodsSearch);
+            tableCashRegisterLines = new CashRegisterLinesDataTable();
+            Tables.Add(tableCashRegisterLines);
+            tableNewCashRegisterDoc = new NewCashRegisterDocDataTable();
+            Tables.Add(tableNewCashRegisterDoc);
         }
 
         public CashRegisterOpenDataTable CashRegisterOpen
@@ -29,6 +38,21 @@ namespace GarlaTo.DataSets
         public CashRegisterCloseDataTable CashRegisterClose
         {
             get { return tableCashRegisterClose; }
+        }
+
+        public GoodsSearchDataTable GoodsSearch
+        {
+            get { return tableGoodsSearch; }
+        }
+
+        public CashRegisterLinesDataTable CashRegisterLines
+        {
+            get { return tableCashRegisterLines; }
+        }
+
+        public NewCashRegisterDocDataTable NewCashRegisterDoc
+        {
+            get { return tableNewCashRegisterDoc; }
         }
 
         /// <summary>
@@ -83,6 +107,146 @@ namespace GarlaTo.DataSets
             }
 
             public int id { get { return (int)this["id"]; } set { this["id"] = value; } }
+        }
+
+        /// <summary>
+        /// Batches found at the cash desk by barcode or name: Qntty is the rest in stock.
+        /// </summary>
+        public class GoodsSearchDataTable : TypedTable<GoodsSearchRow>
+        {
+            public GoodsSearchDataTable() : base("GoodsSearch")
+            {
+                AddColumn("PartyId", typeof(int));
+                AddColumn("Name", typeof(string));
+                AddColumn("ManufacturerName", typeof(string));
+                AddColumn("Barcode", typeof(string));
+                AddColumn("RetailPrice", typeof(decimal));
+                AddColumn("Qntty", typeof(int));
+                AddColumn("ReturnLineId", typeof(int));
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new GoodsSearchRow(builder);
+            }
+        }
+
+        public class GoodsSearchRow : DataRow
+        {
+            internal GoodsSearchRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int PartyId { get { return (int)this["PartyId"]; } set { this["PartyId"] = value; } }
+            public string Name { get { return (string)this["Name"]; } set { this["Name"] = value; } }
+            public string ManufacturerName { get { return (string)this["ManufacturerName"]; } set { this["ManufacturerName"] = value; } }
+            public string Barcode { get { return (string)this["Barcode"]; } set { this["Barcode"] = value; } }
+            public decimal RetailPrice { get { return (decimal)this["RetailPrice"]; } set { this["RetailPrice"] = value; } }
+            public int Qntty { get { return (int)this["Qntty"]; } set { this["Qntty"] = value; } }
+            public int ReturnLineId { get { return (int)this["ReturnLineId"]; } set { this["ReturnLineId"] = value; } }
+        }
+
+        public delegate void CashRegisterLinesRowChangeEventHandler(object sender, CashRegisterLinesRowChangeEvent e);
+
+        public class CashRegisterLinesRowChangeEvent : EventArgs
+        {
+            private readonly CashRegisterLinesRow row;
+            private readonly DataRowAction action;
+
+            public CashRegisterLinesRowChangeEvent(CashRegisterLinesRow row, DataRowAction action)
+            {
+                this.row = row;
+                this.action = action;
+            }
+
+            public CashRegisterLinesRow Row { get { return row; } }
+            public DataRowAction Action { get { return action; } }
+        }
+
+        /// <summary>
+        /// The lines of the receipt being made; they are written by Data.Cash when it is closed.
+        /// </summary>
+        public class CashRegisterLinesDataTable : TypedTable<CashRegisterLinesRow>
+        {
+            public event CashRegisterLinesRowChangeEventHandler CashRegisterLinesRowDeleted;
+
+            public CashRegisterLinesDataTable() : base("CashRegisterLines")
+            {
+                AddColumn("DocId", typeof(int));
+                AddColumn("PartyId", typeof(int));
+                AddColumn("Name", typeof(string));
+                AddColumn("ManufacturerName", typeof(string));
+                AddColumn("Qntty", typeof(int));
+                AddColumn("RetailPrice", typeof(decimal));
+                AddColumn("RetailSum", typeof(decimal));
+                AddColumn("Note", typeof(string));
+                AddColumn("MD", typeof(DateTime));
+                AddColumn("MW", typeof(string));
+            }
+
+            public CashRegisterLinesRow NewCashRegisterLinesRow()
+            {
+                return (CashRegisterLinesRow)NewRow();
+            }
+
+            public void AddCashRegisterLinesRow(CashRegisterLinesRow row)
+            {
+                Rows.Add(row);
+            }
+
+            protected override void OnRowDeleted(DataRowChangeEventArgs e)
+            {
+                base.OnRowDeleted(e);
+                if (CashRegisterLinesRowDeleted != null)
+                    CashRegisterLinesRowDeleted(this, new CashRegisterLinesRowChangeEvent((CashRegisterLinesRow)e.Row, e.Action));
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new CashRegisterLinesRow(builder);
+            }
+        }
+
+        public class CashRegisterLinesRow : DataRow
+        {
+            internal CashRegisterLinesRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int DocId { get { return (int)this["DocId"]; } set { this["DocId"] = value; } }
+            public int PartyId { get { return (int)this["PartyId"]; } set { this["PartyId"] = value; } }
+            public string Name { get { return (string)this["Name"]; } set { this["Name"] = value; } }
+            public string ManufacturerName { get { return (string)this["ManufacturerName"]; } set { this["ManufacturerName"] = value; } }
+            public int Qntty { get { return (int)this["Qntty"]; } set { this["Qntty"] = value; } }
+            public decimal RetailPrice { get { return (decimal)this["RetailPrice"]; } set { this["RetailPrice"] = value; } }
+            public decimal RetailSum { get { return (decimal)this["RetailSum"]; } set { this["RetailSum"] = value; } }
+            public string Note { get { return (string)this["Note"]; } set { this["Note"] = (object)value ?? DBNull.Value; } }
+            public DateTime MD { get { return (DateTime)this["MD"]; } set { this["MD"] = value; } }
+            public string MW { get { return (string)this["MW"]; } set { this["MW"] = value; } }
+        }
+
+        /// <summary>
+        /// A receipt document as dbo.CashRegisterDocInsert returns it: Id and MD.
+        /// </summary>
+        public class NewCashRegisterDocDataTable : TypedTable<NewCashRegisterDocRow>
+        {
+            public NewCashRegisterDocDataTable() : base("NewCashRegisterDoc")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("MD", typeof(DateTime));
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new NewCashRegisterDocRow(builder);
+            }
+        }
+
+        public class NewCashRegisterDocRow : DataRow
+        {
+            internal NewCashRegisterDocRow(DataRowBuilder builder) : base(builder)
+            {
+            }
         }
     }
 }
@@ -139,6 +303,63 @@ ORDER BY r.Name", CommandType.Text, Parameter("@KkmNumber", SqlDbType.VarChar, k
                 state));
             docState = state.Value == DBNull.Value ? null : (int?)state.Value;
             return result;
+        }
+    }
+
+    /// <summary>
+    /// Batches in stock (contragentDocId null) found by barcode or by a name pattern that carries
+    /// its own '%'.
+    /// </summary>
+    public partial class GoodsSearchTableAdapter : TableAdapter
+    {
+        public int Fill(Sales.GoodsSearchDataTable dataTable, int? contragentDocId, string barcode, string name)
+        {
+            return Fill(dataTable, Command(@"SELECT p.Id AS PartyId, g.FullName AS Name, g.ManufacturerName, p.BarCode AS Barcode,
+    p.RetailPrice, p.RestQntty AS Qntty, CAST(NULL AS int) AS ReturnLineId
+FROM CD.Parties AS p INNER JOIN dbo.vwGoodsDetailed AS g ON g.Id = p.GoodsId
+WHERE p.RestQntty > 0 AND p.Blocked = 0 AND (@Barcode IS NULL OR p.BarCode = @Barcode) AND (@Name IS NULL OR g.FullName LIKE @Name)
+ORDER BY g.FullName, p.Id", CommandType.Text,
+                Parameter("@Barcode", SqlDbType.VarChar, barcode),
+                Parameter("@Name", SqlDbType.NVarChar, name)));
+        }
+    }
+
+    /// <summary>
+    /// The receipt lines stay in memory until Data.Cash writes them.
+    /// </summary>
+    public partial class CashRegisterLinesTableAdapter : TableAdapter
+    {
+    }
+
+    public partial class NewCashRegisterDocTableAdapter : TableAdapter
+    {
+        /// <summary>
+        /// Deletes the receipts deleted from the table, with their lines, through dbo.CashRegisterDocDelete.
+        /// </summary>
+        public int Update(Sales.NewCashRegisterDocDataTable dataTable)
+        {
+            int count = 0;
+            foreach (DataRow row in dataTable.Select(null, null, DataViewRowState.Deleted))
+            {
+                count += Execute(Command("dbo.CashRegisterDocDelete", CommandType.StoredProcedure,
+                    Parameter("@Original_Id", SqlDbType.Int, row["Id", DataRowVersion.Original]),
+                    Parameter("@Original_MD", SqlDbType.DateTime, row["MD", DataRowVersion.Original])));
+                row.AcceptChanges();
+            }
+            return count;
+        }
+    }
+
+    public partial class QueriesTableAdapter : TableAdapter
+    {
+        /// <summary>
+        /// The goods of a batch.
+        /// </summary>
+        public int? GoodsFromParty(int partyId)
+        {
+            object goodsId = Scalar(Command("SELECT GoodsId FROM CD.Parties WHERE Id = @PartyId", CommandType.Text,
+                Parameter("@PartyId", SqlDbType.Int, partyId)));
+            return goodsId == null || goodsId == DBNull.Value ? (int?)null : (int)goodsId;
         }
     }
 }

@@ -10,17 +10,41 @@ namespace GarlaTo.DataSets
     public partial class Util : DataSet
     {
         private CurrentPartyDataTable tableCurrentParty;
+        private PartyDefaultDataTable tablePartyDefault;
+        private AbsenceDocInsertDataTable tableAbsenceDocInsert;
+        private AbsenceLinesInsertDataTable tableAbsenceLinesInsert;
 
         public Util()
         {
             DataSetName = "Util";
             tableCurrentParty = new CurrentPartyDataTable();
             Tables.Add(tableCurrentParty);
+            tablePartyDefault = new PartyDefaultDataTable();
+            Tables.Add(tablePartyDefault);
+            tableAbsenceDocInsert = new AbsenceDocInsertDataTable();
+            Tables.Add(tableAbsenceDocInsert);
+            tableAbsenceLinesInsert = new AbsenceLinesInsertDataTable();
+            Tables.Add(tableAbsenceLinesInsert);
         }
 
         public CurrentPartyDataTable CurrentParty
         {
             get { return tableCurrentParty; }
+        }
+
+        public PartyDefaultDataTable PartyDefault
+        {
+            get { return tablePartyDefault; }
+        }
+
+        public AbsenceDocInsertDataTable AbsenceDocInsert
+        {
+            get { return tableAbsenceDocInsert; }
+        }
+
+        public AbsenceLinesInsertDataTable AbsenceLinesInsert
+        {
+            get { return tableAbsenceLinesInsert; }
         }
 
         /// <summary>
@@ -78,6 +102,77 @@ namespace GarlaTo.DataSets
             public DateTime ReadyBefore { get { return (DateTime)this["ReadyBefore"]; } set { this["ReadyBefore"] = value; } }
             public int GoodsId { get { return (int)this["GoodsId"]; } set { this["GoodsId"] = value; } }
         }
+
+        /// <summary>
+        /// One batch with the pack of its goods and whether the pack may be split.
+        /// </summary>
+        public class PartyDefaultDataTable : TypedTable<PartyDefaultRow>
+        {
+            public PartyDefaultDataTable() : base("PartyDefault")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("GoodsId", typeof(int));
+                AddColumn("BarCode", typeof(string));
+                AddColumn("RestQntty", typeof(int));
+                AddColumn("AllowUnPack", typeof(bool));
+                AddColumn("RetailPack", typeof(int));
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new PartyDefaultRow(builder);
+            }
+        }
+
+        public class PartyDefaultRow : DataRow
+        {
+            internal PartyDefaultRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int Id { get { return (int)this["Id"]; } set { this["Id"] = value; } }
+            public int GoodsId { get { return (int)this["GoodsId"]; } set { this["GoodsId"] = value; } }
+            public string BarCode { get { return (string)this["BarCode"]; } set { this["BarCode"] = value; } }
+            public int RestQntty { get { return (int)this["RestQntty"]; } set { this["RestQntty"] = value; } }
+            public bool AllowUnPack { get { return (bool)this["AllowUnPack"]; } set { this["AllowUnPack"] = value; } }
+            public int RetailPack { get { return (int)this["RetailPack"]; } set { this["RetailPack"] = value; } }
+        }
+
+        /// <summary>
+        /// The refusal document (goods asked for and absent) that AbsenceDocInsert wrote.
+        /// </summary>
+        public class AbsenceDocInsertDataTable : TypedTable<AbsenceDocInsertRow>
+        {
+            public AbsenceDocInsertDataTable() : base("AbsenceDocInsert")
+            {
+                AddColumn("Id", typeof(int));
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new AbsenceDocInsertRow(builder);
+            }
+        }
+
+        public class AbsenceDocInsertRow : DataRow
+        {
+            internal AbsenceDocInsertRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int Id { get { return (int)this["Id"]; } set { this["Id"] = value; } }
+        }
+
+        /// <summary>
+        /// The refusal line that AbsenceLinesInsert wrote.
+        /// </summary>
+        public class AbsenceLinesInsertDataTable : TypedTable<DataRow>
+        {
+            public AbsenceLinesInsertDataTable() : base("AbsenceLinesInsert")
+            {
+                AddColumn("Id", typeof(int));
+            }
+        }
     }
 }
 
@@ -104,6 +199,68 @@ namespace GarlaTo.DataSets.UtilTableAdapters
         {
             return Scalar(Command("SELECT (SELECT TOP (1) Id FROM CD.DepartmentUsers WHERE Login = @Login)", CommandType.Text,
                 Parameter("@Login", SqlDbType.VarChar, login)));
+        }
+
+        /// <summary>
+        /// The first goods whose name begins with name, DBNull for none.
+        /// </summary>
+        public object GoodsIdFromName(string name)
+        {
+            return Scalar(Command("SELECT (SELECT TOP (1) Id FROM dbo.vwGoodsDetailed WHERE FullName LIKE @Name + '%' ORDER BY FullName, Id)", CommandType.Text,
+                Parameter("@Name", SqlDbType.NVarChar, name)));
+        }
+    }
+
+    public partial class PartyDefaultTableAdapter : TableAdapter
+    {
+        public Util.PartyDefaultDataTable GetData(int partyId)
+        {
+            Util.PartyDefaultDataTable table = new Util.PartyDefaultDataTable();
+            Fill(table, Command(@"SELECT p.Id, p.GoodsId, p.BarCode, p.RestQntty, g.AllowUnPack, g.RetailPack
+FROM CD.Parties AS p INNER JOIN CA.Goods AS g ON g.Id = p.GoodsId
+WHERE p.Id = @PartyId", CommandType.Text, Parameter("@PartyId", SqlDbType.Int, partyId)));
+            return table;
+        }
+    }
+
+    /// <summary>
+    /// Writes the header of a refusal document (type 14); supplier is a contragent's name.
+    /// </summary>
+    public partial class AbsenceDocInsertTableAdapter : TableAdapter
+    {
+        public Util.AbsenceDocInsertDataTable GetData(DateTime docDate, string supplier, string supplierDocNumber, DateTime supplierDocDate, string mw)
+        {
+            Util.AbsenceDocInsertDataTable table = new Util.AbsenceDocInsertDataTable();
+            Fill(table, Command(@"INSERT INTO CA.Documents (DocTypeId, DocDate, ContragentId, ContragentDocNumber, ContragentDocDate, MD, MW)
+VALUES (14, @DocDate, ISNULL((SELECT TOP (1) Id FROM CA.Contragents WHERE Name = @Supplier), 0), @ContragentDocNumber, @ContragentDocDate, GETDATE(), @MW);
+SELECT Id FROM CA.Documents WHERE Id = SCOPE_IDENTITY()", CommandType.Text,
+                Parameter("@DocDate", SqlDbType.DateTime, docDate),
+                Parameter("@Supplier", SqlDbType.NVarChar, supplier),
+                Parameter("@ContragentDocNumber", SqlDbType.VarChar, supplierDocNumber),
+                Parameter("@ContragentDocDate", SqlDbType.DateTime, supplierDocDate),
+                Parameter("@MW", SqlDbType.VarChar, mw)));
+            return table;
+        }
+    }
+
+    /// <summary>
+    /// Writes a line of a refusal document: the goods asked for and how many.
+    /// </summary>
+    public partial class AbsenceLinesInsertTableAdapter : TableAdapter
+    {
+        public Util.AbsenceLinesInsertDataTable GetData(int docId, int goodsId, int qntty, string note, DateTime md, string mw)
+        {
+            Util.AbsenceLinesInsertDataTable table = new Util.AbsenceLinesInsertDataTable();
+            Fill(table, Command(@"INSERT INTO CD.ManageDocLines (DocId, GoodsId, Qntty, Note, MD, MW)
+VALUES (@DocId, @GoodsId, @Qntty, @Note, @MD, @MW);
+SELECT Id FROM CD.ManageDocLines WHERE Id = SCOPE_IDENTITY()", CommandType.Text,
+                Parameter("@DocId", SqlDbType.Int, docId),
+                Parameter("@GoodsId", SqlDbType.Int, goodsId),
+                Parameter("@Qntty", SqlDbType.Int, qntty),
+                Parameter("@Note", SqlDbType.VarChar, note),
+                Parameter("@MD", SqlDbType.DateTime, md),
+                Parameter("@MW", SqlDbType.VarChar, mw)));
+            return table;
         }
     }
 }

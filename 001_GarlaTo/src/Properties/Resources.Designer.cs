@@ -72,5 +72,11 @@ namespace GarlaTo.Properties {
                 return ResourceManager.GetString("strIncorrectComPortName", resourceCulture);
             }
         }
+        
+        internal static string strClosingCashCheck {
+            get {
+                return ResourceManager.GetString("strClosingCashCheck", resourceCulture);
+            }
+        }
     }
 }

@@ -348,7 +348,7 @@ namespace GarlaTo.Sales {
 			char ch = e.KeyChar;
 			// With KeyPreview on, digits typed into any box build up here, quantity digits
 			// included. The 13th digit fills the barcode box and is marked handled so the focused
-			// box does not get it. Any non-digit resets the buffer except Enter.
+			// box does not get it. Any non-digit, Enter too, resets the buffer.
 			if (Char.IsDigit(ch)) {
 				buffer += ch;
 				if (buffer.Length == 13) { 
@@ -357,8 +357,7 @@ namespace GarlaTo.Sales {
 					e.Handled = true;
 				}
 			} else {
-                if (e.KeyChar != (char)13)
-				    buffer = String.Empty; 
+				buffer = String.Empty; 
 			}
 		}
 

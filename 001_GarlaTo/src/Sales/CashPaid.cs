@@ -1,0 +1,37 @@
+using System;
+using System.Windows.Forms;
+using GarlaTo.Util;
+
+namespace GarlaTo.Sales
+{
+    /// <summary>
+    /// Оплата чека: the sum the customer pays, the kind of payment (Util.Payments.Common) and the
+    /// discount in percent.
+    /// </summary>
+    public partial class CashPaid : Form
+    {
+        public CashPaid()
+        {
+            InitializeComponent();
+            comboBoxPayment.DataSource = new Util.Payments.Common().Payments;
+            comboBoxPayment.DisplayMember = "Value";
+            comboBoxPayment.ValueMember = "Key";
+        }
+
+        public TypePayment Payment
+        {
+            get { return (TypePayment)(int)comboBoxPayment.SelectedValue; }
+        }
+
+        public byte Discount
+        {
+            get { return (byte)numericUpDownDiscount.Value; }
+        }
+
+        private void CashPaid_Shown(object sender, EventArgs e)
+        {
+            numericUpDownPaid.Focus();
+            numericUpDownPaid.Select(0, numericUpDownPaid.Text.Length);
+        }
+    }
+}
