@@ -173,5 +173,11 @@ namespace GarlaTo.Properties {
                 return ResourceManager.GetString("strUpdateDocLine", resourceCulture);
             }
         }
+
+        internal static string strClosingCashCheck {
+            get {
+                return ResourceManager.GetString("strClosingCashCheck", resourceCulture);
+            }
+        }
     }
 }
