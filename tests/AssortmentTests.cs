@@ -78,7 +78,9 @@ namespace GarlaTo.Tests
                 Assert.Equal("", Click(details, "btnGoodsAdd"));
                 Assert.Contains("Такой товар уже есть", Click(details, "btnGoodsAdd"));
                 Assert.Equal(1, database.Scalar("SELECT COUNT(*) FROM CA.Goods WHERE AssortmentId = @p0 AND RetailPack = 10", id));
-                Assert.Equal(1, Field<DataGridView>(details, "dgvGoods").Rows.Count);
+                DataGridView goods = Field<DataGridView>(details, "dgvGoods");
+                Assert.Equal(1, goods.Rows.Count);
+                Assert.Equal(10, goods.Rows[0].Cells["retailPackColumn"].Value);
 
                 Field<ToolStripTextBox>(list, "txbFilter").Text = name;
                 Click(list, "btnFiltr");

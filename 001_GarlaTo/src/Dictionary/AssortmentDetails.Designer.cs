@@ -78,7 +78,7 @@ namespace GarlaTo.Dictionary
             // 
             this.txbName.Location = new System.Drawing.Point(200, 12);
             this.txbName.Name = "txbName";
-            this.txbName.Size = new System.Drawing.Size(300, 20);
+            this.txbName.Size = new System.Drawing.Size(290, 20);
             this.txbName.TabIndex = 0;
             // 
             // lblCatalog
@@ -92,7 +92,7 @@ namespace GarlaTo.Dictionary
             // 
             this.cbCatalog.Location = new System.Drawing.Point(200, 38);
             this.cbCatalog.Name = "cbCatalog";
-            this.cbCatalog.Size = new System.Drawing.Size(300, 20);
+            this.cbCatalog.Size = new System.Drawing.Size(290, 20);
             this.cbCatalog.TabIndex = 1;
             this.cbCatalog.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbCatalog.DisplayMember = "Name";
@@ -109,7 +109,7 @@ namespace GarlaTo.Dictionary
             // 
             this.cbMedForm.Location = new System.Drawing.Point(200, 64);
             this.cbMedForm.Name = "cbMedForm";
-            this.cbMedForm.Size = new System.Drawing.Size(300, 20);
+            this.cbMedForm.Size = new System.Drawing.Size(290, 20);
             this.cbMedForm.TabIndex = 2;
             this.cbMedForm.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbMedForm.DisplayMember = "Name";
@@ -126,7 +126,7 @@ namespace GarlaTo.Dictionary
             // 
             this.txbABList.Location = new System.Drawing.Point(200, 90);
             this.txbABList.Name = "txbABList";
-            this.txbABList.Size = new System.Drawing.Size(300, 20);
+            this.txbABList.Size = new System.Drawing.Size(290, 20);
             this.txbABList.TabIndex = 3;
             // 
             // lblNotPatentedRus
@@ -140,7 +140,7 @@ namespace GarlaTo.Dictionary
             // 
             this.txbNotPatentedRus.Location = new System.Drawing.Point(200, 116);
             this.txbNotPatentedRus.Name = "txbNotPatentedRus";
-            this.txbNotPatentedRus.Size = new System.Drawing.Size(300, 20);
+            this.txbNotPatentedRus.Size = new System.Drawing.Size(290, 20);
             this.txbNotPatentedRus.TabIndex = 4;
             // 
             // lblNotPatentedLat
@@ -154,7 +154,7 @@ namespace GarlaTo.Dictionary
             // 
             this.txbNotPatentedLat.Location = new System.Drawing.Point(200, 142);
             this.txbNotPatentedLat.Name = "txbNotPatentedLat";
-            this.txbNotPatentedLat.Size = new System.Drawing.Size(300, 20);
+            this.txbNotPatentedLat.Size = new System.Drawing.Size(290, 20);
             this.txbNotPatentedLat.TabIndex = 5;
             // 
             // lblStoreTemperature
@@ -168,7 +168,7 @@ namespace GarlaTo.Dictionary
             // 
             this.txbStoreTemperature.Location = new System.Drawing.Point(200, 168);
             this.txbStoreTemperature.Name = "txbStoreTemperature";
-            this.txbStoreTemperature.Size = new System.Drawing.Size(300, 20);
+            this.txbStoreTemperature.Size = new System.Drawing.Size(290, 20);
             this.txbStoreTemperature.TabIndex = 6;
             // 
             // lblBeforeOverdue
@@ -182,7 +182,7 @@ namespace GarlaTo.Dictionary
             // 
             this.txbBeforeOverdue.Location = new System.Drawing.Point(200, 194);
             this.txbBeforeOverdue.Name = "txbBeforeOverdue";
-            this.txbBeforeOverdue.Size = new System.Drawing.Size(300, 20);
+            this.txbBeforeOverdue.Size = new System.Drawing.Size(290, 20);
             this.txbBeforeOverdue.TabIndex = 7;
             // 
             // lblReferentPrice
@@ -196,7 +196,7 @@ namespace GarlaTo.Dictionary
             // 
             this.txbReferentPrice.Location = new System.Drawing.Point(200, 220);
             this.txbReferentPrice.Name = "txbReferentPrice";
-            this.txbReferentPrice.Size = new System.Drawing.Size(300, 20);
+            this.txbReferentPrice.Size = new System.Drawing.Size(290, 20);
             this.txbReferentPrice.TabIndex = 8;
             // 
             // lblReferentDate
@@ -210,7 +210,7 @@ namespace GarlaTo.Dictionary
             // 
             this.dtpReferentDate.Location = new System.Drawing.Point(200, 246);
             this.dtpReferentDate.Name = "dtpReferentDate";
-            this.dtpReferentDate.Size = new System.Drawing.Size(300, 20);
+            this.dtpReferentDate.Size = new System.Drawing.Size(290, 20);
             this.dtpReferentDate.TabIndex = 9;
             this.dtpReferentDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpReferentDate.ShowCheckBox = true;
@@ -227,7 +227,7 @@ namespace GarlaTo.Dictionary
             // 
             this.txbNote.Location = new System.Drawing.Point(200, 272);
             this.txbNote.Name = "txbNote";
-            this.txbNote.Size = new System.Drawing.Size(300, 20);
+            this.txbNote.Size = new System.Drawing.Size(290, 20);
             this.txbNote.TabIndex = 10;
             // 
             // chbGNVLS
@@ -263,9 +263,9 @@ namespace GarlaTo.Dictionary
             // 
             // cbManufacturer
             // 
-            this.cbManufacturer.Location = new System.Drawing.Point(200, 20);
+            this.cbManufacturer.Location = new System.Drawing.Point(130, 20);
             this.cbManufacturer.Name = "cbManufacturer";
-            this.cbManufacturer.Size = new System.Drawing.Size(300, 20);
+            this.cbManufacturer.Size = new System.Drawing.Size(290, 20);
             this.cbManufacturer.TabIndex = 14;
             this.cbManufacturer.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbManufacturer.DisplayMember = "Name";
@@ -280,9 +280,9 @@ namespace GarlaTo.Dictionary
             // 
             // cbCountry
             // 
-            this.cbCountry.Location = new System.Drawing.Point(200, 46);
+            this.cbCountry.Location = new System.Drawing.Point(130, 46);
             this.cbCountry.Name = "cbCountry";
-            this.cbCountry.Size = new System.Drawing.Size(300, 20);
+            this.cbCountry.Size = new System.Drawing.Size(290, 20);
             this.cbCountry.TabIndex = 15;
             this.cbCountry.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbCountry.DisplayMember = "Name";
@@ -297,9 +297,9 @@ namespace GarlaTo.Dictionary
             // 
             // nudWholesalePack
             // 
-            this.nudWholesalePack.Location = new System.Drawing.Point(200, 72);
+            this.nudWholesalePack.Location = new System.Drawing.Point(130, 72);
             this.nudWholesalePack.Name = "nudWholesalePack";
-            this.nudWholesalePack.Size = new System.Drawing.Size(300, 20);
+            this.nudWholesalePack.Size = new System.Drawing.Size(290, 20);
             this.nudWholesalePack.TabIndex = 16;
             this.nudWholesalePack.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.nudWholesalePack.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
@@ -314,9 +314,9 @@ namespace GarlaTo.Dictionary
             // 
             // nudRetailPack
             // 
-            this.nudRetailPack.Location = new System.Drawing.Point(200, 98);
+            this.nudRetailPack.Location = new System.Drawing.Point(130, 98);
             this.nudRetailPack.Name = "nudRetailPack";
-            this.nudRetailPack.Size = new System.Drawing.Size(300, 20);
+            this.nudRetailPack.Size = new System.Drawing.Size(290, 20);
             this.nudRetailPack.TabIndex = 17;
             this.nudRetailPack.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.nudRetailPack.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
@@ -331,9 +331,9 @@ namespace GarlaTo.Dictionary
             // 
             // txbBarCode
             // 
-            this.txbBarCode.Location = new System.Drawing.Point(200, 124);
+            this.txbBarCode.Location = new System.Drawing.Point(130, 124);
             this.txbBarCode.Name = "txbBarCode";
-            this.txbBarCode.Size = new System.Drawing.Size(300, 20);
+            this.txbBarCode.Size = new System.Drawing.Size(290, 20);
             this.txbBarCode.TabIndex = 18;
             // 
             // btnSave
@@ -388,9 +388,9 @@ namespace GarlaTo.Dictionary
             this.grbGoods.Controls.Add(this.btnGoodsEdit);
             this.grbGoods.Controls.Add(this.btnGoodsDelete);
             this.grbGoods.Controls.Add(this.dgvGoods);
-            this.grbGoods.Location = new System.Drawing.Point(12, 402);
+            this.grbGoods.Location = new System.Drawing.Point(505, 12);
             this.grbGoods.Name = "grbGoods";
-            this.grbGoods.Size = new System.Drawing.Size(600, 384);
+            this.grbGoods.Size = new System.Drawing.Size(500, 384);
             this.grbGoods.TabIndex = 23;
             this.grbGoods.TabStop = false;
             this.grbGoods.Text = "Товары";
@@ -411,7 +411,7 @@ namespace GarlaTo.Dictionary
             this.dgvGoods.Name = "dgvGoods";
             this.dgvGoods.ReadOnly = true;
             this.dgvGoods.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvGoods.Size = new System.Drawing.Size(576, 190);
+            this.dgvGoods.Size = new System.Drawing.Size(476, 190);
             this.dgvGoods.TabIndex = 24;
             this.dgvGoods.SelectionChanged += new System.EventHandler(this.dgvGoods_SelectionChanged);
             // 
@@ -454,7 +454,7 @@ namespace GarlaTo.Dictionary
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(624, 798);
+            this.ClientSize = new System.Drawing.Size(1017, 408);
             this.Controls.Add(this.lblName);
             this.Controls.Add(this.txbName);
             this.Controls.Add(this.lblCatalog);

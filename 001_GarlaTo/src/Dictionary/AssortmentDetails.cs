@@ -16,7 +16,6 @@ namespace GarlaTo.Dictionary
     {
         private readonly DataSets.Dictionary.AssortmentDataTable table;
         private DataSets.Dictionary.AssortmentRow row;
-        private readonly DataView goods = new DataView();
 
         public AssortmentDetails(ActionType action, DataSets.Dictionary.AssortmentDataTable table, int id)
         {
@@ -34,7 +33,6 @@ namespace GarlaTo.Dictionary
                 cbMedForm.DataSource = MedForm.Data;
                 cbManufacturer.DataSource = Manufacturer.Data;
                 cbCountry.DataSource = Country.Data;
-                dgvGoods.DataSource = goods;
                 ShowRow();
             }
             catch (Exception ex)
@@ -73,8 +71,7 @@ namespace GarlaTo.Dictionary
 
         private void ShowGoods()
         {
-            goods.Table = Goods.Data;
-            goods.RowFilter = "AssortmentId = " + row.Id;
+            dgvGoods.DataSource = new DataView(Goods.Data, "AssortmentId = " + row.Id, "", DataViewRowState.CurrentRows);
         }
 
         private static object Text2Value(string text, Func<string, object> parse)
