@@ -15,7 +15,7 @@ namespace GarlaTo.Util
             XmlSerializer x = new XmlSerializer(typeof (SettingFile));
             // The old file is deleted before writing. A failure during serialization therefore
             // leaves no settings file, and GetSetting then returns defaults.
-            if (File.Exists(Path)) File.Delete(Path);
+            if (System.IO.File.Exists(Path)) System.IO.File.Delete(Path);
             using (FileStream fs = new FileStream(Path, FileMode.Create, FileAccess.Write))
             {
                 using (TextWriter writer = new StreamWriter(fs))
@@ -28,7 +28,7 @@ namespace GarlaTo.Util
         public static SettingFile GetSetting()
         {
             // A missing file is not an error: a new SettingFile with its defaults is returned.
-            if (!File.Exists(Path)) 
+            if (!System.IO.File.Exists(Path)) 
             {
                 SettingFile sf = new SettingFile();
                 return sf;

@@ -114,12 +114,12 @@ namespace GarlaTo.Util
         {
             get
             {
-                if (File.Exists(FileTemplatePath))
+                if (System.IO.File.Exists(FileTemplatePath))
                 {
                     StreamReader sr = null;
                     try
                     {
-                        sr = File.OpenText(FileTemplatePath);
+                        sr = System.IO.File.OpenText(FileTemplatePath);
                         string text = sr.ReadToEnd();
                         return text;
                     }
