@@ -107,7 +107,7 @@ namespace GarlaTo.Stock
                     {
                         // A new header ends up last in the parent grid, so the parent grid's
                         // selection moves there.
-                        reprices.repricesGridView.CurrentCell = reprices.repricesGridView.Rows[reprices.repricesGridView.Rows.Count - 1].Cells[reprices.repricesGridView.CurrentCell.ColumnIndex];
+                        reprices.repricesGridView.CurrentCell = reprices.repricesGridView.Rows[reprices.repricesGridView.Rows.Count - 1].Cells[reprices.repricesGridView.CurrentCell != null ? reprices.repricesGridView.CurrentCell.ColumnIndex : 0];
                         // Every line of a new document is given the header's Id before the lines
                         // are written.
                         for (int i = 0, count = stock.RepriceLines.Rows.Count; i < count; i++) stock.RepriceLines[i].DocId = repricesRow.Id;
@@ -279,7 +279,7 @@ namespace GarlaTo.Stock
                     row.MW = FirstForm.Login;
                     stock.RepriceLines.AddRepriceLinesRow(row);
                     // The added row is last in the grid, so selection moves there.
-                    linesGridView.CurrentCell = linesGridView.Rows[stock.RepriceLines.Count - 1].Cells[linesGridView.CurrentCell.ColumnIndex];
+                    linesGridView.CurrentCell = linesGridView.Rows[linesGridView.Rows.Count - 1].Cells[linesGridView.CurrentCell != null ? linesGridView.CurrentCell.ColumnIndex : 0];
                 }
                 catch (SqlException ex)
                 {

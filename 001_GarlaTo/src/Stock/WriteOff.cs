@@ -143,7 +143,7 @@ namespace GarlaTo.Stock
                     {
                         writeOffs.writeOffsGridView.CurrentCell = writeOffs.writeOffsGridView.Rows[
                             writeOffs.writeOffsGridView.Rows.Count - 1].Cells[
-                            writeOffs.writeOffsGridView.CurrentCell.ColumnIndex];
+                            writeOffs.writeOffsGridView.CurrentCell != null ? writeOffs.writeOffsGridView.CurrentCell.ColumnIndex : 0];
 
                         // Lines of a new document were created with the header's Id from before
                         // the save. This copies over the Id held after the header update.
@@ -341,7 +341,7 @@ namespace GarlaTo.Stock
                     stock.WriteOffLines.AddWriteOffLinesRow(writeOffLineRow);
                     // Moves the current cell to the last grid row, where the new line is expected
                     // to appear.
-                    linesGridView.CurrentCell = linesGridView.Rows[stock.WriteOffLines.Count - 1].Cells[linesGridView.CurrentCell.ColumnIndex];
+                    linesGridView.CurrentCell = linesGridView.Rows[linesGridView.Rows.Count - 1].Cells[linesGridView.CurrentCell != null ? linesGridView.CurrentCell.ColumnIndex : 0];
                 }
                 catch (SqlException exception)
                 {
