@@ -114,6 +114,8 @@ namespace GarlaTo.Tests
                     dialog.DialogResult = DialogResult.OK;
                     return true;
                 });
+                // the skipped line is not counted
+                Assert.Equal(2, list.stock.ShiftsOut.Single(r => r.RowState != System.Data.DataRowState.Deleted && !r.IsNull("ParentId") && r.ParentId == invoice).Lines);
             }
 
             int doc = Scalar("SELECT Id FROM CA.Documents WHERE ParentId = @p0 AND DocTypeId = 4 AND ShiftDepartmentId = @p1", invoice, branch);

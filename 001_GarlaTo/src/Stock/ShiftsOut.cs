@@ -199,7 +199,7 @@ namespace GarlaTo.Stock
                                     shiftOutLinesTableAdapter.Update(rowLines);
                                     sum = sum + rowLines.RetailSum;
                                 }
-                                rowShiftOut.Lines = stock.ShiftOutLinesByIncome.Count;
+                                rowShiftOut.Lines = stock.ShiftOutLinesByIncome.Select("RestQntty >= 1").Length;
                                 rowShiftOut.DocSum = sum;
                                 // Lines and DocSum are set only in memory. Accepting the row marks
                                 // it unchanged, so a later Update of the table does not send these

@@ -12,9 +12,9 @@ namespace GarlaTo.Util
     public static class DataTable
     {
         /// <summary>
-        /// state: the progress of a long run; the transfer files pass null.
+        /// state: the progress window of a long run (011 Sync); the transfer files pass null.
         /// </summary>
-        public static void Save(object state, System.Data.DataTable table, BinaryWriter writer)
+        public static void Save(Sync.State state, System.Data.DataTable table, BinaryWriter writer)
         {
             int columnsCount = table.Columns.Count;
             writer.Write(table.TableName);
@@ -54,7 +54,7 @@ namespace GarlaTo.Util
             }
         }
 
-        public static System.Data.DataTable Load(object state, BinaryReader reader)
+        public static System.Data.DataTable Load(Sync.State state, BinaryReader reader)
         {
             System.Data.DataTable table = new System.Data.DataTable(reader.ReadString());
             int columnsCount = reader.ReadInt32();
