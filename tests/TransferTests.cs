@@ -187,6 +187,13 @@ namespace GarlaTo.Tests
                 });
                 Assert.Equal(4, Scalar("SELECT RestQntty FROM CD.Parties WHERE DocId = @p0", changed));
                 Assert.Equal(1, Scalar("SELECT COUNT(*) FROM CD.Parties WHERE DocId = @p0 AND Blocked = 1", changed));
+
+                // and deleted, with the batches it made
+                listIn.shiftsInGridView.ClearSelection();
+                listRow.Selected = true;
+                Click(Field<ToolStripButton>(listIn, "toolStripButtonDelete"), () => false);
+                Assert.Equal(0, Scalar("SELECT COUNT(*) FROM CA.Documents WHERE Id = @p0", changed));
+                Assert.Equal(0, Scalar("SELECT COUNT(*) FROM CD.Parties WHERE DocId = @p0", changed));
             }
         }
 
