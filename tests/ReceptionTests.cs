@@ -171,6 +171,12 @@ namespace GarlaTo.Tests
                 // the code the user linked is the supplier's code of the chosen goods now
                 Assert.Equal(newGoods, database.Scalar("SELECT GoodsId FROM CA.GoodsVsContragents WHERE ContragentId = @p0 AND GoodsCode = 778", supplier));
                 Assert.Equal(2, Field<DataGridView>(list, "dgvLines").Rows.Count);
+                // the stock list of the department has the parties
+                DataSets.Util util = new DataSets.Util();
+                Data.Party.PopulatePartyTable(util.CurrentParty, 0, 0);
+                int[] listed = util.CurrentParty.Select(row => row.Id).ToArray();
+                Assert.Contains((int)database.Scalar("SELECT MIN(Id) FROM CD.Parties WHERE DocId = @p0", invoice), listed);
+                Assert.Contains((int)database.Scalar("SELECT MAX(Id) FROM CD.Parties WHERE DocId = @p0", invoice), listed);
 
                 // the file once more shows the same invoice
                 TakeIn(list, "4521.001");
@@ -186,19 +192,17 @@ namespace GarlaTo.Tests
             {
                 WaybillsImportList list = Open(main);
                 TakeIn(list, "4522.001");
-                Answering(() => Field<Button>(list, "btnAddLine").PerformClick(), form =>
-                {
-                    if (!(form is AddRowWithInnerGoods)) return false;
-                    Controls.Selecter goods = Field<Controls.Selecter>(form, "selecter1");
-                    goods.SelectedValue = newGoods;
-                    goods.SelectedText = "Цитрамон " + suffix;
-                    Field<TextBox>(form, "txbCount").Text = "5";
-                    Field<TextBox>(form, "txbPriceSupplaerWithNDS").Text = "110";
-                    Field<TextBox>(form, "txbMarkUp").Text = "20";
-                    Field<TextBox>(form, "txbRetailPrice").Text = "132";
-                    Field<Button>(form, "button2").PerformClick();
-                    return true;
-                });
+                Field<Button>(list, "btnAddLine").PerformClick();
+                AddRowWithInnerGoods line = Application.OpenForms.OfType<AddRowWithInnerGoods>().Single(form => form.Visible);
+                Controls.Selecter goods = Field<Controls.Selecter>(line, "selecter1");
+                goods.SelectedValue = newGoods;
+                goods.SelectedText = "Цитрамон " + suffix;
+                Field<TextBox>(line, "txbCount").Text = "5";
+                Field<TextBox>(line, "txbPriceSupplaerWithNDS").Text = "110";
+                Field<TextBox>(line, "txbMarkUp").Text = "20";
+                Field<TextBox>(line, "txbRetailPrice").Text = "132";
+                Field<Button>(line, "button2").PerformClick();
+                Assert.False(line.Visible);
 
                 int invoice = Invoice();
                 Assert.Equal(5, database.Scalar("SELECT RestQntty FROM CD.Parties WHERE DocId = @p0 AND GoodsId = @p1 AND RetailPrice = 132", invoice, newGoods));

@@ -247,17 +247,30 @@ namespace GarlaTo.ReceptionGoods
         private void btnAddLine_Click(object sender, EventArgs e)
         {
             if (invoice == null) return;
-            using (AddRowWithInnerGoods line = new AddRowWithInnerGoods(invoice.Id, this))
-                line.ShowDialog(this);
+            ShowLine(new AddRowWithInnerGoods(invoice.Id, this));
         }
 
         private void dgvLines_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0) return;
             DataRowView view = dgvLines.Rows[e.RowIndex].DataBoundItem as DataRowView;
-            using (AddRowWithInnerGoods line = new AddRowWithInnerGoods((waybillsData.CurrentNaklRow)view.Row, ActionType.Update))
-                line.ShowDialog(this);
-            lbNaklList_DoubleClick(lbNaklList, EventArgs.Empty);
+            ShowLine(new AddRowWithInnerGoods((waybillsData.CurrentNaklRow)view.Row, ActionType.Update));
+        }
+
+        /// <summary>
+        /// The line form hides itself instead of closing: once hidden it is let go, and the
+        /// invoice is shown anew with the line edited.
+        /// </summary>
+        private void ShowLine(AddRowWithInnerGoods line)
+        {
+            line.VisibleChanged += delegate
+            {
+                if (line.Visible) return;
+                BeginInvoke((MethodInvoker)line.Dispose);
+                if (line.OpenAction == ActionType.Update)
+                    lbNaklList_DoubleClick(lbNaklList, EventArgs.Empty);
+            };
+            line.Show();
         }
     }
 }
