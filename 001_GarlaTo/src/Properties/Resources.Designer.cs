@@ -55,6 +55,24 @@ namespace GarlaTo.Properties {
             }
         }
         
+        internal static string strDeleteDoc {
+            get {
+                return ResourceManager.GetString("strDeleteDoc", resourceCulture);
+            }
+        }
+        
+        internal static string strDeleteDocLine {
+            get {
+                return ResourceManager.GetString("strDeleteDocLine", resourceCulture);
+            }
+        }
+        
+        internal static string strDocIsChanged {
+            get {
+                return ResourceManager.GetString("strDocIsChanged", resourceCulture);
+            }
+        }
+        
         internal static string strError {
             get {
                 return ResourceManager.GetString("strError", resourceCulture);
@@ -70,6 +88,65 @@ namespace GarlaTo.Properties {
         internal static string strIncorrectComPortName {
             get {
                 return ResourceManager.GetString("strIncorrectComPortName", resourceCulture);
+            }
+        }
+        
+        internal static string strLoadTable {
+            get {
+                return ResourceManager.GetString("strLoadTable", resourceCulture);
+            }
+        }
+        
+        internal static string strDownloadTable {
+            get {
+                return ResourceManager.GetString("strDownloadTable", resourceCulture);
+            }
+        }
+        
+        internal static string strDeleteTableRows {
+            get {
+                return ResourceManager.GetString("strDeleteTableRows", resourceCulture);
+            }
+        }
+        
+        internal static string strUploadTable {
+            get {
+                return ResourceManager.GetString("strUploadTable", resourceCulture);
+            }
+        }
+        
+        internal static string strSaveTable {
+            get {
+                return ResourceManager.GetString("strSaveTable", resourceCulture);
+            }
+        }
+        
+        internal static string strTemplateInsertUpdate {
+            get {
+                return ResourceManager.GetString("strTemplateInsertUpdate", resourceCulture);
+            }
+        }
+        
+        internal static string strTemplateDeleteLog {
+            get {
+                return ResourceManager.GetString("strTemplateDeleteLog", resourceCulture);
+            }
+        }
+        internal static string strInsertDocLine {
+            get {
+                return ResourceManager.GetString("strInsertDocLine", resourceCulture);
+            }
+        }
+        
+        internal static string strUndefined {
+            get {
+                return ResourceManager.GetString("strUndefined", resourceCulture);
+            }
+        }
+        
+        internal static string strUpdateDocLine {
+            get {
+                return ResourceManager.GetString("strUpdateDocLine", resourceCulture);
             }
         }
     }
