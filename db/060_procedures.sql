@@ -385,3 +385,127 @@ WHERE DocId = @DocId AND PartyId IN (SELECT Id FROM CD.Parties WHERE InputLineId
 COMMIT
 SELECT @Id AS Id
 GO
+-- Returns to suppliers (document type 8; 001 ReceptionGoods/SupplierReturns, SupplierReturn):
+-- each line takes its quantity off a party received from the supplier (Qntty < 0 in
+-- CA.GoodsDocLines).
+
+-- Writes a new return to supplier @ContragentId with the next number of its type.
+CREATE PROCEDURE dbo.SupplierReturnDocInsert
+    @DocDate datetime,
+    @ContragentId int,
+    @Note varchar(250),
+    @MW varchar(50),
+    @Id int OUTPUT,
+    @DocNumber varchar(20) OUTPUT,
+    @MD datetime OUTPUT
+AS
+SET NOCOUNT ON
+BEGIN TRAN
+SET @MD = GETDATE()
+SELECT @DocNumber = CAST(ISNULL(MAX(CAST(DocNumber AS int)), 0) + 1 AS varchar(20)) FROM CA.Documents WHERE DocTypeId = 8
+INSERT INTO CA.Documents (DocTypeId, DocNumber, DocDate, DepartmentId, ContragentId, Note, MD, MW)
+SELECT 8, @DocNumber, @DocDate, ISNULL(MIN(DepartmentId), 0), @ContragentId, @Note, @MD, @MW FROM PR.DepartmentOptions
+SET @Id = SCOPE_IDENTITY()
+COMMIT
+GO
+-- Deletes a return to a supplier that nobody has changed since it was read: its lines give their
+-- quantities back to their parties.
+CREATE PROCEDURE dbo.SupplierReturnDocDelete
+    @Original_Id int,
+    @Original_MD datetime
+AS
+SET NOCOUNT ON
+BEGIN TRAN
+IF NOT EXISTS (SELECT * FROM CA.Documents WHERE Id = @Original_Id AND MD = @Original_MD AND DocTypeId = 8)
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Документ изменён или удалён другим пользователем', 16, 1)
+    RETURN
+END
+UPDATE CD.Parties
+SET RestQntty = RestQntty - (SELECT SUM(l.Qntty) FROM CA.GoodsDocLines AS l WHERE l.DocId = @Original_Id AND l.PartyId = CD.Parties.Id),
+    MD = GETDATE(), MW = SUSER_SNAME()
+WHERE Id IN (SELECT PartyId FROM CA.GoodsDocLines WHERE DocId = @Original_Id)
+DELETE FROM CA.GoodsDocLines WHERE DocId = @Original_Id
+DELETE FROM CA.Documents WHERE Id = @Original_Id
+COMMIT
+GO
+-- Writes a line of return @DocId: takes @Qntty off the party @PartyId, which must have as much.
+CREATE PROCEDURE dbo.SupplierReturnLineInsert
+    @DocId int,
+    @PartyId int,
+    @Qntty int,
+    @Note varchar(250),
+    @MW varchar(50),
+    @Id int OUTPUT,
+    @MD datetime OUTPUT
+AS
+SET NOCOUNT ON
+DECLARE @Price decimal(19,2), @Rest int
+BEGIN TRAN
+SELECT @Price = RetailPrice, @Rest = RestQntty FROM CD.Parties WHERE Id = @PartyId
+IF @Rest IS NULL OR @Rest < @Qntty
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Остаток партии меньше количества строки', 16, 1)
+    RETURN
+END
+SET @MD = GETDATE()
+UPDATE CD.Parties SET RestQntty = RestQntty - @Qntty, MD = @MD, MW = @MW WHERE Id = @PartyId
+INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, Note, MD, MW)
+VALUES (@DocId, @PartyId, -@Qntty, -@Qntty * @Price, @Note, @MD, @MW)
+SET @Id = SCOPE_IDENTITY()
+COMMIT
+GO
+-- Changes a line of a return that nobody has changed since it was read: the party gets the old
+-- quantity back and gives the new one.
+CREATE PROCEDURE dbo.SupplierReturnLineUpdate
+    @Original_Id int,
+    @Original_MD datetime,
+    @Qntty int,
+    @Note varchar(250),
+    @MW varchar(50),
+    @MD datetime OUTPUT
+AS
+SET NOCOUNT ON
+DECLARE @PartyId int, @Old int, @Price decimal(19,2), @Rest int
+BEGIN TRAN
+SELECT @PartyId = PartyId, @Old = -Qntty FROM CA.GoodsDocLines WHERE Id = @Original_Id AND MD = @Original_MD
+IF @PartyId IS NULL
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Строка изменена или удалена другим пользователем', 16, 1)
+    RETURN
+END
+SELECT @Price = RetailPrice, @Rest = RestQntty FROM CD.Parties WHERE Id = @PartyId
+IF @Rest + @Old < @Qntty
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Остаток партии меньше количества строки', 16, 1)
+    RETURN
+END
+SET @MD = GETDATE()
+UPDATE CD.Parties SET RestQntty = RestQntty + @Old - @Qntty, MD = @MD, MW = @MW WHERE Id = @PartyId
+UPDATE CA.GoodsDocLines SET Qntty = -@Qntty, RetailSum = -@Qntty * @Price, Note = @Note, MD = @MD, MW = @MW WHERE Id = @Original_Id
+COMMIT
+GO
+-- Deletes a line of a return that nobody has changed since it was read: the party gets its
+-- quantity back.
+CREATE PROCEDURE dbo.SupplierReturnLineDelete
+    @Original_Id int,
+    @Original_MD datetime
+AS
+SET NOCOUNT ON
+DECLARE @PartyId int, @Qntty int
+BEGIN TRAN
+SELECT @PartyId = PartyId, @Qntty = Qntty FROM CA.GoodsDocLines WHERE Id = @Original_Id AND MD = @Original_MD
+IF @PartyId IS NULL
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Строка изменена или удалена другим пользователем', 16, 1)
+    RETURN
+END
+UPDATE CD.Parties SET RestQntty = RestQntty - @Qntty, MD = GETDATE(), MW = SUSER_SNAME() WHERE Id = @PartyId
+DELETE FROM CA.GoodsDocLines WHERE Id = @Original_Id
+COMMIT
+GO

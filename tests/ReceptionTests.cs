@@ -58,21 +58,27 @@ namespace GarlaTo.Tests
             System.IO.File.WriteAllText(Path.Combine(folder, file), Header + string.Join("\r\n", lines), Encoding.GetEncoding("windows-1251"));
         }
 
-        private static T Field<T>(object form, string name)
+        internal static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
         }
 
-        private static void Call(object form, string method, params object[] args)
+        internal static void Call(object form, string method, params object[] args)
         {
             form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);
         }
 
+        private static List<string> Answering(Action action, params Func<Form, bool>[] answers)
+        {
+            return Answering(action, DialogResult.OK, answers);
+        }
+
         /// <summary>
         /// Runs the action while a timer answers the dialogs it opens: each answer takes the form it
-        /// is for once, message boxes are answered OK; returns the captions of the message boxes.
+        /// is for once, message boxes are answered boxAnswer; returns the captions of the message
+        /// boxes.
         /// </summary>
-        private static List<string> Answering(Action action, params Func<Form, bool>[] answers)
+        internal static List<string> Answering(Action action, DialogResult boxAnswer, params Func<Form, bool>[] answers)
         {
             List<string> boxes = new List<string>();
             HashSet<Form> answered = new HashSet<Form>();
@@ -83,7 +89,7 @@ namespace GarlaTo.Tests
                     if (open.GetType().Name == "MessageBoxForm")
                     {
                         boxes.Add(open.Text);
-                        open.DialogResult = DialogResult.OK;
+                        open.DialogResult = boxAnswer;
                         answered.Add(open);
                     }
                     else if (answers.Any(answer => answer(open)))

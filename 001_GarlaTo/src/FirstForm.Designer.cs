@@ -34,6 +34,7 @@ namespace GarlaTo
             this.downloadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.serviceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.waybillsImportListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.supplierReturnsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.lblMessage = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip.SuspendLayout();
@@ -97,7 +98,8 @@ namespace GarlaTo
             // receptionToolStripMenuItem
             // 
             this.receptionToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.waybillsImportListToolStripMenuItem});
+            this.waybillsImportListToolStripMenuItem,
+            this.supplierReturnsToolStripMenuItem});
             this.receptionToolStripMenuItem.Name = "receptionToolStripMenuItem";
             this.receptionToolStripMenuItem.Text = "Приход";
             // 
@@ -106,6 +108,12 @@ namespace GarlaTo
             this.waybillsImportListToolStripMenuItem.Name = "waybillsImportListToolStripMenuItem";
             this.waybillsImportListToolStripMenuItem.Text = "Приём накладных поставщиков";
             this.waybillsImportListToolStripMenuItem.Click += new System.EventHandler(this.waybillsImportListToolStripMenuItem_Click);
+            // 
+            // supplierReturnsToolStripMenuItem
+            // 
+            this.supplierReturnsToolStripMenuItem.Name = "supplierReturnsToolStripMenuItem";
+            this.supplierReturnsToolStripMenuItem.Text = "Возвраты поставщикам";
+            this.supplierReturnsToolStripMenuItem.Click += new System.EventHandler(this.supplierReturnsToolStripMenuItem_Click);
             // 
             // ordersToolStripMenuItem
             // 
@@ -201,5 +209,6 @@ namespace GarlaTo
         private System.Windows.Forms.StatusStrip statusStrip;
         internal System.Windows.Forms.ToolStripStatusLabel lblMessage;
         internal System.Windows.Forms.ToolStripMenuItem waybillsImportListToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem supplierReturnsToolStripMenuItem;
     }
 }

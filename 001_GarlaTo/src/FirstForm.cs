@@ -94,6 +94,11 @@ namespace GarlaTo
             });
         }
 
+        private void supplierReturnsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(supplierReturnsToolStripMenuItem, item => new GarlaTo.ReceptionGoods.SupplierReturns(item));
+        }
+
         /// <summary>
         /// Runs an exchange job with its progress window; an error is shown, and the status line
         /// tells how it ended.

@@ -19,6 +19,8 @@ namespace GarlaTo.DataSets
             Tables.Add(tableParties);
             tableRepriceWriteoffReason = new RepriceWriteoffReasonDataTable();
             Tables.Add(tableRepriceWriteoffReason);
+            tableContragents = new ContragentsDataTable();
+            Tables.Add(tableContragents);
         }
 
         public PartiesDataTable Parties
@@ -113,6 +115,26 @@ namespace GarlaTo.DataSets
             {
             }
         }
+
+        private ContragentsDataTable tableContragents;
+
+        public ContragentsDataTable Contragents
+        {
+            get { return tableContragents; }
+        }
+
+        /// <summary>
+        /// The contragents (CA.Contragents): suppliers are those with IsSeller.
+        /// </summary>
+        public class ContragentsDataTable : TypedTable<DataRow>
+        {
+            public ContragentsDataTable() : base("Contragents")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("Name", typeof(string));
+                AddColumn("IsSeller", typeof(bool));
+            }
+        }
     }
 }
 
@@ -161,6 +183,14 @@ ORDER BY g.FullName, p.Id", CommandType.Text,
         public int Fill(Dictionary.RepriceWriteoffReasonDataTable dataTable)
         {
             return Fill(dataTable, Command("SELECT Id, Name FROM CO.RepriceWriteoffReason ORDER BY Id", CommandType.Text));
+        }
+    }
+
+    public partial class ContragentsTableAdapter : TableAdapter
+    {
+        public int Fill(Dictionary.ContragentsDataTable dataTable)
+        {
+            return Fill(dataTable, Command("SELECT Id, Name, IsSeller FROM CA.Contragents ORDER BY Name", CommandType.Text));
         }
     }
 }

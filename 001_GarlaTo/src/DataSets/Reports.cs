@@ -25,6 +25,7 @@ namespace GarlaTo.DataSets
             Tables.Add(tableTorg16_Info);
             tableTorg16_Data = new Torg16_DataDataTable();
             Tables.Add(tableTorg16_Data);
+            InitSupplierReturnTables();
         }
 
         public Mx15_InfoDataTable Mx15_Info
@@ -173,6 +174,144 @@ namespace GarlaTo.DataSets
             {
             }
         }
+
+        #region Returns to suppliers: the return act (ShortageReport) and the TORG-12 invoice
+        private ShortageReport_InfoDataTable tableShortageReport_Info;
+        private ShortageReport_DataDataTable tableShortageReport_Data;
+        private Torg12_InfoDataTable tableTorg12_Info;
+        private Torg12_SupplierReturnDataTable tableTorg12_SupplierReturn;
+
+        private void InitSupplierReturnTables()
+        {
+            tableShortageReport_Info = new ShortageReport_InfoDataTable();
+            Tables.Add(tableShortageReport_Info);
+            tableShortageReport_Data = new ShortageReport_DataDataTable();
+            Tables.Add(tableShortageReport_Data);
+            tableTorg12_Info = new Torg12_InfoDataTable();
+            Tables.Add(tableTorg12_Info);
+            tableTorg12_SupplierReturn = new Torg12_SupplierReturnDataTable();
+            Tables.Add(tableTorg12_SupplierReturn);
+        }
+
+        public ShortageReport_InfoDataTable ShortageReport_Info
+        {
+            get { return tableShortageReport_Info; }
+        }
+
+        public ShortageReport_DataDataTable ShortageReport_Data
+        {
+            get { return tableShortageReport_Data; }
+        }
+
+        public Torg12_InfoDataTable Torg12_Info
+        {
+            get { return tableTorg12_Info; }
+        }
+
+        public Torg12_SupplierReturnDataTable Torg12_SupplierReturn
+        {
+            get { return tableTorg12_SupplierReturn; }
+        }
+
+        /// <summary>
+        /// The header of a printed return to a supplier: number, date, the pharmacy, the supplier
+        /// and the note, in the order of the report's Info table.
+        /// </summary>
+        public abstract class SupplierReturnInfoDataTable<TRow> : TypedTable<TRow> where TRow : DataRow
+        {
+            protected SupplierReturnInfoDataTable(string tableName) : base(tableName)
+            {
+                AddColumn("Number", typeof(string));
+                AddColumn("Date", typeof(DateTime));
+                AddColumn("AptekaName", typeof(string));
+                AddColumn("SupplierName", typeof(string));
+                AddColumn("Note", typeof(string));
+            }
+        }
+
+        public class SupplierReturnInfoRow : DataRow
+        {
+            internal SupplierReturnInfoRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public string Number { get { return (string)this["Number"]; } }
+            public DateTime Date { get { return (DateTime)this["Date"]; } }
+        }
+
+        public class ShortageReport_InfoDataTable : SupplierReturnInfoDataTable<ShortageReport_InfoRow>
+        {
+            public ShortageReport_InfoDataTable() : base("ShortageReport_Info")
+            {
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new ShortageReport_InfoRow(builder);
+            }
+        }
+
+        public class ShortageReport_InfoRow : SupplierReturnInfoRow
+        {
+            internal ShortageReport_InfoRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+        }
+
+        public class Torg12_InfoDataTable : SupplierReturnInfoDataTable<Torg12_InfoRow>
+        {
+            public Torg12_InfoDataTable() : base("Torg12_Info")
+            {
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new Torg12_InfoRow(builder);
+            }
+        }
+
+        public class Torg12_InfoRow : SupplierReturnInfoRow
+        {
+            internal Torg12_InfoRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+        }
+
+        /// <summary>
+        /// The lines of the return act at retail prices, in the order of the report's Data table.
+        /// </summary>
+        public class ShortageReport_DataDataTable : TypedTable<DataRow>
+        {
+            public ShortageReport_DataDataTable() : base("ShortageReport_Data")
+            {
+                AddColumn("Name", typeof(string));
+                AddColumn("ManufacturerName", typeof(string));
+                AddColumn("BatchNumber", typeof(string));
+                AddColumn("Qntty", typeof(int));
+                AddColumn("RetailPrice", typeof(decimal));
+                AddColumn("RetailSum", typeof(decimal));
+                AddColumn("Note", typeof(string));
+            }
+        }
+
+        /// <summary>
+        /// The lines of the TORG-12 return invoice at the supplier's prices, in the order of the
+        /// report's Data table.
+        /// </summary>
+        public class Torg12_SupplierReturnDataTable : TypedTable<DataRow>
+        {
+            public Torg12_SupplierReturnDataTable() : base("Torg12_SupplierReturn")
+            {
+                AddColumn("Name", typeof(string));
+                AddColumn("ManufacturerName", typeof(string));
+                AddColumn("BatchNumber", typeof(string));
+                AddColumn("Qntty", typeof(int));
+                AddColumn("NDSTax", typeof(byte));
+                AddColumn("SupplierPrice", typeof(decimal));
+                AddColumn("SupplierSum", typeof(decimal));
+            }
+        }
+        #endregion
     }
 }
 
@@ -265,4 +404,64 @@ WHERE l.DocId = @DocId
 ORDER BY l.Id", CommandType.Text, Parameter("@DocId", SqlDbType.Int, docId)));
         }
     }
+
+    #region Returns to suppliers: the return act (ShortageReport) and the TORG-12 invoice
+    /// <summary>
+    /// The header of a printed return to a supplier (document type 8).
+    /// </summary>
+    public abstract class SupplierReturnInfoTableAdapter : TableAdapter
+    {
+        protected int Fill(DataTable dataTable, int docId)
+        {
+            return Fill(dataTable, Command(@"SELECT d.DocNumber AS Number, d.DocDate AS Date, a.Name AS AptekaName, c.Name AS SupplierName, d.Note
+FROM CA.Documents AS d
+    LEFT OUTER JOIN CA.Contragents AS a ON a.Id = 0
+    LEFT OUTER JOIN CA.Contragents AS c ON c.Id = d.ContragentId
+WHERE d.Id = @DocId AND d.DocTypeId = 8", CommandType.Text, Parameter("@DocId", SqlDbType.Int, docId)));
+        }
+
+        protected const string LinesSql = @"FROM CA.GoodsDocLines AS l
+    INNER JOIN CD.Parties AS p ON p.Id = l.PartyId
+    INNER JOIN CD.InputLines AS il ON il.Id = p.InputLineId
+    INNER JOIN dbo.vwGoodsDetailed AS g ON g.Id = p.GoodsId
+WHERE l.DocId = @DocId
+ORDER BY l.Id";
+    }
+
+    public partial class ShortageReport_InfoTableAdapter : SupplierReturnInfoTableAdapter
+    {
+        public int Fill(Reports.ShortageReport_InfoDataTable dataTable, int docId)
+        {
+            return Fill((DataTable)dataTable, docId);
+        }
+    }
+
+    public partial class Torg12_InfoTableAdapter : SupplierReturnInfoTableAdapter
+    {
+        public int Fill(Reports.Torg12_InfoDataTable dataTable, int docId)
+        {
+            return Fill((DataTable)dataTable, docId);
+        }
+    }
+
+    public partial class ShortageReport_DataTableAdapter : SupplierReturnInfoTableAdapter
+    {
+        public int Fill(Reports.ShortageReport_DataDataTable dataTable, int docId)
+        {
+            return Fill(dataTable, Command(@"SELECT g.FullName AS Name, g.ManufacturerName, il.BatchNumber, -l.Qntty AS Qntty,
+    p.RetailPrice, -l.RetailSum AS RetailSum, l.Note
+" + LinesSql, CommandType.Text, Parameter("@DocId", SqlDbType.Int, docId)));
+        }
+    }
+
+    public partial class Torg12_SupplierReturnTableAdapter : SupplierReturnInfoTableAdapter
+    {
+        public int Fill(Reports.Torg12_SupplierReturnDataTable dataTable, int docId)
+        {
+            return Fill(dataTable, Command(@"SELECT g.FullName AS Name, g.ManufacturerName, il.BatchNumber, -l.Qntty AS Qntty,
+    il.NDSTax, il.SupplierPrice, CAST(-l.Qntty * il.SupplierPrice AS decimal(19,2)) AS SupplierSum
+" + LinesSql, CommandType.Text, Parameter("@DocId", SqlDbType.Int, docId)));
+        }
+    }
+    #endregion
 }

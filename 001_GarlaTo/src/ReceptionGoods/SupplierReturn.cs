@@ -255,7 +255,7 @@ namespace GarlaTo.ReceptionGoods
         {
           // After an insert the parent list's current cell moves to its last row, keeping the
           // column that was already current there.
-          this.supplierReturns.supplierReturnsGridView.CurrentCell = this.supplierReturns.supplierReturnsGridView.Rows[this.supplierReturns.supplierReturnsGridView.Rows.Count - 1].Cells[this.supplierReturns.supplierReturnsGridView.CurrentCell.ColumnIndex];
+          this.supplierReturns.supplierReturnsGridView.CurrentCell = this.supplierReturns.supplierReturnsGridView.Rows[this.supplierReturns.supplierReturnsGridView.Rows.Count - 1].Cells[this.supplierReturns.supplierReturnsGridView.CurrentCell?.ColumnIndex ?? 0];
           // The header Id is assigned by the header Update above, so lines added before the first
           // save still carry the Id the header had then. They are repointed here, which is why the
           // header must be saved before the lines.
@@ -364,7 +364,7 @@ namespace GarlaTo.ReceptionGoods
             this.supplierDocId = supplierReturnPartiesRow.SupplierDocId;
           this.waybillsData.SupplierReturnLines.AddSupplierReturnLinesRow(supplierReturnLinesRow);
           comboBoxSupplier.Enabled = waybillsData.SupplierReturnLines.Select(null, null, DataViewRowState.CurrentRows).Length == 0;
-          linesGridView.CurrentCell = linesGridView.Rows[linesGridView.Rows.Count - 1].Cells[linesGridView.CurrentCell.ColumnIndex];
+          linesGridView.CurrentCell = linesGridView.Rows[linesGridView.Rows.Count - 1].Cells[linesGridView.CurrentCell?.ColumnIndex ?? 0];
         }
         catch (System.Data.SqlClient.SqlException se)
         {

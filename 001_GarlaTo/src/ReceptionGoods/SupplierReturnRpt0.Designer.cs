@@ -29,7 +29,7 @@ namespace GarlaTo.ReceptionGoods
 		private void InitializeComponent()
 		{
 			this.crystalReportViewer = new CrystalDecisions.Windows.Forms.CrystalReportViewer();
-			this.ShortageReport = new GarlaTo.Reports.ShortageReport.CrystalReport();
+			this.ShortageReport = new global::Reports.ShortageReport.CrystalReport();
 			this.SuspendLayout();
 			// 
 			// crystalReportViewer
@@ -67,6 +67,6 @@ namespace GarlaTo.ReceptionGoods
 		#endregion
 
 		private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer;
-		private Reports.ShortageReport.CrystalReport ShortageReport;
+		private global::Reports.ShortageReport.CrystalReport ShortageReport;
 	}
 }

@@ -18,7 +18,7 @@ namespace GarlaTo.ReceptionGoods
 		DataSets.Reports reports = new DataSets.Reports();
 		ShortageReport_InfoTableAdapter infoTableAdapter = new ShortageReport_InfoTableAdapter();
 		ShortageReport_DataTableAdapter dataTableAdapter = new ShortageReport_DataTableAdapter();
-		Reports.ShortageReport.DataSet shortageDataSet = new Reports.ShortageReport.DataSet();
+		global::Reports.ShortageReport.DataSet shortageDataSet = new global::Reports.ShortageReport.DataSet();
 
 		public SupplierReturnRpt0() : this(0)
 		{

@@ -14,6 +14,7 @@ namespace GarlaTo.DataSets
         {
             DataSetName = "waybillsData";
             InitReceptionTables();
+            InitSupplierReturnTables();
         }
 
         #region Supplier invoices (ReceptionGoods)
@@ -426,6 +427,209 @@ namespace GarlaTo.DataSets
             public bool IsNC_OPT_PRNull() { return IsNull("NC_OPT_PR"); }
         }
         #endregion
+
+        #region Returns to suppliers (ReceptionGoods/SupplierReturn)
+        private SupplierReturnsDataTable tableSupplierReturns;
+        private SupplierReturnLinesDataTable tableSupplierReturnLines;
+        private SupplierReturnPartiesDataTable tableSupplierReturnParties;
+
+        private void InitSupplierReturnTables()
+        {
+            tableSupplierReturns = new SupplierReturnsDataTable();
+            Tables.Add(tableSupplierReturns);
+            tableSupplierReturnLines = new SupplierReturnLinesDataTable();
+            Tables.Add(tableSupplierReturnLines);
+            tableSupplierReturnParties = new SupplierReturnPartiesDataTable();
+            Tables.Add(tableSupplierReturnParties);
+        }
+
+        public SupplierReturnsDataTable SupplierReturns
+        {
+            get { return tableSupplierReturns; }
+        }
+
+        public SupplierReturnLinesDataTable SupplierReturnLines
+        {
+            get { return tableSupplierReturnLines; }
+        }
+
+        public SupplierReturnPartiesDataTable SupplierReturnParties
+        {
+            get { return tableSupplierReturnParties; }
+        }
+
+        /// <summary>
+        /// Headers of returns to suppliers (document type 8): a new row gets a provisional
+        /// negative Id, no lines and a sum of 0 until it is saved.
+        /// </summary>
+        public class SupplierReturnsDataTable : TypedTable<SupplierReturnsRow>
+        {
+            public SupplierReturnsDataTable() : base("SupplierReturns")
+            {
+                DataColumn id = AddColumn("Id", typeof(int));
+                id.AutoIncrement = true;
+                id.AutoIncrementSeed = -1;
+                id.AutoIncrementStep = -1;
+                PrimaryKey = new[] { id };
+                AddColumn("DocNumber", typeof(string));
+                AddColumn("DocDate", typeof(DateTime));
+                AddColumn("SupplierId", typeof(int));
+                AddColumn("SupplierName", typeof(string));
+                AddColumn("Note", typeof(string));
+                AddColumn("Lines", typeof(int)).DefaultValue = 0;
+                AddColumn("DocSum", typeof(decimal)).DefaultValue = 0m;
+                AddColumn("MD", typeof(DateTime));
+                AddColumn("MW", typeof(string));
+            }
+
+            public SupplierReturnsRow NewSupplierReturnsRow()
+            {
+                return (SupplierReturnsRow)NewRow();
+            }
+
+            public void AddSupplierReturnsRow(SupplierReturnsRow row)
+            {
+                Rows.Add(row);
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new SupplierReturnsRow(builder);
+            }
+        }
+
+        public class SupplierReturnsRow : DataRow
+        {
+            internal SupplierReturnsRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int Id { get { return (int)this["Id"]; } }
+            public string DocNumber { get { return this["DocNumber"] as string; } }
+            public DateTime DocDate { get { return (DateTime)this["DocDate"]; } set { this["DocDate"] = value; } }
+            // SupplierId and Note are bound to the form's boxes, which under Mono write their values
+            // back on every EndCurrentEdit: the same value leaves the row as it is.
+
+            /// <summary>
+            /// 0 while no supplier is chosen.
+            /// </summary>
+            public int SupplierId
+            {
+                get { return this["SupplierId"] as int? ?? 0; }
+                set { if (this["SupplierId"] as int? != value) this["SupplierId"] = value; }
+            }
+            public string SupplierName { get { return this["SupplierName"] as string; } set { this["SupplierName"] = value; } }
+            public string Note
+            {
+                get { return this["Note"] as string; }
+                set { if ((Note ?? string.Empty) != (value ?? string.Empty)) this["Note"] = value; }
+            }
+            public int Lines { get { return (int)this["Lines"]; } set { this["Lines"] = value; } }
+            public decimal DocSum { get { return (decimal)this["DocSum"]; } set { this["DocSum"] = value; } }
+            public DateTime MD { get { return (DateTime)this["MD"]; } set { this["MD"] = value; } }
+            public string MW { get { return this["MW"] as string; } set { this["MW"] = value; } }
+        }
+
+        /// <summary>
+        /// Lines of a return to a supplier: the quantity taken off a party received from him.
+        /// </summary>
+        public class SupplierReturnLinesDataTable : TypedTable<SupplierReturnLinesRow>
+        {
+            public SupplierReturnLinesDataTable() : base("SupplierReturnLines")
+            {
+                DataColumn id = AddColumn("Id", typeof(int));
+                id.AutoIncrement = true;
+                id.AutoIncrementSeed = -1;
+                id.AutoIncrementStep = -1;
+                PrimaryKey = new[] { id };
+                AddColumn("DocId", typeof(int));
+                AddColumn("PartyId", typeof(int));
+                AddColumn("Name", typeof(string));
+                AddColumn("ManufacturerId", typeof(int));
+                AddColumn("ManufacturerName", typeof(string));
+                AddColumn("RetailPrice", typeof(decimal));
+                AddColumn("Qntty", typeof(int));
+                AddColumn("RetailSum", typeof(decimal));
+                AddColumn("SupplierDocId", typeof(int));
+                AddColumn("Note", typeof(string));
+                AddColumn("MD", typeof(DateTime));
+                AddColumn("MW", typeof(string));
+            }
+
+            public SupplierReturnLinesRow NewSupplierReturnLinesRow()
+            {
+                return (SupplierReturnLinesRow)NewRow();
+            }
+
+            public void AddSupplierReturnLinesRow(SupplierReturnLinesRow row)
+            {
+                Rows.Add(row);
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new SupplierReturnLinesRow(builder);
+            }
+        }
+
+        public class SupplierReturnLinesRow : DataRow
+        {
+            internal SupplierReturnLinesRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int DocId { get { return (int)this["DocId"]; } set { this["DocId"] = value; } }
+            public int PartyId { get { return (int)this["PartyId"]; } set { this["PartyId"] = value; } }
+            public string Name { get { return (string)this["Name"]; } set { this["Name"] = value; } }
+            public int ManufacturerId { get { return (int)this["ManufacturerId"]; } set { this["ManufacturerId"] = value; } }
+            public string ManufacturerName { get { return (string)this["ManufacturerName"]; } set { this["ManufacturerName"] = value; } }
+            public decimal RetailPrice { get { return (decimal)this["RetailPrice"]; } set { this["RetailPrice"] = value; } }
+            public int Qntty { get { return (int)this["Qntty"]; } set { this["Qntty"] = value; } }
+            public decimal RetailSum { get { return (decimal)this["RetailSum"]; } set { this["RetailSum"] = value; } }
+            public int SupplierDocId { get { return (int)this["SupplierDocId"]; } set { this["SupplierDocId"] = value; } }
+            public string Note { get { return this["Note"] as string; } set { this["Note"] = value; } }
+            public DateTime MD { get { return (DateTime)this["MD"]; } set { this["MD"] = value; } }
+            public string MW { get { return this["MW"] as string; } set { this["MW"] = value; } }
+        }
+
+        /// <summary>
+        /// Parties in stock received from one supplier, with the invoice they came by.
+        /// </summary>
+        public class SupplierReturnPartiesDataTable : TypedTable<SupplierReturnPartiesRow>
+        {
+            public SupplierReturnPartiesDataTable() : base("SupplierReturnParties")
+            {
+                foreach (string column in new[] { "Id", "GoodsId", "ManufacturerId", "Qntty", "SupplierDocId", "RetailPack", "ParentGoodsId" })
+                    AddColumn(column, typeof(int));
+                foreach (string column in new[] { "DocNumber", "ContragentDocNumber", "Name", "ManufacturerName", "CountryName", "Barcode", "Note", "MW" })
+                    AddColumn(column, typeof(string));
+                foreach (string column in new[] { "DocDate", "ContragentDocDate", "MD" })
+                    AddColumn(column, typeof(DateTime));
+                AddColumn("RetailPrice", typeof(decimal));
+                AddColumn("Expiration", typeof(bool));
+                AddColumn("AllowUnPack", typeof(bool));
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new SupplierReturnPartiesRow(builder);
+            }
+        }
+
+        public class SupplierReturnPartiesRow : DataRow
+        {
+            internal SupplierReturnPartiesRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int Id { get { return (int)this["Id"]; } }
+            public string Name { get { return (string)this["Name"]; } }
+            public int ManufacturerId { get { return (int)this["ManufacturerId"]; } }
+            public string ManufacturerName { get { return (string)this["ManufacturerName"]; } }
+            public decimal RetailPrice { get { return (decimal)this["RetailPrice"]; } }
+            public int SupplierDocId { get { return (int)this["SupplierDocId"]; } }
+        }
+        #endregion
     }
 }
 
@@ -620,6 +824,142 @@ SELECT Id, GoodsId, GoodsCode FROM CA.GoodsVsContragents WHERE Id = SCOPE_IDENTI
             return Fill(dataTable, Command(@"SELECT Id, GoodsId, GoodsCode FROM CA.GoodsVsContragents
 WHERE ContragentId = @ContragentId AND GoodsId IS NOT NULL AND ToDelete = 0 ORDER BY Id", CommandType.Text,
                 Parameter("@ContragentId", SqlDbType.Int, contragentId)));
+        }
+    }
+    #endregion
+
+    #region Returns to suppliers (ReceptionGoods/SupplierReturn)
+    /// <summary>
+    /// Headers of returns to suppliers: numbered by the server (dbo.SupplierReturnDocInsert),
+    /// changed and deleted (dbo.SupplierReturnDocDelete, which gives the stock back) only when MD
+    /// is still the one read.
+    /// </summary>
+    public partial class SupplierReturnsTableAdapter : TableAdapter
+    {
+        public int Fill(waybillsData.SupplierReturnsDataTable dataTable)
+        {
+            return Fill(dataTable, Command(@"SELECT d.Id, d.DocNumber, d.DocDate, d.ContragentId AS SupplierId, c.Name AS SupplierName, d.Note,
+    (SELECT COUNT(*) FROM CA.GoodsDocLines AS l WHERE l.DocId = d.Id) AS Lines,
+    -ISNULL((SELECT SUM(l.RetailSum) FROM CA.GoodsDocLines AS l WHERE l.DocId = d.Id), 0) AS DocSum, d.MD, d.MW
+FROM CA.Documents AS d LEFT OUTER JOIN CA.Contragents AS c ON c.Id = d.ContragentId
+WHERE d.DocTypeId = 8
+ORDER BY d.DocDate, d.Id", CommandType.Text));
+        }
+
+        public int Update(waybillsData.SupplierReturnsRow row)
+        {
+            return Update(new DataRow[] { row }, Insert, Change, Delete);
+        }
+
+        private SqlCommand Insert(DataRow row)
+        {
+            SqlParameter id = Parameter("@Id", SqlDbType.Int, null), number = Parameter("@DocNumber", SqlDbType.VarChar, null), md = Parameter("@MD", SqlDbType.DateTime, null);
+            id.Direction = number.Direction = md.Direction = ParameterDirection.Output;
+            number.Size = 20;
+            return Command("dbo.SupplierReturnDocInsert", CommandType.StoredProcedure,
+                Parameter("@DocDate", SqlDbType.DateTime, row["DocDate"]),
+                Parameter("@ContragentId", SqlDbType.Int, row["SupplierId"]),
+                Parameter("@Note", SqlDbType.VarChar, row["Note"]),
+                Parameter("@MW", SqlDbType.VarChar, row["MW"]),
+                id, number, md);
+        }
+
+        private SqlCommand Change(DataRow row)
+        {
+            SqlParameter md = Parameter("@MD", SqlDbType.DateTime, DateTime.Now);
+            md.Direction = ParameterDirection.InputOutput;
+            return Command(@"UPDATE CA.Documents SET DocDate = @DocDate, ContragentId = @ContragentId, Note = @Note, MD = @MD, MW = @MW
+WHERE Id = @Original_Id AND MD = @Original_MD AND DocTypeId = 8", CommandType.Text,
+                Parameter("@DocDate", SqlDbType.DateTime, row["DocDate"]),
+                Parameter("@ContragentId", SqlDbType.Int, row["SupplierId"]),
+                Parameter("@Note", SqlDbType.VarChar, row["Note"]),
+                Parameter("@MW", SqlDbType.VarChar, FirstForm.Login),
+                Parameter("@Original_Id", SqlDbType.Int, row["Id", DataRowVersion.Original]),
+                Parameter("@Original_MD", SqlDbType.DateTime, row["MD", DataRowVersion.Original]),
+                md);
+        }
+
+        private SqlCommand Delete(DataRow row)
+        {
+            return Command("dbo.SupplierReturnDocDelete", CommandType.StoredProcedure,
+                Parameter("@Original_Id", SqlDbType.Int, row["Id", DataRowVersion.Original]),
+                Parameter("@Original_MD", SqlDbType.DateTime, row["MD", DataRowVersion.Original]));
+        }
+    }
+
+    /// <summary>
+    /// Lines of a return to a supplier, written through the procedures that take the quantity
+    /// off the party and give it back (dbo.SupplierReturnLineInsert, …Update, …Delete).
+    /// </summary>
+    public partial class SupplierReturnLinesTableAdapter : TableAdapter
+    {
+        public int Fill(waybillsData.SupplierReturnLinesDataTable dataTable, int docId)
+        {
+            return Fill(dataTable, Command(@"SELECT l.Id, l.DocId, l.PartyId, g.FullName AS Name, gg.ManufacturerId, g.ManufacturerName, p.RetailPrice,
+    -l.Qntty AS Qntty, -l.RetailSum AS RetailSum, il.DocId AS SupplierDocId, l.Note, l.MD, l.MW
+FROM CA.GoodsDocLines AS l
+    INNER JOIN CD.Parties AS p ON p.Id = l.PartyId
+    INNER JOIN CD.InputLines AS il ON il.Id = p.InputLineId
+    INNER JOIN CA.Goods AS gg ON gg.Id = p.GoodsId
+    INNER JOIN dbo.vwGoodsDetailed AS g ON g.Id = p.GoodsId
+WHERE l.DocId = @DocId
+ORDER BY l.Id", CommandType.Text, Parameter("@DocId", SqlDbType.Int, docId)));
+        }
+
+        public int Update(waybillsData.SupplierReturnLinesDataTable dataTable)
+        {
+            return Update(dataTable.Select(null, null, DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted), Insert, Change, Delete);
+        }
+
+        private SqlCommand Insert(DataRow row)
+        {
+            SqlParameter id = Parameter("@Id", SqlDbType.Int, null), md = Parameter("@MD", SqlDbType.DateTime, null);
+            id.Direction = md.Direction = ParameterDirection.Output;
+            return Command("dbo.SupplierReturnLineInsert", CommandType.StoredProcedure,
+                Parameter("@DocId", SqlDbType.Int, row["DocId"]),
+                Parameter("@PartyId", SqlDbType.Int, row["PartyId"]),
+                Parameter("@Qntty", SqlDbType.Int, row["Qntty"]),
+                Parameter("@Note", SqlDbType.VarChar, row["Note"]),
+                Parameter("@MW", SqlDbType.VarChar, row["MW"]),
+                id, md);
+        }
+
+        private SqlCommand Change(DataRow row)
+        {
+            SqlParameter md = Parameter("@MD", SqlDbType.DateTime, null);
+            md.Direction = ParameterDirection.Output;
+            return Command("dbo.SupplierReturnLineUpdate", CommandType.StoredProcedure,
+                Parameter("@Original_Id", SqlDbType.Int, row["Id", DataRowVersion.Original]),
+                Parameter("@Original_MD", SqlDbType.DateTime, row["MD", DataRowVersion.Original]),
+                Parameter("@Qntty", SqlDbType.Int, row["Qntty"]),
+                Parameter("@Note", SqlDbType.VarChar, row["Note"]),
+                Parameter("@MW", SqlDbType.VarChar, FirstForm.Login),
+                md);
+        }
+
+        private SqlCommand Delete(DataRow row)
+        {
+            return Command("dbo.SupplierReturnLineDelete", CommandType.StoredProcedure,
+                Parameter("@Original_Id", SqlDbType.Int, row["Id", DataRowVersion.Original]),
+                Parameter("@Original_MD", SqlDbType.DateTime, row["MD", DataRowVersion.Original]));
+        }
+    }
+
+    public partial class SupplierReturnPartiesTableAdapter : TableAdapter
+    {
+        public int Fill(waybillsData.SupplierReturnPartiesDataTable dataTable, int supplierId)
+        {
+            return Fill(dataTable, Command(@"SELECT p.Id, p.GoodsId, d.DocDate, d.DocNumber, il.ContragentDocDate, il.ContragentDocNumber, g.FullName AS Name,
+    gg.ManufacturerId, g.ManufacturerName, g.CountryName, p.RetailPrice, p.RestQntty AS Qntty, p.BarCode AS Barcode, il.Note,
+    CAST(CASE WHEN il.ReadyBefore < GETDATE() THEN 1 ELSE 0 END AS bit) AS Expiration, il.DocId AS SupplierDocId, gg.AllowUnPack,
+    g.RetailPack, (SELECT MIN(pg.Id) FROM CA.Goods AS pg WHERE pg.ChildId = p.GoodsId) AS ParentGoodsId, p.MD, p.MW
+FROM CD.Parties AS p
+    INNER JOIN CD.InputLines AS il ON il.Id = p.InputLineId
+    INNER JOIN CA.Documents AS d ON d.Id = il.DocId
+    INNER JOIN CA.Goods AS gg ON gg.Id = p.GoodsId
+    INNER JOIN dbo.vwGoodsDetailed AS g ON g.Id = p.GoodsId
+WHERE il.ContragentId = @SupplierId AND p.RestQntty > 0
+ORDER BY d.DocDate, p.Id", CommandType.Text, Parameter("@SupplierId", SqlDbType.Int, supplierId)));
         }
     }
     #endregion
