@@ -21,14 +21,19 @@ namespace GarlaTo
             this.salesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.partiesListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.stockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeOffsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.repricesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.receptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ordersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.requisitionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dictionaryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.assortmentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.reportsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.export1CToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ledgerAccountsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ledgerTransTypesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.syncToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.uploadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.downloadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -59,7 +64,8 @@ namespace GarlaTo
             // 
             this.salesToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.openCashToolStripMenuItem,
-            this.closeCashToolStripMenuItem});
+            this.closeCashToolStripMenuItem,
+            this.partiesListToolStripMenuItem});
             this.salesToolStripMenuItem.Name = "salesToolStripMenuItem";
             this.salesToolStripMenuItem.Text = "Продажи";
             // 
@@ -74,6 +80,12 @@ namespace GarlaTo
             this.closeCashToolStripMenuItem.Name = "closeCashToolStripMenuItem";
             this.closeCashToolStripMenuItem.Text = "Закрытие смены, X-отчёт";
             this.closeCashToolStripMenuItem.Click += new System.EventHandler(this.closeCashToolStripMenuItem_Click);
+            // 
+            // partiesListToolStripMenuItem
+            // 
+            this.partiesListToolStripMenuItem.Name = "partiesListToolStripMenuItem";
+            this.partiesListToolStripMenuItem.Text = "Текущие остатки";
+            this.partiesListToolStripMenuItem.Click += new System.EventHandler(this.partiesListToolStripMenuItem_Click);
             // 
             // stockToolStripMenuItem
             // 
@@ -117,13 +129,29 @@ namespace GarlaTo
             // 
             // ordersToolStripMenuItem
             // 
+            this.ordersToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.requisitionsToolStripMenuItem});
             this.ordersToolStripMenuItem.Name = "ordersToolStripMenuItem";
             this.ordersToolStripMenuItem.Text = "Заказы";
             // 
+            // requisitionsToolStripMenuItem
+            // 
+            this.requisitionsToolStripMenuItem.Name = "requisitionsToolStripMenuItem";
+            this.requisitionsToolStripMenuItem.Text = "Заявки и заказы поставщикам";
+            this.requisitionsToolStripMenuItem.Click += new System.EventHandler(this.requisitionsToolStripMenuItem_Click);
+            // 
             // dictionaryToolStripMenuItem
             // 
+            this.dictionaryToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.assortmentToolStripMenuItem});
             this.dictionaryToolStripMenuItem.Name = "dictionaryToolStripMenuItem";
             this.dictionaryToolStripMenuItem.Text = "Справочники";
+            // 
+            // assortmentToolStripMenuItem
+            // 
+            this.assortmentToolStripMenuItem.Name = "assortmentToolStripMenuItem";
+            this.assortmentToolStripMenuItem.Text = "Ассортимент";
+            this.assortmentToolStripMenuItem.Click += new System.EventHandler(this.assortmentToolStripMenuItem_Click);
             // 
             // reportsToolStripMenuItem
             // 
@@ -132,8 +160,23 @@ namespace GarlaTo
             // 
             // export1CToolStripMenuItem
             // 
+            this.export1CToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ledgerAccountsToolStripMenuItem,
+            this.ledgerTransTypesToolStripMenuItem});
             this.export1CToolStripMenuItem.Name = "export1CToolStripMenuItem";
             this.export1CToolStripMenuItem.Text = "Экспорт в 1С";
+            // 
+            // ledgerAccountsToolStripMenuItem
+            // 
+            this.ledgerAccountsToolStripMenuItem.Name = "ledgerAccountsToolStripMenuItem";
+            this.ledgerAccountsToolStripMenuItem.Text = "План счетов";
+            this.ledgerAccountsToolStripMenuItem.Click += new System.EventHandler(this.ledgerAccountsToolStripMenuItem_Click);
+            // 
+            // ledgerTransTypesToolStripMenuItem
+            // 
+            this.ledgerTransTypesToolStripMenuItem.Name = "ledgerTransTypesToolStripMenuItem";
+            this.ledgerTransTypesToolStripMenuItem.Text = "Типы проводок";
+            this.ledgerTransTypesToolStripMenuItem.Click += new System.EventHandler(this.ledgerTransTypesToolStripMenuItem_Click);
             // 
             // syncToolStripMenuItem
             // 
@@ -194,14 +237,19 @@ namespace GarlaTo
         private System.Windows.Forms.ToolStripMenuItem salesToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem openCashToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem closeCashToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem partiesListToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem stockToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem writeOffsToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem repricesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem receptionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ordersToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem requisitionsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem dictionaryToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem assortmentToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem reportsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem export1CToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem ledgerAccountsToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem ledgerTransTypesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem syncToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem uploadToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem downloadToolStripMenuItem;

@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Windows.Forms;
+using IntegrationInterface;
 using GarlaTo.Sales;
 using GarlaTo.Util;
 
@@ -83,17 +84,6 @@ namespace GarlaTo
             ShowForm(closeCashToolStripMenuItem, item => new CloseCash(item));
         }
 
-        private void waybillsImportListToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            ShowForm(waybillsImportListToolStripMenuItem, item =>
-            {
-                Form form = new GarlaTo.ReceptionGoods.WaybillsImportList();
-                item.Tag = form;
-                form.FormClosed += delegate { item.Tag = null; };
-                return form;
-            });
-        }
-
         private void supplierReturnsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ShowForm(supplierReturnsToolStripMenuItem, item => new GarlaTo.ReceptionGoods.SupplierReturns(item));
@@ -167,6 +157,57 @@ namespace GarlaTo
         private void repricesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ShowForm(repricesToolStripMenuItem, item => new Stock.Reprices(item));
+        }
+
+        private void waybillsImportListToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(waybillsImportListToolStripMenuItem, item =>
+            {
+                Form form = new GarlaTo.ReceptionGoods.WaybillsImportList();
+                item.Tag = form;
+                form.FormClosed += delegate { item.Tag = null; };
+                return form;
+            });
+        }
+
+        /// <summary>
+        /// Opens a plug-in form as IGarlaToForm asks: connection, login and the menu item.
+        /// </summary>
+        private void ShowGarlaToForm(ToolStripMenuItem menuItem, Func<IGarlaToForm> create)
+        {
+            ShowForm(menuItem, item =>
+            {
+                IGarlaToForm form = create();
+                form.ConnectionString = Properties.Settings.Default.ValmeTorConnectionString;
+                form.Login = Login;
+                form.CommonProperty = item;
+                return (Form)form;
+            });
+        }
+
+        private void ledgerAccountsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowGarlaToForm(ledgerAccountsToolStripMenuItem, () => new Export_1C.LedgerAccounts());
+        }
+
+        private void ledgerTransTypesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowGarlaToForm(ledgerTransTypesToolStripMenuItem, () => new Export_1C.LedgerTransTypes());
+        }
+
+        private void partiesListToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(partiesListToolStripMenuItem, item => new PartiesList());
+        }
+
+        private void assortmentToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(assortmentToolStripMenuItem, item => new Dictionary.Assortment());
+        }
+
+        private void requisitionsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(requisitionsToolStripMenuItem, item => new ReceptionGoods.Orders());
         }
     }
 }

@@ -10,13 +10,6 @@ namespace GarlaTo.DataSets
     /// </summary>
     public partial class waybillsData : DataSet
     {
-        public waybillsData()
-        {
-            DataSetName = "waybillsData";
-            InitReceptionTables();
-            InitSupplierReturnTables();
-        }
-
         #region Supplier invoices (ReceptionGoods)
         private CurrentNaklDataTable tableCurrentNakl;
         private SetificatedOrgDataTable tableSetificatedOrg;
