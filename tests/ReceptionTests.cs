@@ -82,9 +82,17 @@ namespace GarlaTo.Tests
         {
             List<string> boxes = new List<string>();
             HashSet<Form> answered = new HashSet<Form>();
+            DateTime deadline = DateTime.Now.AddMinutes(1);
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += delegate
             {
+                // a dialog left open past the deadline is cancelled, so that the test fails instead of hanging
+                if (DateTime.Now > deadline)
+                {
+                    boxAnswer = DialogResult.No;
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                        open.DialogResult = DialogResult.Cancel;
+                }
                 foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !answered.Contains(f)).ToList())
                     if (open.GetType().Name == "MessageBoxForm")
                     {
