@@ -434,12 +434,12 @@ namespace GarlaTo.Sales
         DataSets.UtilTableAdapters.UtilQueries q = new DataSets.UtilTableAdapters.UtilQueries();
         object obj = q.GoodsIdFromName(goods);
         // If no goods match the typed name, the refusal is silently not saved.
-        if (Convert.IsDBNull(obj))
+        if (System.Convert.IsDBNull(obj))
           return;
 
-        int goodsId = Convert.ToInt32(obj);
+        int goodsId = System.Convert.ToInt32(obj);
         // The refusal count comes from numericUpDown1, which is limited to 1 to 1000.
-        int count = Convert.ToInt32(numericUpDown1.Value);
+        int count = System.Convert.ToInt32(numericUpDown1.Value);
         Data.Refusals.AddRefusal(goodsId, count, string.Empty);
       }
     }
