@@ -145,6 +145,8 @@ INNER JOIN CA.Documents d ON d.Id = l.DocId WHERE d.ParentId = @p0", requisition
                 Assert.Equal(new int?[] { 5, 12, 3 }, Ordered(ds, offers));
 
                 string file = Path.Combine(Path.GetTempPath(), "order-" + requisition + ".csv");
+                // a file of an earlier run under the same number would make the dialog ask to overwrite it
+                File.Delete(file);
                 SaveFileDialog sfd = Field<SaveFileDialog>(order, "sfd");
                 sfd.InitialDirectory = Path.GetDirectoryName(file);
                 sfd.FileName = file;
