@@ -58,21 +58,27 @@ namespace GarlaTo.Tests
             System.IO.File.WriteAllText(Path.Combine(folder, file), Header + string.Join("\r\n", lines), Encoding.GetEncoding("windows-1251"));
         }
 
-        private static T Field<T>(object form, string name)
+        internal static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
         }
 
-        private static void Call(object form, string method, params object[] args)
+        internal static void Call(object form, string method, params object[] args)
         {
             form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);
         }
 
+        private static List<string> Answering(Action action, params Func<Form, bool>[] answers)
+        {
+            return Answering(action, DialogResult.OK, answers);
+        }
+
         /// <summary>
         /// Runs the action while a timer answers the dialogs it opens: each answer takes the form it
-        /// is for once, message boxes are answered OK; returns the captions of the message boxes.
+        /// is for once, message boxes are answered boxAnswer; returns the captions of the message
+        /// boxes.
         /// </summary>
-        private static List<string> Answering(Action action, params Func<Form, bool>[] answers)
+        internal static List<string> Answering(Action action, DialogResult boxAnswer, params Func<Form, bool>[] answers)
         {
             List<string> boxes = new List<string>();
             HashSet<Form> answered = new HashSet<Form>();
@@ -83,7 +89,7 @@ namespace GarlaTo.Tests
                     if (open.GetType().Name == "MessageBoxForm")
                     {
                         boxes.Add(open.Text);
-                        open.DialogResult = DialogResult.OK;
+                        open.DialogResult = boxAnswer;
                         answered.Add(open);
                     }
                     else if (answers.Any(answer => answer(open)))
@@ -171,6 +177,12 @@ namespace GarlaTo.Tests
                 // the code the user linked is the supplier's code of the chosen goods now
                 Assert.Equal(newGoods, database.Scalar("SELECT GoodsId FROM CA.GoodsVsContragents WHERE ContragentId = @p0 AND GoodsCode = 778", supplier));
                 Assert.Equal(2, Field<DataGridView>(list, "dgvLines").Rows.Count);
+                // the stock list of the department has the parties
+                DataSets.Util util = new DataSets.Util();
+                Data.Party.PopulatePartyTable(util.CurrentParty, 0, 0);
+                int[] listed = util.CurrentParty.Select(row => row.Id).ToArray();
+                Assert.Contains((int)database.Scalar("SELECT MIN(Id) FROM CD.Parties WHERE DocId = @p0", invoice), listed);
+                Assert.Contains((int)database.Scalar("SELECT MAX(Id) FROM CD.Parties WHERE DocId = @p0", invoice), listed);
 
                 // the file once more shows the same invoice
                 TakeIn(list, "4521.001");
@@ -186,19 +198,17 @@ namespace GarlaTo.Tests
             {
                 WaybillsImportList list = Open(main);
                 TakeIn(list, "4522.001");
-                Answering(() => Field<Button>(list, "btnAddLine").PerformClick(), form =>
-                {
-                    if (!(form is AddRowWithInnerGoods)) return false;
-                    Controls.Selecter goods = Field<Controls.Selecter>(form, "selecter1");
-                    goods.SelectedValue = newGoods;
-                    goods.SelectedText = "Цитрамон " + suffix;
-                    Field<TextBox>(form, "txbCount").Text = "5";
-                    Field<TextBox>(form, "txbPriceSupplaerWithNDS").Text = "110";
-                    Field<TextBox>(form, "txbMarkUp").Text = "20";
-                    Field<TextBox>(form, "txbRetailPrice").Text = "132";
-                    Field<Button>(form, "button2").PerformClick();
-                    return true;
-                });
+                Field<Button>(list, "btnAddLine").PerformClick();
+                AddRowWithInnerGoods line = Application.OpenForms.OfType<AddRowWithInnerGoods>().Single(form => form.Visible);
+                Controls.Selecter goods = Field<Controls.Selecter>(line, "selecter1");
+                goods.SelectedValue = newGoods;
+                goods.SelectedText = "Цитрамон " + suffix;
+                Field<TextBox>(line, "txbCount").Text = "5";
+                Field<TextBox>(line, "txbPriceSupplaerWithNDS").Text = "110";
+                Field<TextBox>(line, "txbMarkUp").Text = "20";
+                Field<TextBox>(line, "txbRetailPrice").Text = "132";
+                Field<Button>(line, "button2").PerformClick();
+                Assert.False(line.Visible);
 
                 int invoice = Invoice();
                 Assert.Equal(5, database.Scalar("SELECT RestQntty FROM CD.Parties WHERE DocId = @p0 AND GoodsId = @p1 AND RetailPrice = 132", invoice, newGoods));

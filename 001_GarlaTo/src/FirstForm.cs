@@ -84,6 +84,22 @@ namespace GarlaTo
             ShowForm(closeCashToolStripMenuItem, item => new CloseCash(item));
         }
 
+        private void waybillsImportListToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(waybillsImportListToolStripMenuItem, item =>
+            {
+                Form form = new GarlaTo.ReceptionGoods.WaybillsImportList();
+                item.Tag = form;
+                form.FormClosed += delegate { item.Tag = null; };
+                return form;
+            });
+        }
+
+        private void supplierReturnsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(supplierReturnsToolStripMenuItem, item => new GarlaTo.ReceptionGoods.SupplierReturns(item));
+        }
+
         /// <summary>
         /// Runs an exchange job with its progress window; an error is shown, and the status line
         /// tells how it ended.
@@ -152,17 +168,6 @@ namespace GarlaTo
         private void repricesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ShowForm(repricesToolStripMenuItem, item => new Stock.Reprices(item));
-        }
-
-        private void waybillsImportListToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            ShowForm(waybillsImportListToolStripMenuItem, item =>
-            {
-                Form form = new GarlaTo.ReceptionGoods.WaybillsImportList();
-                item.Tag = form;
-                form.FormClosed += delegate { item.Tag = null; };
-                return form;
-            });
         }
 
         /// <summary>

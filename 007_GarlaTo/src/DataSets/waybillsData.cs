@@ -840,6 +840,7 @@ namespace GarlaTo.DataSets
             BeginInit();
             InitClass();
             InitReceptionTables();
+            InitSupplierReturnTables();
             System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = SchemaChanged;
             Tables.CollectionChanged += schemaChangedHandler;
             Relations.CollectionChanged += schemaChangedHandler;
