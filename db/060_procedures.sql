@@ -457,3 +457,50 @@ BEGIN
 END
 DELETE FROM CA.Goods WHERE Id = @Original_Id AND MD = @Original_MD
 GO
+-- Splits one pack of the batch @PartyId into units of its child goods @GoodsId as a disassembly
+-- document (type 12, 001 Stock/Disgather and CashDisgather): the batch gives one pack, position 1
+-- (@Qntty1 at @RetailPrice1) and position 2 (@Qntty2 at @RetailPrice2) become new batches of the
+-- same department, each with a barcode of its own; @Id is the new document.
+CREATE PROCEDURE dbo.DisgatherGoodsInsert
+    @PartyId int,
+    @GoodsId int,
+    @RetailPrice1 decimal(19,2),
+    @Qntty1 int,
+    @RetailPrice2 decimal(19,2),
+    @Qntty2 int,
+    @Note varchar(250),
+    @MW varchar(50),
+    @Id int OUTPUT
+AS
+SET NOCOUNT ON
+DECLARE @Rest int, @Price decimal(19,2), @MD datetime, @DocNumber varchar(20), @NewPartyId int
+BEGIN TRAN
+SELECT @Rest = p.RestQntty, @Price = p.RetailPrice FROM CD.Parties AS p INNER JOIN CA.Goods AS g ON g.Id = p.GoodsId
+WHERE p.Id = @PartyId AND g.AllowUnPack = 1 AND g.ChildId = @GoodsId
+IF @Rest IS NULL OR @Rest < 1
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Партию нельзя разукомплектовать: нет остатка или дочернего товара', 16, 1)
+    RETURN
+END
+SET @MD = GETDATE()
+SELECT @DocNumber = CAST(ISNULL(MAX(CAST(DocNumber AS int)), 0) + 1 AS varchar(20)) FROM CA.Documents WHERE DocTypeId = 12
+INSERT INTO CA.Documents (DocTypeId, DocNumber, DocDate, ContragentId, Note, MD, MW)
+VALUES (12, @DocNumber, CAST(CAST(@MD AS date) AS datetime), 0, @Note, @MD, @MW)
+SET @Id = SCOPE_IDENTITY()
+UPDATE CD.Parties SET RestQntty = RestQntty - 1, MD = @MD, MW = @MW WHERE Id = @PartyId
+INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, Note, MD, MW) VALUES (@Id, @PartyId, -1, -@Price, @Note, @MD, @MW)
+INSERT INTO CD.Parties (DocId, InputLineId, GoodsId, DepartmentId, RetailPrice, BarCode, RestQntty, MD, MW)
+SELECT @Id, InputLineId, @GoodsId, DepartmentId, @RetailPrice1, '', @Qntty1, @MD, @MW FROM CD.Parties WHERE Id = @PartyId
+SET @NewPartyId = SCOPE_IDENTITY()
+UPDATE CD.Parties SET BarCode = '2' + RIGHT('00000000000' + CAST(@NewPartyId AS varchar(11)), 11) WHERE Id = @NewPartyId
+INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, Note, MD, MW)
+VALUES (@Id, @NewPartyId, @Qntty1, @Qntty1 * @RetailPrice1, @Note, @MD, @MW)
+INSERT INTO CD.Parties (DocId, InputLineId, GoodsId, DepartmentId, RetailPrice, BarCode, RestQntty, MD, MW)
+SELECT @Id, InputLineId, @GoodsId, DepartmentId, @RetailPrice2, '', @Qntty2, @MD, @MW FROM CD.Parties WHERE Id = @PartyId
+SET @NewPartyId = SCOPE_IDENTITY()
+UPDATE CD.Parties SET BarCode = '2' + RIGHT('00000000000' + CAST(@NewPartyId AS varchar(11)), 11) WHERE Id = @NewPartyId
+INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, Note, MD, MW)
+VALUES (@Id, @NewPartyId, @Qntty2, @Qntty2 * @RetailPrice2, @Note, @MD, @MW)
+COMMIT
+GO

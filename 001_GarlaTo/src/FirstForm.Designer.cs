@@ -25,6 +25,7 @@ namespace GarlaTo
             this.stockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeOffsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.repricesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.disgathersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.receptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ordersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dictionaryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -89,7 +90,8 @@ namespace GarlaTo
             // 
             this.stockToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.writeOffsToolStripMenuItem,
-            this.repricesToolStripMenuItem});
+            this.repricesToolStripMenuItem,
+            this.disgathersToolStripMenuItem});
             this.stockToolStripMenuItem.Name = "stockToolStripMenuItem";
             this.stockToolStripMenuItem.Text = "Склад";
             // 
@@ -104,6 +106,12 @@ namespace GarlaTo
             this.repricesToolStripMenuItem.Name = "repricesToolStripMenuItem";
             this.repricesToolStripMenuItem.Text = "Переоценки";
             this.repricesToolStripMenuItem.Click += new System.EventHandler(this.repricesToolStripMenuItem_Click);
+            // 
+            // disgathersToolStripMenuItem
+            // 
+            this.disgathersToolStripMenuItem.Name = "disgathersToolStripMenuItem";
+            this.disgathersToolStripMenuItem.Text = "Разборка товара";
+            this.disgathersToolStripMenuItem.Click += new System.EventHandler(this.disgathersToolStripMenuItem_Click);
             // 
             // receptionToolStripMenuItem
             // 
@@ -224,6 +232,7 @@ namespace GarlaTo
         private System.Windows.Forms.ToolStripMenuItem stockToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem writeOffsToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem repricesToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem disgathersToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem receptionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ordersToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem dictionaryToolStripMenuItem;

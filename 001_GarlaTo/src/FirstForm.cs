@@ -154,6 +154,11 @@ namespace GarlaTo
             ShowForm(repricesToolStripMenuItem, item => new Stock.Reprices(item));
         }
 
+        private void disgathersToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(disgathersToolStripMenuItem, item => new Stock.Disgathers(item));
+        }
+
         private void waybillsImportListToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ShowForm(waybillsImportListToolStripMenuItem, item =>

@@ -13,6 +13,9 @@ namespace GarlaTo.DataSets
         private WriteOffLinesDataTable tableWriteOffLines;
         private RepricesDataTable tableReprices;
         private RepriceLinesDataTable tableRepriceLines;
+        private DisgathersDataTable tableDisgathers;
+        private DisgatherDataTable tableDisgather;
+        private DisgatheredGoodsDataTable tableDisgatheredGoods;
 
         public Stock()
         {
@@ -25,6 +28,12 @@ namespace GarlaTo.DataSets
             Tables.Add(tableReprices);
             tableRepriceLines = new RepriceLinesDataTable();
             Tables.Add(tableRepriceLines);
+            tableDisgathers = new DisgathersDataTable();
+            Tables.Add(tableDisgathers);
+            tableDisgather = new DisgatherDataTable();
+            Tables.Add(tableDisgather);
+            tableDisgatheredGoods = new DisgatheredGoodsDataTable();
+            Tables.Add(tableDisgatheredGoods);
         }
 
         public WriteOffsDataTable WriteOffs
@@ -45,6 +54,21 @@ namespace GarlaTo.DataSets
         public RepriceLinesDataTable RepriceLines
         {
             get { return tableRepriceLines; }
+        }
+
+        public DisgathersDataTable Disgathers
+        {
+            get { return tableDisgathers; }
+        }
+
+        public DisgatherDataTable Disgather
+        {
+            get { return tableDisgather; }
+        }
+
+        public DisgatheredGoodsDataTable DisgatheredGoods
+        {
+            get { return tableDisgatheredGoods; }
         }
 
         /// <summary>
@@ -266,6 +290,166 @@ namespace GarlaTo.DataSets
             public int OldPartyId { get { return (int)this["OldPartyId"]; } set { this["OldPartyId"] = value; } }
             public decimal OldRetailPrice { get { return (decimal)this["OldRetailPrice"]; } set { this["OldRetailPrice"] = value; } }
             public decimal NewRetailPrice { get { return (decimal)this["NewRetailPrice"]; } set { this["NewRetailPrice"] = value; } }
+        }
+
+        /// <summary>
+        /// The list of disassembly documents (type 12): what pack of which batch each split.
+        /// </summary>
+        public class DisgathersDataTable : TypedTable<DisgathersRow>
+        {
+            public DisgathersDataTable() : base("Disgathers")
+            {
+                DataColumn id = AddColumn("Id", typeof(int));
+                id.AutoIncrement = true;
+                id.AutoIncrementSeed = -1;
+                id.AutoIncrementStep = -1;
+                AddColumn("DocDate", typeof(DateTime));
+                AddColumn("DocNumber", typeof(string));
+                AddColumn("Note", typeof(string));
+                AddColumn("MD", typeof(DateTime));
+                AddColumn("MW", typeof(string));
+                AddColumn("GoodsName0", typeof(string));
+                AddColumn("ManufacturerName", typeof(string));
+                AddColumn("Barcode0", typeof(string));
+                AddColumn("RetailPrice0", typeof(decimal));
+            }
+
+            public DisgathersRow AddDisgathersRow(DateTime DocDate, string DocNumber, string Note, DateTime MD, string MW, string GoodsName0, string ManufacturerName, string Barcode0, decimal RetailPrice0)
+            {
+                return (DisgathersRow)Rows.Add(null, DocDate, DocNumber, Note, MD, MW, GoodsName0, ManufacturerName, Barcode0, RetailPrice0);
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new DisgathersRow(builder);
+            }
+        }
+
+        public class DisgathersRow : DataRow
+        {
+            internal DisgathersRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int Id { get { return (int)this["Id"]; } set { this["Id"] = value; } }
+        }
+
+        /// <summary>
+        /// One disassembly: the pack of batch PartyId (position 0) split into units of goods
+        /// GoodsId, one unit at RetailPrice1 (position 1) and Qntty2 at RetailPrice2 (position 2),
+        /// each position a new batch with its barcode. The form binds its boxes to the row, so an
+        /// empty quantity or price reads as 0.
+        /// </summary>
+        public class DisgatherDataTable : TypedTable<DisgatherRow>
+        {
+            public DisgatherDataTable() : base("Disgather")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("DocNumber", typeof(string));
+                AddColumn("DocDate", typeof(DateTime));
+                AddColumn("MD", typeof(DateTime));
+                AddColumn("MW", typeof(string));
+                AddColumn("Note", typeof(string));
+                AddColumn("PartyId", typeof(int));
+                AddColumn("GoodsId", typeof(int));
+                AddColumn("GoodsName0", typeof(string));
+                AddColumn("ManufacturerName", typeof(string));
+                AddColumn("Barcode0", typeof(string));
+                AddColumn("Qntty0", typeof(int));
+                AddColumn("RetailPrice0", typeof(decimal));
+                AddColumn("GoodsName1", typeof(string));
+                AddColumn("Barcode1", typeof(string));
+                AddColumn("Qntty1", typeof(int));
+                AddColumn("RetailPrice1", typeof(decimal));
+                AddColumn("Barcode2", typeof(string));
+                AddColumn("Qntty2", typeof(int));
+                AddColumn("RetailPrice2", typeof(decimal));
+            }
+
+            public DisgatherRow NewDisgatherRow()
+            {
+                return (DisgatherRow)NewRow();
+            }
+
+            public void AddDisgatherRow(DisgatherRow row)
+            {
+                Rows.Add(row);
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new DisgatherRow(builder);
+            }
+        }
+
+        public class DisgatherRow : DataRow
+        {
+            internal DisgatherRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int Id { get { return (int)this["Id"]; } set { this["Id"] = value; } }
+            public string DocNumber { get { return this["DocNumber"] as string; } set { this["DocNumber"] = value; } }
+            public DateTime DocDate { get { return (DateTime)this["DocDate"]; } set { this["DocDate"] = value; } }
+            public DateTime MD { get { return (DateTime)this["MD"]; } set { this["MD"] = value; } }
+            public string MW { get { return this["MW"] as string; } set { this["MW"] = value; } }
+            public string Note { get { return this["Note"] as string; } set { this["Note"] = value; } }
+            public int PartyId { get { return (int)this["PartyId"]; } set { this["PartyId"] = value; } }
+            public int GoodsId { get { return (int)this["GoodsId"]; } set { this["GoodsId"] = value; } }
+            public string GoodsName0 { get { return this["GoodsName0"] as string; } set { this["GoodsName0"] = value; } }
+            public string ManufacturerName { get { return this["ManufacturerName"] as string; } set { this["ManufacturerName"] = value; } }
+            public string Barcode0 { get { return this["Barcode0"] as string; } set { this["Barcode0"] = value; } }
+            public int Qntty0 { get { return IsNull("Qntty0") ? 0 : (int)this["Qntty0"]; } set { this["Qntty0"] = value; } }
+            public decimal RetailPrice0 { get { return IsNull("RetailPrice0") ? 0m : (decimal)this["RetailPrice0"]; } set { this["RetailPrice0"] = value; } }
+            public string GoodsName1 { get { return this["GoodsName1"] as string; } set { this["GoodsName1"] = value; } }
+            public string Barcode1 { get { return this["Barcode1"] as string; } set { this["Barcode1"] = value; } }
+            public int Qntty1 { get { return IsNull("Qntty1") ? 0 : (int)this["Qntty1"]; } set { this["Qntty1"] = value; } }
+            public decimal RetailPrice1 { get { return IsNull("RetailPrice1") ? 0m : (decimal)this["RetailPrice1"]; } set { this["RetailPrice1"] = value; } }
+            public string Barcode2 { get { return this["Barcode2"] as string; } set { this["Barcode2"] = value; } }
+            public int Qntty2 { get { return IsNull("Qntty2") ? 0 : (int)this["Qntty2"]; } set { this["Qntty2"] = value; } }
+            public decimal RetailPrice2 { get { return IsNull("RetailPrice2") ? 0m : (decimal)this["RetailPrice2"]; } set { this["RetailPrice2"] = value; } }
+
+            public bool IsGoodsName1Null() { return IsNull("GoodsName1"); }
+            public bool IsBarcode1Null() { return IsNull("Barcode1"); }
+            public bool IsRetailPrice1Null() { return IsNull("RetailPrice1"); }
+            public bool IsQntty1Null() { return IsNull("Qntty1"); }
+            public bool IsBarcode2Null() { return IsNull("Barcode2"); }
+            public bool IsRetailPrice2Null() { return IsNull("RetailPrice2"); }
+            public bool IsQntty2Null() { return IsNull("Qntty2"); }
+        }
+
+        /// <summary>
+        /// The goods a goods item's pack is split into (CA.Goods.ChildId; Id is null when there is
+        /// none), with the child's own retail pack.
+        /// </summary>
+        public class DisgatheredGoodsDataTable : TypedTable<DisgatheredGoodsRow>
+        {
+            public DisgatheredGoodsDataTable() : base("DisgatheredGoods")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("FullName", typeof(string));
+                AddColumn("RetailPack", typeof(int));
+                AddColumn("RetailPackChild", typeof(int));
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new DisgatheredGoodsRow(builder);
+            }
+        }
+
+        public class DisgatheredGoodsRow : DataRow
+        {
+            internal DisgatheredGoodsRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int Id { get { return (int)this["Id"]; } set { this["Id"] = value; } }
+            public string FullName { get { return (string)this["FullName"]; } set { this["FullName"] = value; } }
+            public int RetailPack { get { return (int)this["RetailPack"]; } set { this["RetailPack"] = value; } }
+            public int RetailPackChild { get { return (int)this["RetailPackChild"]; } set { this["RetailPackChild"] = value; } }
+
+            public bool IsIdNull() { return IsNull("Id"); }
         }
     }
 }
@@ -503,6 +687,121 @@ ORDER BY l.Id";
         public int Update(Stock dataSet)
         {
             return Update(dataSet.RepriceLines);
+        }
+    }
+
+    /// <summary>
+    /// Disassembly documents: the list, one document read back with its positions, and the
+    /// writing of a new one through dbo.DisgatherGoodsInsert.
+    /// </summary>
+    public partial class DisgathersTableAdapter : TableAdapter
+    {
+        public int Fill(Stock.DisgathersDataTable dataTable)
+        {
+            return Fill(dataTable, Command(@"SELECT d.Id, d.DocDate, d.DocNumber, d.Note, d.MD, d.MW, g.FullName AS GoodsName0,
+    g.ManufacturerName, p.BarCode AS Barcode0, p.RetailPrice AS RetailPrice0
+FROM CA.Documents AS d
+    INNER JOIN CA.GoodsDocLines AS l ON l.DocId = d.Id AND l.Qntty < 0
+    INNER JOIN CD.Parties AS p ON p.Id = l.PartyId
+    INNER JOIN dbo.vwGoodsDetailed AS g ON g.Id = p.GoodsId
+WHERE d.DocTypeId = 12
+ORDER BY d.DocDate, d.Id", CommandType.Text));
+        }
+    }
+
+    public partial class DisgatherTableAdapter : TableAdapter
+    {
+        private const string DisgatherSql = @"SELECT d.Id, d.DocNumber, d.DocDate, d.MD, d.MW, d.Note, l0.PartyId, p1.GoodsId,
+    g0.FullName AS GoodsName0, g0.ManufacturerName, p0.BarCode AS Barcode0, -l0.Qntty AS Qntty0, p0.RetailPrice AS RetailPrice0,
+    g1.FullName AS GoodsName1, p1.BarCode AS Barcode1, l1.Qntty AS Qntty1, p1.RetailPrice AS RetailPrice1,
+    p2.BarCode AS Barcode2, l2.Qntty AS Qntty2, p2.RetailPrice AS RetailPrice2
+FROM CA.Documents AS d
+    INNER JOIN CA.GoodsDocLines AS l0 ON l0.DocId = d.Id AND l0.Qntty < 0
+    INNER JOIN CD.Parties AS p0 ON p0.Id = l0.PartyId
+    INNER JOIN dbo.vwGoodsDetailed AS g0 ON g0.Id = p0.GoodsId
+    INNER JOIN CD.Parties AS p1 ON p1.DocId = d.Id
+    INNER JOIN CA.GoodsDocLines AS l1 ON l1.DocId = d.Id AND l1.PartyId = p1.Id
+    INNER JOIN dbo.vwGoodsDetailed AS g1 ON g1.Id = p1.GoodsId
+    LEFT OUTER JOIN CD.Parties AS p2 ON p2.DocId = d.Id AND p2.Id > p1.Id
+    LEFT OUTER JOIN CA.GoodsDocLines AS l2 ON l2.DocId = d.Id AND l2.PartyId = p2.Id
+WHERE d.Id = @Id AND d.DocTypeId = 12
+    AND p1.Id = (SELECT MIN(Id) FROM CD.Parties WHERE DocId = d.Id)";
+
+        public int Fill(Stock.DisgatherDataTable dataTable, int id)
+        {
+            return Fill(dataTable, Command(DisgatherSql, CommandType.Text, Parameter("@Id", SqlDbType.Int, id)));
+        }
+
+        public Stock.DisgatherDataTable GetData(int id)
+        {
+            Stock.DisgatherDataTable dataTable = new Stock.DisgatherDataTable();
+            Fill(dataTable, id);
+            return dataTable;
+        }
+
+        /// <summary>
+        /// Writes a new document; the server's Id comes back into the row.
+        /// </summary>
+        public int Update(Stock.DisgatherRow row)
+        {
+            return Update(new DataRow[] { row }, r => InsertCommand(r["PartyId"], r["GoodsId"], r["RetailPrice1"], r["Qntty1"],
+                r["RetailPrice2"], r["Qntty2"], r["Note"], r["MW"]), null, null);
+        }
+
+        internal SqlCommand InsertCommand(object partyId, object childGoodsId, object price1, object qntty1, object price2, object qntty2, object note, object mw)
+        {
+            SqlParameter id = Parameter("@Id", SqlDbType.Int, null);
+            id.Direction = ParameterDirection.Output;
+            return Command("dbo.DisgatherGoodsInsert", CommandType.StoredProcedure,
+                Parameter("@PartyId", SqlDbType.Int, partyId),
+                Parameter("@GoodsId", SqlDbType.Int, childGoodsId),
+                Parameter("@RetailPrice1", SqlDbType.Decimal, price1),
+                Parameter("@Qntty1", SqlDbType.Int, qntty1),
+                Parameter("@RetailPrice2", SqlDbType.Decimal, price2),
+                Parameter("@Qntty2", SqlDbType.Int, qntty2),
+                Parameter("@Note", SqlDbType.VarChar, note),
+                Parameter("@MW", SqlDbType.VarChar, mw),
+                id);
+        }
+    }
+
+    public partial class DisgatheredGoodsTableAdapter : TableAdapter
+    {
+        public int Fill(Stock.DisgatheredGoodsDataTable dataTable, int goodsId)
+        {
+            return Fill(dataTable, Command(@"SELECT c.Id, cd.FullName, c.RetailPack, c.RetailPack AS RetailPackChild
+FROM CA.Goods AS g
+    LEFT OUTER JOIN CA.Goods AS c ON c.Id = g.ChildId
+    LEFT OUTER JOIN dbo.vwGoodsDetailed AS cd ON cd.Id = c.Id
+WHERE g.Id = @GoodsId", CommandType.Text, Parameter("@GoodsId", SqlDbType.Int, goodsId)));
+        }
+
+        public Stock.DisgatheredGoodsDataTable GetData(int goodsId)
+        {
+            Stock.DisgatheredGoodsDataTable dataTable = new Stock.DisgatheredGoodsDataTable();
+            Fill(dataTable, goodsId);
+            return dataTable;
+        }
+    }
+
+    /// <summary>
+    /// Queries of the Stock DataSet that stand outside its tables.
+    /// </summary>
+    public partial class StockQueries : TableAdapter
+    {
+        /// <summary>
+        /// Splits one pack of the batch partyId into childGoodsId units (as Disgather saves);
+        /// newId is the new document's Id.
+        /// </summary>
+        public int DisgatherGoodsInsert(int partyId, int childGoodsId, decimal? price1, int? qntty1, decimal? price2, int? qntty2, string note, string mw, ref int? newId)
+        {
+            DisgatherTableAdapter adapter = new DisgatherTableAdapter();
+            adapter.Connection = Connection;
+            SqlCommand command = adapter.InsertCommand(partyId, childGoodsId, price1, qntty1, price2, qntty2, note, mw);
+            int result = Execute(command);
+            object id = command.Parameters["@Id"].Value;
+            newId = id == DBNull.Value ? null : (int?)id;
+            return result;
         }
     }
 }

@@ -49,6 +49,12 @@ namespace GarlaTo.Properties {
             }
         }
         
+        internal static string strClose {
+            get {
+                return ResourceManager.GetString("strClose", resourceCulture);
+            }
+        }
+        
         internal static string strConfirmation {
             get {
                 return ResourceManager.GetString("strConfirmation", resourceCulture);
@@ -106,6 +112,12 @@ namespace GarlaTo.Properties {
         internal static string strDeleteTableRows {
             get {
                 return ResourceManager.GetString("strDeleteTableRows", resourceCulture);
+            }
+        }
+        
+        internal static string strNewDisgatherDoc {
+            get {
+                return ResourceManager.GetString("strNewDisgatherDoc", resourceCulture);
             }
         }
         

@@ -238,9 +238,9 @@ namespace GarlaTo.Stock
                     // arguments, so it is set after the row is located.
                     disgathers.stock.Disgathers.AddDisgathersRow(row.DocDate, row.DocNumber, row.Note, row.MD, row.MW, row.GoodsName0, row.ManufacturerName, row.Barcode0, row.RetailPrice0);
                     // Moves the caller's current cell to the appended last row, keeping the
-                    // current column, so disgathersRow can be taken from it. The caller's grid
-                    // must have a current cell here.
-                    disgathers.disgathersGridView.CurrentCell = disgathers.disgathersGridView.Rows[disgathers.disgathersGridView.Rows.Count-1].Cells[disgathers.disgathersGridView.CurrentCell.ColumnIndex];
+                    // current column (the first when it has none), so disgathersRow can be taken
+                    // from it.
+                    disgathers.disgathersGridView.CurrentCell = disgathers.disgathersGridView.Rows[disgathers.disgathersGridView.Rows.Count-1].Cells[disgathers.disgathersGridView.CurrentCell != null ? disgathers.disgathersGridView.CurrentCell.ColumnIndex : 0];
                     disgathersRow = (DataSets.Stock.DisgathersRow)((DataRowView)disgathers.disgathersGridView.CurrentCell.OwningRow.DataBoundItem).Row;
                     disgathersRow.Id = id;
                     }
