@@ -107,6 +107,8 @@ VALUES (@p0, 0, 0, 1, 10, @p1, 1)", assortment, child);
                     Assert.Equal(1.60m, row.RetailPrice1);
                     Assert.Equal(9, row.Qntty2);
                     Assert.Equal(1.55m, row.RetailPrice2);
+                    Assert.Equal("9", ((TextBox)Member(form, "textBoxQntty2")).Text);
+                    Assert.Equal("1.60", ((TextBox)Member(form, "textBoxPrice1")).Text.Replace(',', '.'));
 
                     Member(form, "buttonAccept_Click", null, EventArgs.Empty);
                     row = ((DataSets.Stock)Member(form, "stock")).Disgather[0];

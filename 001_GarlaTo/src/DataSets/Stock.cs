@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 
@@ -371,6 +372,12 @@ namespace GarlaTo.DataSets
                 return (DisgatherRow)NewRow();
             }
 
+            protected override void OnColumnChanged(DataColumnChangeEventArgs e)
+            {
+                base.OnColumnChanged(e);
+                ((DisgatherRow)e.Row).OnChanged(e.Column.ColumnName);
+            }
+
             public void AddDisgatherRow(DisgatherRow row)
             {
                 Rows.Add(row);
@@ -408,6 +415,40 @@ namespace GarlaTo.DataSets
             public string Barcode2 { get { return this["Barcode2"] as string; } set { this["Barcode2"] = value; } }
             public int Qntty2 { get { return IsNull("Qntty2") ? 0 : (int)this["Qntty2"]; } set { this["Qntty2"] = value; } }
             public decimal RetailPrice2 { get { return IsNull("RetailPrice2") ? 0m : (decimal)this["RetailPrice2"]; } set { this["RetailPrice2"] = value; } }
+
+            /// <summary>
+            /// The XChanged events of the columns the form's boxes are bound to: a binding to the
+            /// row itself learns of a changed value through them.
+            /// </summary>
+            private readonly Dictionary<string, EventHandler> changed = new Dictionary<string, EventHandler>();
+
+            private void Changed(string column, EventHandler handler, bool add)
+            {
+                EventHandler handlers;
+                changed.TryGetValue(column, out handlers);
+                changed[column] = add ? handlers + handler : handlers - handler;
+            }
+
+            internal void OnChanged(string column)
+            {
+                EventHandler handlers;
+                if (changed.TryGetValue(column, out handlers) && handlers != null)
+                    handlers(this, EventArgs.Empty);
+            }
+
+            public event EventHandler GoodsName0Changed { add { Changed("GoodsName0", value, true); } remove { Changed("GoodsName0", value, false); } }
+            public event EventHandler ManufacturerNameChanged { add { Changed("ManufacturerName", value, true); } remove { Changed("ManufacturerName", value, false); } }
+            public event EventHandler Barcode0Changed { add { Changed("Barcode0", value, true); } remove { Changed("Barcode0", value, false); } }
+            public event EventHandler Qntty0Changed { add { Changed("Qntty0", value, true); } remove { Changed("Qntty0", value, false); } }
+            public event EventHandler RetailPrice0Changed { add { Changed("RetailPrice0", value, true); } remove { Changed("RetailPrice0", value, false); } }
+            public event EventHandler GoodsName1Changed { add { Changed("GoodsName1", value, true); } remove { Changed("GoodsName1", value, false); } }
+            public event EventHandler Barcode1Changed { add { Changed("Barcode1", value, true); } remove { Changed("Barcode1", value, false); } }
+            public event EventHandler Qntty1Changed { add { Changed("Qntty1", value, true); } remove { Changed("Qntty1", value, false); } }
+            public event EventHandler RetailPrice1Changed { add { Changed("RetailPrice1", value, true); } remove { Changed("RetailPrice1", value, false); } }
+            public event EventHandler Barcode2Changed { add { Changed("Barcode2", value, true); } remove { Changed("Barcode2", value, false); } }
+            public event EventHandler Qntty2Changed { add { Changed("Qntty2", value, true); } remove { Changed("Qntty2", value, false); } }
+            public event EventHandler RetailPrice2Changed { add { Changed("RetailPrice2", value, true); } remove { Changed("RetailPrice2", value, false); } }
+            public event EventHandler NoteChanged { add { Changed("Note", value, true); } remove { Changed("Note", value, false); } }
 
             public bool IsGoodsName1Null() { return IsNull("GoodsName1"); }
             public bool IsBarcode1Null() { return IsNull("Barcode1"); }
