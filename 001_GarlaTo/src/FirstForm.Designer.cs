@@ -22,12 +22,14 @@ namespace GarlaTo
             this.openCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.partiesListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.cashReceiptToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.stockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeOffsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.repricesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.disgathersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.receptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ordersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.requisitionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dictionaryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.assortmentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.reportsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -64,8 +66,10 @@ namespace GarlaTo
             this.salesToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.openCashToolStripMenuItem,
             this.closeCashToolStripMenuItem,
-            this.partiesListToolStripMenuItem});
+            this.partiesListToolStripMenuItem,
+            this.cashReceiptToolStripMenuItem});
             this.salesToolStripMenuItem.Name = "salesToolStripMenuItem";
+            this.salesToolStripMenuItem.Tag = 0;
             this.salesToolStripMenuItem.Text = "Продажи";
             // 
             // openCashToolStripMenuItem
@@ -85,6 +89,11 @@ namespace GarlaTo
             this.partiesListToolStripMenuItem.Name = "partiesListToolStripMenuItem";
             this.partiesListToolStripMenuItem.Text = "Текущие остатки";
             this.partiesListToolStripMenuItem.Click += new System.EventHandler(this.partiesListToolStripMenuItem_Click);
+            // cashReceiptToolStripMenuItem
+            // 
+            this.cashReceiptToolStripMenuItem.Name = "cashReceiptToolStripMenuItem";
+            this.cashReceiptToolStripMenuItem.Text = "Касса";
+            this.cashReceiptToolStripMenuItem.Click += new System.EventHandler(this.cashReceiptToolStripMenuItem_Click);
             // 
             // stockToolStripMenuItem
             // 
@@ -128,8 +137,16 @@ namespace GarlaTo
             // 
             // ordersToolStripMenuItem
             // 
+            this.ordersToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.requisitionsToolStripMenuItem});
             this.ordersToolStripMenuItem.Name = "ordersToolStripMenuItem";
             this.ordersToolStripMenuItem.Text = "Заказы";
+            // 
+            // requisitionsToolStripMenuItem
+            // 
+            this.requisitionsToolStripMenuItem.Name = "requisitionsToolStripMenuItem";
+            this.requisitionsToolStripMenuItem.Text = "Заявки и заказы поставщикам";
+            this.requisitionsToolStripMenuItem.Click += new System.EventHandler(this.requisitionsToolStripMenuItem_Click);
             // 
             // dictionaryToolStripMenuItem
             // 
@@ -229,12 +246,14 @@ namespace GarlaTo
         internal System.Windows.Forms.ToolStripMenuItem openCashToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem closeCashToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem partiesListToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem cashReceiptToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem stockToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem writeOffsToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem repricesToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem disgathersToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem receptionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ordersToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem requisitionsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem dictionaryToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem assortmentToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem reportsToolStripMenuItem;

@@ -15,8 +15,6 @@ namespace GarlaTo.DataSets
         private RepricesDataTable tableReprices;
         private RepriceLinesDataTable tableRepriceLines;
         private DisgathersDataTable tableDisgathers;
-        private DisgatherDataTable tableDisgather;
-        private DisgatheredGoodsDataTable tableDisgatheredGoods;
 
         public Stock()
         {
@@ -29,12 +27,9 @@ namespace GarlaTo.DataSets
             Tables.Add(tableReprices);
             tableRepriceLines = new RepriceLinesDataTable();
             Tables.Add(tableRepriceLines);
+            InitDisgather();
             tableDisgathers = new DisgathersDataTable();
             Tables.Add(tableDisgathers);
-            tableDisgather = new DisgatherDataTable();
-            Tables.Add(tableDisgather);
-            tableDisgatheredGoods = new DisgatheredGoodsDataTable();
-            Tables.Add(tableDisgatheredGoods);
         }
 
         public WriteOffsDataTable WriteOffs
@@ -60,16 +55,6 @@ namespace GarlaTo.DataSets
         public DisgathersDataTable Disgathers
         {
             get { return tableDisgathers; }
-        }
-
-        public DisgatherDataTable Disgather
-        {
-            get { return tableDisgather; }
-        }
-
-        public DisgatheredGoodsDataTable DisgatheredGoods
-        {
-            get { return tableDisgatheredGoods; }
         }
 
         /// <summary>
@@ -334,12 +319,68 @@ namespace GarlaTo.DataSets
 
             public int Id { get { return (int)this["Id"]; } set { this["Id"] = value; } }
         }
+    }
+
+    public partial class Stock
+    {
+        private DisgatheredGoodsDataTable tableDisgatheredGoods;
+        private DisgatherDataTable tableDisgather;
+
+        private void InitDisgather()
+        {
+            tableDisgatheredGoods = new DisgatheredGoodsDataTable();
+            Tables.Add(tableDisgatheredGoods);
+            tableDisgather = new DisgatherDataTable();
+            Tables.Add(tableDisgather);
+        }
+
+        public DisgatheredGoodsDataTable DisgatheredGoods
+        {
+            get { return tableDisgatheredGoods; }
+        }
+
+        public DisgatherDataTable Disgather
+        {
+            get { return tableDisgather; }
+        }
 
         /// <summary>
-        /// One disassembly: the pack of batch PartyId (position 0) split into units of goods
-        /// GoodsId, one unit at RetailPrice1 (position 1) and Qntty2 at RetailPrice2 (position 2),
-        /// each position a new batch with its barcode. The form binds its boxes to the row, so an
-        /// empty quantity or price reads as 0.
+        /// The goods a goods item's pack is split into (Id NULL when it has none) and that goods'
+        /// pack, under both names its callers read.
+        /// </summary>
+        public class DisgatheredGoodsDataTable : TypedTable<DisgatheredGoodsRow>
+        {
+            public DisgatheredGoodsDataTable() : base("DisgatheredGoods")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("RetailPack", typeof(int));
+                AddColumn("RetailPackChild", typeof(int));
+                AddColumn("FullName", typeof(string));
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new DisgatheredGoodsRow(builder);
+            }
+        }
+
+        public class DisgatheredGoodsRow : DataRow
+        {
+            internal DisgatheredGoodsRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int Id { get { return (int)this["Id"]; } set { this["Id"] = value; } }
+            public int RetailPack { get { return (int)this["RetailPack"]; } set { this["RetailPack"] = value; } }
+            public int RetailPackChild { get { return (int)this["RetailPackChild"]; } set { this["RetailPackChild"] = value; } }
+            public string FullName { get { return (string)this["FullName"]; } set { this["FullName"] = value; } }
+            public bool IsIdNull() { return IsNull("Id"); }
+        }
+
+        /// <summary>
+        /// A pack split document (type 12): one unit of batch PartyId (position 0) becomes Qntty1
+        /// units of goods GoodsId at RetailPrice1 and Qntty2 at RetailPrice2, two new batches. The
+        /// form binds its boxes to the row, so an empty quantity or price reads as 0.
         /// </summary>
         public class DisgatherDataTable : TypedTable<DisgatherRow>
         {
@@ -399,8 +440,8 @@ namespace GarlaTo.DataSets
             public string DocNumber { get { return this["DocNumber"] as string; } set { this["DocNumber"] = value; } }
             public DateTime DocDate { get { return (DateTime)this["DocDate"]; } set { this["DocDate"] = value; } }
             public DateTime MD { get { return (DateTime)this["MD"]; } set { this["MD"] = value; } }
-            public string MW { get { return this["MW"] as string; } set { this["MW"] = value; } }
-            public string Note { get { return this["Note"] as string; } set { this["Note"] = value; } }
+            public string MW { get { return (string)this["MW"]; } set { this["MW"] = value; } }
+            public string Note { get { return IsNull("Note") ? null : (string)this["Note"]; } set { this["Note"] = (object)value ?? DBNull.Value; } }
             public int PartyId { get { return (int)this["PartyId"]; } set { this["PartyId"] = value; } }
             public int GoodsId { get { return (int)this["GoodsId"]; } set { this["GoodsId"] = value; } }
             public string GoodsName0 { get { return this["GoodsName0"] as string; } set { this["GoodsName0"] = value; } }
@@ -457,40 +498,6 @@ namespace GarlaTo.DataSets
             public bool IsBarcode2Null() { return IsNull("Barcode2"); }
             public bool IsRetailPrice2Null() { return IsNull("RetailPrice2"); }
             public bool IsQntty2Null() { return IsNull("Qntty2"); }
-        }
-
-        /// <summary>
-        /// The goods a goods item's pack is split into (CA.Goods.ChildId; Id is null when there is
-        /// none), with the child's own retail pack.
-        /// </summary>
-        public class DisgatheredGoodsDataTable : TypedTable<DisgatheredGoodsRow>
-        {
-            public DisgatheredGoodsDataTable() : base("DisgatheredGoods")
-            {
-                AddColumn("Id", typeof(int));
-                AddColumn("FullName", typeof(string));
-                AddColumn("RetailPack", typeof(int));
-                AddColumn("RetailPackChild", typeof(int));
-            }
-
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
-            {
-                return new DisgatheredGoodsRow(builder);
-            }
-        }
-
-        public class DisgatheredGoodsRow : DataRow
-        {
-            internal DisgatheredGoodsRow(DataRowBuilder builder) : base(builder)
-            {
-            }
-
-            public int Id { get { return (int)this["Id"]; } set { this["Id"] = value; } }
-            public string FullName { get { return (string)this["FullName"]; } set { this["FullName"] = value; } }
-            public int RetailPack { get { return (int)this["RetailPack"]; } set { this["RetailPack"] = value; } }
-            public int RetailPackChild { get { return (int)this["RetailPackChild"]; } set { this["RetailPackChild"] = value; } }
-
-            public bool IsIdNull() { return IsNull("Id"); }
         }
     }
 }
@@ -731,9 +738,109 @@ ORDER BY l.Id";
         }
     }
 
+    public partial class DisgatheredGoodsTableAdapter : TableAdapter
+    {
+        private SqlCommand SelectCommand(int goodsId)
+        {
+            return Command(@"SELECT c.Id, c.RetailPack, c.RetailPack AS RetailPackChild, cd.FullName
+FROM CA.Goods AS g LEFT OUTER JOIN CA.Goods AS c ON c.Id = g.ChildId
+    LEFT OUTER JOIN dbo.vwGoodsDetailed AS cd ON cd.Id = c.Id
+WHERE g.Id = @GoodsId", CommandType.Text, Parameter("@GoodsId", SqlDbType.Int, goodsId));
+        }
+
+        public int Fill(Stock.DisgatheredGoodsDataTable dataTable, int goodsId)
+        {
+            return Fill(dataTable, SelectCommand(goodsId));
+        }
+
+        public Stock.DisgatheredGoodsDataTable GetData(int goodsId)
+        {
+            Stock.DisgatheredGoodsDataTable table = new Stock.DisgatheredGoodsDataTable();
+            Fill(table, SelectCommand(goodsId));
+            return table;
+        }
+    }
+
     /// <summary>
-    /// Disassembly documents: the list, one document read back with its positions, and the
-    /// writing of a new one through dbo.DisgatherGoodsInsert.
+    /// Reads a pack split document; writes a new one through dbo.DisgatherGoodsInsert.
+    /// </summary>
+    public partial class DisgatherTableAdapter : TableAdapter
+    {
+        private SqlCommand SelectCommand(int id)
+        {
+            return Command(@"SELECT d.Id, d.DocNumber, d.DocDate, d.MD, d.MW, d.Note, s.Id AS PartyId, p1.GoodsId,
+    g0.FullName AS GoodsName0, g0.ManufacturerName, s.BarCode AS Barcode0, -l0.Qntty AS Qntty0, s.RetailPrice AS RetailPrice0,
+    g1.FullName AS GoodsName1, p1.BarCode AS Barcode1, l1.Qntty AS Qntty1, p1.RetailPrice AS RetailPrice1,
+    p2.BarCode AS Barcode2, l2.Qntty AS Qntty2, p2.RetailPrice AS RetailPrice2
+FROM CA.Documents AS d
+    INNER JOIN CA.GoodsDocLines AS l0 ON l0.DocId = d.Id AND l0.Qntty < 0
+    INNER JOIN CD.Parties AS s ON s.Id = l0.PartyId
+    INNER JOIN dbo.vwGoodsDetailed AS g0 ON g0.Id = s.GoodsId
+    LEFT OUTER JOIN CD.Parties AS p1 ON p1.DocId = d.Id AND p1.Id = (SELECT MIN(Id) FROM CD.Parties WHERE DocId = d.Id)
+    LEFT OUTER JOIN CA.GoodsDocLines AS l1 ON l1.DocId = d.Id AND l1.PartyId = p1.Id
+    LEFT OUTER JOIN dbo.vwGoodsDetailed AS g1 ON g1.Id = p1.GoodsId
+    LEFT OUTER JOIN CD.Parties AS p2 ON p2.DocId = d.Id AND p2.Id > p1.Id
+    LEFT OUTER JOIN CA.GoodsDocLines AS l2 ON l2.DocId = d.Id AND l2.PartyId = p2.Id
+WHERE d.Id = @Id AND d.DocTypeId = 12", CommandType.Text, Parameter("@Id", SqlDbType.Int, id));
+        }
+
+        public int Fill(Stock.DisgatherDataTable dataTable, int id)
+        {
+            return Fill(dataTable, SelectCommand(id));
+        }
+
+        public Stock.DisgatherDataTable GetData(int id)
+        {
+            Stock.DisgatherDataTable table = new Stock.DisgatherDataTable();
+            Fill(table, SelectCommand(id));
+            return table;
+        }
+
+        /// <summary>
+        /// Writes an added document; its Id comes back into the row.
+        /// </summary>
+        public int Update(Stock.DisgatherRow row)
+        {
+            if (row.RowState != DataRowState.Added)
+                return 0;
+            int? id = null;
+            new StockQueries().DisgatherGoodsInsert(row.PartyId, row.GoodsId, row.RetailPrice1, row.Qntty1, row.RetailPrice2, row.Qntty2, row.Note, row.MW, ref id);
+            row.Id = id.Value;
+            row.AcceptChanges();
+            return 1;
+        }
+    }
+
+    /// <summary>
+    /// Scalar queries and commands of the Stock DataSet.
+    /// </summary>
+    public partial class StockQueries : TableAdapter
+    {
+        /// <summary>
+        /// Splits one unit of batch partyId into qntty1 + qntty2 units of goods childGoodsId, two new
+        /// batches at price1 and price2; newId is the new document.
+        /// </summary>
+        public int DisgatherGoodsInsert(int partyId, int childGoodsId, decimal? price1, int? qntty1, decimal? price2, int? qntty2, string note, string mw, ref int? newId)
+        {
+            SqlParameter id = Parameter("@NewId", SqlDbType.Int, newId);
+            id.Direction = ParameterDirection.InputOutput;
+            int result = Execute(Command("dbo.DisgatherGoodsInsert", CommandType.StoredProcedure,
+                Parameter("@PartyId", SqlDbType.Int, partyId),
+                Parameter("@GoodsId", SqlDbType.Int, childGoodsId),
+                Parameter("@RetailPrice1", SqlDbType.Decimal, price1),
+                Parameter("@Qntty1", SqlDbType.Int, qntty1),
+                Parameter("@RetailPrice2", SqlDbType.Decimal, price2),
+                Parameter("@Qntty2", SqlDbType.Int, qntty2),
+                Parameter("@Note", SqlDbType.VarChar, note),
+                Parameter("@MW", SqlDbType.VarChar, mw),
+                id));
+            newId = id.Value == DBNull.Value ? null : (int?)id.Value;
+            return result;
+        }
+    }
+
+    /// <summary>
+    /// The list of disassembly documents.
     /// </summary>
     public partial class DisgathersTableAdapter : TableAdapter
     {
@@ -747,102 +854,6 @@ FROM CA.Documents AS d
     INNER JOIN dbo.vwGoodsDetailed AS g ON g.Id = p.GoodsId
 WHERE d.DocTypeId = 12
 ORDER BY d.DocDate, d.Id", CommandType.Text));
-        }
-    }
-
-    public partial class DisgatherTableAdapter : TableAdapter
-    {
-        private const string DisgatherSql = @"SELECT d.Id, d.DocNumber, d.DocDate, d.MD, d.MW, d.Note, l0.PartyId, p1.GoodsId,
-    g0.FullName AS GoodsName0, g0.ManufacturerName, p0.BarCode AS Barcode0, -l0.Qntty AS Qntty0, p0.RetailPrice AS RetailPrice0,
-    g1.FullName AS GoodsName1, p1.BarCode AS Barcode1, l1.Qntty AS Qntty1, p1.RetailPrice AS RetailPrice1,
-    p2.BarCode AS Barcode2, l2.Qntty AS Qntty2, p2.RetailPrice AS RetailPrice2
-FROM CA.Documents AS d
-    INNER JOIN CA.GoodsDocLines AS l0 ON l0.DocId = d.Id AND l0.Qntty < 0
-    INNER JOIN CD.Parties AS p0 ON p0.Id = l0.PartyId
-    INNER JOIN dbo.vwGoodsDetailed AS g0 ON g0.Id = p0.GoodsId
-    INNER JOIN CD.Parties AS p1 ON p1.DocId = d.Id
-    INNER JOIN CA.GoodsDocLines AS l1 ON l1.DocId = d.Id AND l1.PartyId = p1.Id
-    INNER JOIN dbo.vwGoodsDetailed AS g1 ON g1.Id = p1.GoodsId
-    LEFT OUTER JOIN CD.Parties AS p2 ON p2.DocId = d.Id AND p2.Id > p1.Id
-    LEFT OUTER JOIN CA.GoodsDocLines AS l2 ON l2.DocId = d.Id AND l2.PartyId = p2.Id
-WHERE d.Id = @Id AND d.DocTypeId = 12
-    AND p1.Id = (SELECT MIN(Id) FROM CD.Parties WHERE DocId = d.Id)";
-
-        public int Fill(Stock.DisgatherDataTable dataTable, int id)
-        {
-            return Fill(dataTable, Command(DisgatherSql, CommandType.Text, Parameter("@Id", SqlDbType.Int, id)));
-        }
-
-        public Stock.DisgatherDataTable GetData(int id)
-        {
-            Stock.DisgatherDataTable dataTable = new Stock.DisgatherDataTable();
-            Fill(dataTable, id);
-            return dataTable;
-        }
-
-        /// <summary>
-        /// Writes a new document; the server's Id comes back into the row.
-        /// </summary>
-        public int Update(Stock.DisgatherRow row)
-        {
-            return Update(new DataRow[] { row }, r => InsertCommand(r["PartyId"], r["GoodsId"], r["RetailPrice1"], r["Qntty1"],
-                r["RetailPrice2"], r["Qntty2"], r["Note"], r["MW"]), null, null);
-        }
-
-        internal SqlCommand InsertCommand(object partyId, object childGoodsId, object price1, object qntty1, object price2, object qntty2, object note, object mw)
-        {
-            SqlParameter id = Parameter("@Id", SqlDbType.Int, null);
-            id.Direction = ParameterDirection.Output;
-            return Command("dbo.DisgatherGoodsInsert", CommandType.StoredProcedure,
-                Parameter("@PartyId", SqlDbType.Int, partyId),
-                Parameter("@GoodsId", SqlDbType.Int, childGoodsId),
-                Parameter("@RetailPrice1", SqlDbType.Decimal, price1),
-                Parameter("@Qntty1", SqlDbType.Int, qntty1),
-                Parameter("@RetailPrice2", SqlDbType.Decimal, price2),
-                Parameter("@Qntty2", SqlDbType.Int, qntty2),
-                Parameter("@Note", SqlDbType.VarChar, note),
-                Parameter("@MW", SqlDbType.VarChar, mw),
-                id);
-        }
-    }
-
-    public partial class DisgatheredGoodsTableAdapter : TableAdapter
-    {
-        public int Fill(Stock.DisgatheredGoodsDataTable dataTable, int goodsId)
-        {
-            return Fill(dataTable, Command(@"SELECT c.Id, cd.FullName, c.RetailPack, c.RetailPack AS RetailPackChild
-FROM CA.Goods AS g
-    LEFT OUTER JOIN CA.Goods AS c ON c.Id = g.ChildId
-    LEFT OUTER JOIN dbo.vwGoodsDetailed AS cd ON cd.Id = c.Id
-WHERE g.Id = @GoodsId", CommandType.Text, Parameter("@GoodsId", SqlDbType.Int, goodsId)));
-        }
-
-        public Stock.DisgatheredGoodsDataTable GetData(int goodsId)
-        {
-            Stock.DisgatheredGoodsDataTable dataTable = new Stock.DisgatheredGoodsDataTable();
-            Fill(dataTable, goodsId);
-            return dataTable;
-        }
-    }
-
-    /// <summary>
-    /// Queries of the Stock DataSet that stand outside its tables.
-    /// </summary>
-    public partial class StockQueries : TableAdapter
-    {
-        /// <summary>
-        /// Splits one pack of the batch partyId into childGoodsId units (as Disgather saves);
-        /// newId is the new document's Id.
-        /// </summary>
-        public int DisgatherGoodsInsert(int partyId, int childGoodsId, decimal? price1, int? qntty1, decimal? price2, int? qntty2, string note, string mw, ref int? newId)
-        {
-            DisgatherTableAdapter adapter = new DisgatherTableAdapter();
-            adapter.Connection = Connection;
-            SqlCommand command = adapter.InsertCommand(partyId, childGoodsId, price1, qntty1, price2, qntty2, note, mw);
-            int result = Execute(command);
-            object id = command.Parameters["@Id"].Value;
-            newId = id == DBNull.Value ? null : (int?)id;
-            return result;
         }
     }
 }

@@ -149,6 +149,30 @@ namespace GarlaTo.Properties {
                 return ResourceManager.GetString("strInsertDocLine", resourceCulture);
             }
         }
+
+        internal static string strDeleteRequisition {
+            get {
+                return ResourceManager.GetString("strDeleteRequisition", resourceCulture);
+            }
+        }
+        
+        internal static string strNoDepartments {
+            get {
+                return ResourceManager.GetString("strNoDepartments", resourceCulture);
+            }
+        }
+        
+        internal static string strOrderIsChanged {
+            get {
+                return ResourceManager.GetString("strOrderIsChanged", resourceCulture);
+            }
+        }
+        
+        internal static string strRowChanged {
+            get {
+                return ResourceManager.GetString("strRowChanged", resourceCulture);
+            }
+        }
         
         internal static string strUndefined {
             get {
@@ -159,6 +183,12 @@ namespace GarlaTo.Properties {
         internal static string strUpdateDocLine {
             get {
                 return ResourceManager.GetString("strUpdateDocLine", resourceCulture);
+            }
+        }
+
+        internal static string strClosingCashCheck {
+            get {
+                return ResourceManager.GetString("strClosingCashCheck", resourceCulture);
             }
         }
     }

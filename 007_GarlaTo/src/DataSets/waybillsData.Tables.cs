@@ -10,12 +10,6 @@ namespace GarlaTo.DataSets
     /// </summary>
     public partial class waybillsData : DataSet
     {
-        public waybillsData()
-        {
-            DataSetName = "waybillsData";
-            InitReceptionTables();
-        }
-
         #region Supplier invoices (ReceptionGoods)
         private CurrentNaklDataTable tableCurrentNakl;
         private SetificatedOrgDataTable tableSetificatedOrg;
