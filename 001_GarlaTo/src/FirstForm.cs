@@ -170,6 +170,11 @@ namespace GarlaTo
             ShowForm(repricesToolStripMenuItem, item => new Stock.Reprices(item));
         }
 
+        private void disgathersToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(disgathersToolStripMenuItem, item => new Stock.Disgathers(item));
+        }
+
         /// <summary>
         /// Opens a plug-in form as IGarlaToForm asks: connection, login and the menu item.
         /// </summary>
