@@ -30,7 +30,7 @@ namespace GarlaTo.Tests
         }
 
         [Fact]
-        public void TotalsRestTimesPriceForADepartmentAndForAllAndPrintsTagsOfTheChosenParties()
+        public void TotalsRestTimesPriceForADepartmentAndForAllFiltersByNameAndPrintsTagsOfTheChosenParties()
         {
             database.Scalar("INSERT INTO CO.Departments (Id, Name) VALUES (@p0, @p1)", data.Department, "Аптека №" + data.Department);
             int first = data.Party(data.Department, 5);
@@ -55,6 +55,11 @@ INNER JOIN vwGoodsDetailed AS g ON g.Id = p.GoodsId WHERE p.RestQntty > 0");
 
                 departments.SelectedValue = data.Department;
                 DataGridView grid = Field<DataGridView>(list, "dataGridView1");
+                Field<ToolStripTextBox>(list, "txbFilter").Text = "Цитрамон";
+                Field<ToolStripButton>(list, "toolStripButton1").PerformClick();
+                Assert.Equal(0, grid.Rows.Count);
+                Field<ToolStripButton>(list, "toolStripButton2").PerformClick();
+                Assert.Equal(2, grid.Rows.Count);
                 foreach (DataGridViewRow row in grid.Rows)
                     row.Selected = true;
                 Field<ToolStripButton>(list, "toolStripButton3").PerformClick();
