@@ -400,3 +400,79 @@ CREATE TABLE [PR].[DeleteLog] (
     CONSTRAINT PK_DeleteLog PRIMARY KEY CLUSTERED (Id)
 )
 GO
+-- references between the dictionaries: the exchange (011 Sync/Upload.cs) writes the tables in
+-- their order
+ALTER TABLE [CA].[Assortment] ADD CONSTRAINT FK_Assortment_Catalog FOREIGN KEY (CatalogId) REFERENCES [CO].[Catalog] (Id)
+GO
+ALTER TABLE [CA].[Goods] ADD CONSTRAINT FK_Goods_Assortment FOREIGN KEY (AssortmentId) REFERENCES [CA].[Assortment] (Id)
+GO
+-- reasons of write-off and repricing lines (001 Stock/RepriceLine, WriteOffLine)
+CREATE TABLE [CO].[RepriceWriteoffReason] (
+    [Id] int IDENTITY(1,1) NOT NULL,
+    [Name] nvarchar(100) NOT NULL,
+    [MD] datetime NOT NULL DEFAULT (getdate()),
+    [MW] varchar(50) NULL,
+    CONSTRAINT PK_RepriceWriteoffReason PRIMARY KEY CLUSTERED (Id)
+)
+GO
+-- what a write-off (9) or repricing (10) line holds beside its stock movement: LineId is the line
+-- that takes the quantity off the batch; a repricing moves it onto NewPartyId, a batch of the
+-- same goods at the new retail price made by the repricing document
+CREATE TABLE [CA].[RepriceWriteoffLines] (
+    [Id] int IDENTITY(1,1) NOT NULL,
+    [LineId] int NOT NULL,
+    [NewPartyId] int NULL,
+    [ReasonId] int NOT NULL,
+    [ReasonText] varchar(250) NULL,
+    [QualityLossMark] varchar(250) NULL,
+    [MD] datetime NOT NULL DEFAULT (getdate()),
+    [MW] varchar(50) NULL,
+    CONSTRAINT PK_RepriceWriteoffLines PRIMARY KEY CLUSTERED (Id),
+    CONSTRAINT FK_RepriceWriteoffLines_GoodsDocLines FOREIGN KEY (LineId) REFERENCES [CA].[GoodsDocLines] (Id)
+)
+GO
+
+-- Export to 1C (003 Export_1C): the chart of accounts (a tree over ParentId), the subconto types
+-- and the posting types with a debit and a credit account of five subconto types each. Ids 0 and
+-- 1 of the accounts and subconto types are the "empty" rows (040_reference.sql).
+CREATE TABLE [CO].[LedgerAccounts] (
+    [Id] int IDENTITY(1,1) NOT NULL,
+    [ParentId] int NULL,
+    [AccountNumber] nvarchar(20) NULL,
+    [Name] nvarchar(150) NULL,
+    [Note] nvarchar(250) NULL,
+    [MD] datetime NOT NULL DEFAULT (getdate()),
+    [MW] varchar(50) NULL,
+    CONSTRAINT PK_LedgerAccounts PRIMARY KEY CLUSTERED (Id),
+    CONSTRAINT FK_LedgerAccounts_Parent FOREIGN KEY (ParentId) REFERENCES [CO].[LedgerAccounts] (Id)
+)
+GO
+CREATE TABLE [CO].[LedgerSubcontoTypes] (
+    [Id] int IDENTITY(1,1) NOT NULL,
+    [Name] nvarchar(100) NULL,
+    [MD] datetime NOT NULL DEFAULT (getdate()),
+    [MW] varchar(50) NULL,
+    CONSTRAINT PK_LedgerSubcontoTypes PRIMARY KEY CLUSTERED (Id)
+)
+GO
+CREATE TABLE [CO].[LedgerTransTypes] (
+    [Id] int IDENTITY(1,1) NOT NULL,
+    [Name] nvarchar(150) NULL,
+    [DebitLedgerAccountId] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerAccounts] (Id),
+    [DebitSubcontoTypeId1] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [DebitSubcontoTypeId2] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [DebitSubcontoTypeId3] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [DebitSubcontoTypeId4] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [DebitSubcontoTypeId5] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [CreditLedgerAccountId] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerAccounts] (Id),
+    [CreditSubcontoTypeId1] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [CreditSubcontoTypeId2] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [CreditSubcontoTypeId3] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [CreditSubcontoTypeId4] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [CreditSubcontoTypeId5] int NOT NULL DEFAULT ((1)) REFERENCES [CO].[LedgerSubcontoTypes] (Id),
+    [Note] nvarchar(250) NULL,
+    [MD] datetime NOT NULL DEFAULT (getdate()),
+    [MW] varchar(50) NULL,
+    CONSTRAINT PK_LedgerTransTypes PRIMARY KEY CLUSTERED (Id)
+)
+GO

@@ -242,7 +242,7 @@ namespace GarlaTo.Sales
                 {
                     // Reads the hidden column bound to the batch Id, not the visible "Ид" column,
                     // which holds GoodsId.
-                    ids.Add( Convert.ToInt32( dr.Cells["PartyIdColumn"].Value)  );
+                    ids.Add( System.Convert.ToInt32( dr.Cells["PartyIdColumn"].Value)  );
                 }
                 string xml = CreateXML(ids).OuterXml; 
                 ZennikOnly report = new ZennikOnly(CreateXML(ids).OuterXml);
