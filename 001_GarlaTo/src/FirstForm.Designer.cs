@@ -30,6 +30,13 @@ namespace GarlaTo
             this.dictionaryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.assortmentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.reportsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.goodsReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.restReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.turnoverBookToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.goodsTransferToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.roznDocIncomeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.workingLivesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.coordinationPricesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.export1CToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ledgerAccountsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ledgerTransTypesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -138,8 +145,58 @@ namespace GarlaTo
             // 
             // reportsToolStripMenuItem
             // 
+            this.reportsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.goodsReportToolStripMenuItem,
+            this.restReportToolStripMenuItem,
+            this.turnoverBookToolStripMenuItem,
+            this.goodsTransferToolStripMenuItem,
+            this.roznDocIncomeToolStripMenuItem,
+            this.workingLivesToolStripMenuItem,
+            this.coordinationPricesToolStripMenuItem});
             this.reportsToolStripMenuItem.Name = "reportsToolStripMenuItem";
             this.reportsToolStripMenuItem.Text = "Отчёты";
+            // 
+            // goodsReportToolStripMenuItem
+            // 
+            this.goodsReportToolStripMenuItem.Name = "goodsReportToolStripMenuItem";
+            this.goodsReportToolStripMenuItem.Text = "Товарный отчёт";
+            this.goodsReportToolStripMenuItem.Click += new System.EventHandler(this.goodsReportToolStripMenuItem_Click);
+            // 
+            // restReportToolStripMenuItem
+            // 
+            this.restReportToolStripMenuItem.Name = "restReportToolStripMenuItem";
+            this.restReportToolStripMenuItem.Text = "Остатки на дату";
+            this.restReportToolStripMenuItem.Click += new System.EventHandler(this.restReportToolStripMenuItem_Click);
+            // 
+            // turnoverBookToolStripMenuItem
+            // 
+            this.turnoverBookToolStripMenuItem.Name = "turnoverBookToolStripMenuItem";
+            this.turnoverBookToolStripMenuItem.Text = "Оборотная ведомость";
+            this.turnoverBookToolStripMenuItem.Click += new System.EventHandler(this.turnoverBookToolStripMenuItem_Click);
+            // 
+            // goodsTransferToolStripMenuItem
+            // 
+            this.goodsTransferToolStripMenuItem.Name = "goodsTransferToolStripMenuItem";
+            this.goodsTransferToolStripMenuItem.Text = "Движение товара по партиям";
+            this.goodsTransferToolStripMenuItem.Click += new System.EventHandler(this.goodsTransferToolStripMenuItem_Click);
+            // 
+            // roznDocIncomeToolStripMenuItem
+            // 
+            this.roznDocIncomeToolStripMenuItem.Name = "roznDocIncomeToolStripMenuItem";
+            this.roznDocIncomeToolStripMenuItem.Text = "Реестр приходных накладных";
+            this.roznDocIncomeToolStripMenuItem.Click += new System.EventHandler(this.roznDocIncomeToolStripMenuItem_Click);
+            // 
+            // workingLivesToolStripMenuItem
+            // 
+            this.workingLivesToolStripMenuItem.Name = "workingLivesToolStripMenuItem";
+            this.workingLivesToolStripMenuItem.Text = "Сроки годности";
+            this.workingLivesToolStripMenuItem.Click += new System.EventHandler(this.workingLivesToolStripMenuItem_Click);
+            // 
+            // coordinationPricesToolStripMenuItem
+            // 
+            this.coordinationPricesToolStripMenuItem.Name = "coordinationPricesToolStripMenuItem";
+            this.coordinationPricesToolStripMenuItem.Text = "Протокол согласования цен";
+            this.coordinationPricesToolStripMenuItem.Click += new System.EventHandler(this.coordinationPricesToolStripMenuItem_Click);
             // 
             // export1CToolStripMenuItem
             // 
@@ -229,6 +286,13 @@ namespace GarlaTo
         private System.Windows.Forms.ToolStripMenuItem dictionaryToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem assortmentToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem reportsToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem goodsReportToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem restReportToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem turnoverBookToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem goodsTransferToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem roznDocIncomeToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem workingLivesToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem coordinationPricesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem export1CToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem ledgerAccountsToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem ledgerTransTypesToolStripMenuItem;

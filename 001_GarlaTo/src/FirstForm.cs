@@ -166,16 +166,17 @@ namespace GarlaTo
         }
 
         /// <summary>
-        /// Opens a plug-in form as IGarlaToForm asks: connection, login and the menu item.
+        /// Opens a plug-in form as IGarlaToForm asks: connection, login and the menu item (or the
+        /// common property the form takes instead).
         /// </summary>
-        private void ShowGarlaToForm(ToolStripMenuItem menuItem, Func<IGarlaToForm> create)
+        private void ShowGarlaToForm(ToolStripMenuItem menuItem, Func<IGarlaToForm> create, object commonProperty = null)
         {
             ShowForm(menuItem, item =>
             {
                 IGarlaToForm form = create();
                 form.ConnectionString = Properties.Settings.Default.ValmeTorConnectionString;
                 form.Login = Login;
-                form.CommonProperty = item;
+                form.CommonProperty = commonProperty ?? item;
                 return (Form)form;
             });
         }
@@ -198,6 +199,101 @@ namespace GarlaTo
         private void assortmentToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ShowForm(assortmentToolStripMenuItem, item => new Dictionary.Assortment());
+        }
+
+        private void goodsReportToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowGarlaToForm(goodsReportToolStripMenuItem, () => new global::Reports.GoodsReport.InputParamForm(), ConfigurationManager.AppSettings["ReportsPath"]);
+        }
+
+        /// <summary>
+        /// Asks the parameters of a report loader (see Reports.ReportParams), loads its DataSet and
+        /// shows it in the report form of Reports.dll.
+        /// </summary>
+        private void ShowReport(ToolStripMenuItem item, int dates, int departments, bool document, Func<Reports.ReportParams, string, System.Data.DataSet> load)
+        {
+            string title = item.Text;
+            using (Reports.ReportParams dialog = new Reports.ReportParams(title, dates, departments, document))
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    try
+                    {
+                        global::Reports.GoodsReport.PrintForm form = new global::Reports.GoodsReport.PrintForm(load(dialog, Properties.Settings.Default.ValmeTorConnectionString), 0, 0, 0);
+                        form.Text = title;
+                        form.InitReport(ConfigurationManager.AppSettings["ReportsPath"]);
+                        form.MdiParent = this;
+                        form.Show();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(this, ex.Message, Properties.Resources.strError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+        }
+
+        private void restReportToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowReport(restReportToolStripMenuItem, 1, 2, false, (p, cs) =>
+            {
+                global::Reports.Rest.DataSet ds = new global::Reports.Rest.DataSet();
+                global::Reports.Rest.DataLoader.GetData(ds.Data, cs, p.DepartmentName, p.DateF);
+                return ds;
+            });
+        }
+
+        /// <summary>
+        /// The department filter is the loader's own SQL text: the department's id, an int.
+        /// </summary>
+        private void turnoverBookToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowReport(turnoverBookToolStripMenuItem, 2, 2, false, (p, cs) =>
+            {
+                global::Reports.TurnoverBook.DataSet ds = new global::Reports.TurnoverBook.DataSet();
+                global::Reports.TurnoverBook.DataLoader.GetData(ds.Data, cs, p.DepartmentId == null ? "" : "AND dd.DepartmentId = " + p.DepartmentId.Value, p.DateF, p.DateT);
+                return ds;
+            });
+        }
+
+        /// <summary>
+        /// The department filter names the loader's parameter @DepartName, which holds the name.
+        /// </summary>
+        private void goodsTransferToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowReport(goodsTransferToolStripMenuItem, 2, 2, false, (p, cs) =>
+            {
+                global::Reports.GoodsTransfer.DataSet ds = new global::Reports.GoodsTransfer.DataSet();
+                global::Reports.GoodsTransfer.DataLoader.GetData(ds.Data, cs, p.DepartmentName, p.DateF, p.DateT, null, p.DepartmentId == null ? "" : "AND CO.Departments.Name = @DepartName");
+                return ds;
+            });
+        }
+
+        private void roznDocIncomeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowReport(roznDocIncomeToolStripMenuItem, 2, 0, false, (p, cs) =>
+            {
+                global::Reports.RoznDocIncome.DataSet ds = new global::Reports.RoznDocIncome.DataSet();
+                global::Reports.RoznDocIncome.DataLoader.GetData(ds.Data, cs, p.DateF, p.DateT);
+                return ds;
+            });
+        }
+
+        private void workingLivesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowReport(workingLivesToolStripMenuItem, 1, 1, false, (p, cs) =>
+            {
+                global::Reports.WorkingLives.DataSet ds = new global::Reports.WorkingLives.DataSet();
+                global::Reports.WorkingLives.DataLoader.GetData(ds.Data, cs, p.DateF, p.DepartmentId ?? 0);
+                return ds;
+            });
+        }
+
+        private void coordinationPricesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowReport(coordinationPricesToolStripMenuItem, 0, 0, true, (p, cs) =>
+            {
+                global::Reports.ReportCoordinationPrices.DataSet ds = new global::Reports.ReportCoordinationPrices.DataSet();
+                global::Reports.ReportCoordinationPrices.DataLoader.GetInfo(ds.Info, cs, p.DocumentId);
+                global::Reports.ReportCoordinationPrices.DataLoader.GetData(ds.Data, cs, p.DocumentId);
+                return ds;
+            });
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Reports.ReportCoordinationPrices
 (vwGoodsDetailed.ManufacturerName + '  ' + vwGoodsDetailed.CountryName) as Manufacturer, 
 vwInputLines.NDSTax, 
 vwInputLines.ManufacturerPrice * (CAST(100 AS decimal) / (100 + ISNULL(vwInputLines.NDSTax, 0))) AS ManufacturerPriceNoNDS, 
-vwInputLines.ManufacturerPrice AS ManufacturerPraceWithNDS, vwInputLines.ReestrPrice, 
+vwInputLines.ManufacturerPrice AS ManufacturerPraceWithNDS, vwInputLines.ReestrPrice AS ReestPrice, 
 vwInputLines.ReestrDate, vwInputLines.ImportMarkup, 
 CAST(0 AS decimal) AS ImportMarkupSum, vwInputLines.SupplierMarkup AS OptMarkup, 
 CAST(0 AS decimal) AS OptMarkupSum, CAST(0 AS float) AS AllMarkup, CAST(0 AS decimal) AS AllMarkupSum, 
