@@ -33,7 +33,11 @@ namespace GarlaTo.Reports
             {
                 DataTable list = global::Reports.CommanData.Departs.List(connectionString).Copy();
                 if (departments == 2)
-                    list.Rows.InsertAt(list.NewRow(), 0);
+                {
+                    DataRow all = list.NewRow();
+                    all["Name"] = "(все)";
+                    list.Rows.InsertAt(all, 0);
+                }
                 comboBoxDepartment.DisplayMember = "Name";
                 comboBoxDepartment.ValueMember = "Id";
                 comboBoxDepartment.DataSource = list;
