@@ -295,5 +295,10 @@ namespace GarlaTo
                 return ds;
             });
         }
+
+        private void requisitionsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(requisitionsToolStripMenuItem, item => new ReceptionGoods.Orders());
+        }
     }
 }
