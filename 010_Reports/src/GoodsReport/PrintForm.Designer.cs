@@ -29,7 +29,7 @@ namespace Reports.GoodsReport
         private void InitializeComponent()
         {
             this.crystalReportViewer = new CrystalDecisions.Windows.Forms.CrystalReportViewer();
-            this.report = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+            this.report = new Reports.GoodsReport.CrystalReport();
             this.SuspendLayout();
             // 
             // crystalReportViewer
@@ -61,6 +61,6 @@ namespace Reports.GoodsReport
         #endregion
 
         private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer;
-        private CrystalDecisions.CrystalReports.Engine.ReportDocument report;
+        private Reports.GoodsReport.CrystalReport report;
     }
 }

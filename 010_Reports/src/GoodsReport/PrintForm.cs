@@ -6,8 +6,9 @@ using IntegrationInterface;
 namespace Reports.GoodsReport
 {
     /// <summary>
-    /// Shows a report's DataSet in the report viewer. The report file is CrystalReport.rpt in the
-    /// folder of reportPath named as the DataSet's report (Reports.Rest.DataSet: Rest).
+    /// Shows a report's DataSet in the report viewer, the goods report's and the loaders' alike.
+    /// The report file is CrystalReport.rpt in the folder of reportPath named as the DataSet's
+    /// report (Reports.Rest.DataSet: Rest).
     /// </summary>
     public partial class PrintForm : Form, IDIReport
     {
