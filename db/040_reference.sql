@@ -86,3 +86,10 @@ INSERT INTO [CO].[LedgerSubcontoTypes] ([Id], [Name], [MD], [MW]) VALUES
     (1, NULL, getdate(), 'admin')
 SET IDENTITY_INSERT [CO].[LedgerSubcontoTypes] OFF
 GO
+-- document type 14: a refusal, goods a customer asked for and the pharmacy lacked (001 Sales/
+-- CashReceipt.cs "Отказ", Data/Refusals.cs); its lines (goods, quantity) are in CD.ManageDocLines
+SET IDENTITY_INSERT [CO].[DocTypes] ON
+INSERT INTO [CO].[DocTypes] ([Id], [Name], [ShortName], [MD], [MW]) VALUES
+    (14, N'Отказ покупателю', N'Отказ', getdate(), 'admin')
+SET IDENTITY_INSERT [CO].[DocTypes] OFF
+GO

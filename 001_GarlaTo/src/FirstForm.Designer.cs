@@ -22,6 +22,7 @@ namespace GarlaTo
             this.openCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.partiesListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.cashReceiptToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.stockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeOffsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.repricesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -71,8 +72,10 @@ namespace GarlaTo
             this.salesToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.openCashToolStripMenuItem,
             this.closeCashToolStripMenuItem,
-            this.partiesListToolStripMenuItem});
+            this.partiesListToolStripMenuItem,
+            this.cashReceiptToolStripMenuItem});
             this.salesToolStripMenuItem.Name = "salesToolStripMenuItem";
+            this.salesToolStripMenuItem.Tag = 0;
             this.salesToolStripMenuItem.Text = "Продажи";
             // 
             // openCashToolStripMenuItem
@@ -92,6 +95,11 @@ namespace GarlaTo
             this.partiesListToolStripMenuItem.Name = "partiesListToolStripMenuItem";
             this.partiesListToolStripMenuItem.Text = "Текущие остатки";
             this.partiesListToolStripMenuItem.Click += new System.EventHandler(this.partiesListToolStripMenuItem_Click);
+            // cashReceiptToolStripMenuItem
+            // 
+            this.cashReceiptToolStripMenuItem.Name = "cashReceiptToolStripMenuItem";
+            this.cashReceiptToolStripMenuItem.Text = "Касса";
+            this.cashReceiptToolStripMenuItem.Click += new System.EventHandler(this.cashReceiptToolStripMenuItem_Click);
             // 
             // stockToolStripMenuItem
             // 
@@ -287,6 +295,7 @@ namespace GarlaTo
         internal System.Windows.Forms.ToolStripMenuItem openCashToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem closeCashToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem partiesListToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem cashReceiptToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem stockToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem writeOffsToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem repricesToolStripMenuItem;
