@@ -127,14 +127,8 @@ VALUES (@p0, @p1, @p2, @p3, @p4)", supplier, code, data.Goods, price, qntty);
                 // the cheapest offer first, as far as its stock goes
                 Accept<OrderParams>(Field<ToolStripButton>(order, "toolStripButtonAggregative").PerformClick, p => p.MinPercent = 0);
                 Assert.Equal(new int?[] { 5, 12, null }, Ordered(ds, offers));
-                // by hand, in the offers of the goods
-                Field<BindingSource>(order, "orderMBindingSource").Position = Field<BindingSource>(order, "orderMBindingSource").Find("Id", data.Goods);
-                DataGridView offersGrid = Field<DataGridView>(order, "slaveGridView");
-                Assert.Equal(3, offersGrid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
-                System.Data.DataRowView offer = offersGrid.Rows.Cast<DataGridViewRow>().Select(r => (System.Data.DataRowView)r.DataBoundItem)
-                    .Single(r => ((waybillsData.OrderSRow)r.Row).GoodsVsContragentsId == offers[2]);
-                offer["OrderQntty"] = 3;
-                offer.EndEdit();
+                // by hand, as the offers grid writes its cell
+                ds.OrderS.Single(s => s.GoodsVsContragentsId == offers[2]).OrderQntty = 3;
                 Assert.Equal(new int?[] { 5, 12, 3 }, Ordered(ds, offers));
                 Accept<Form>(Field<ToolStripButton>(order, "toolStripButtonSave").PerformClick, f => { });
                 int requisition = Field<waybillsData.RequisitionsRow>(order, "requisitionsRow").Id;

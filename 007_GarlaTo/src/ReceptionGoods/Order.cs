@@ -81,11 +81,6 @@ namespace GarlaTo.ReceptionGoods
             // The delay is in seconds and Interval is in milliseconds, so 2 becomes 2000.
             timerAutoSearch.Interval = autoSearchDelay * 1000;
 
-            // Mono resolves a relation DataMember given during initialization against the parent's
-            // list, not the relation: given again, the offers follow the current goods.
-            orderMOrderSBindingSource.DataMember = String.Empty;
-            orderMOrderSBindingSource.DataMember = waybillsData.Relations["OrderM_OrderS"].RelationName;
-
             // 0 stands for all suppliers, so no supplier restriction applies at first.
             filterSupplierIds.Add(0);
 
