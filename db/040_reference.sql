@@ -56,3 +56,40 @@ GO
 INSERT INTO [CD].[CashRegisters] ([DepartmentId], [Name], [KkmNumber], [MD], [MW]) VALUES
     (0, N'Касса 1', '00000001', getdate(), 'admin')
 GO
+-- department 0: this database's own, the head office (Data/Sync.cs IsOffice: the lowest
+-- PR.DepartmentOptions.DepartmentId 0); an exchange file (011 Sync/Upload.cs) names it
+SET IDENTITY_INSERT [CO].[Departments] ON
+INSERT INTO [CO].[Departments] ([Id], [Name], [ShortName], [MD], [MW]) VALUES
+    (0, N'Аптека', N'Аптека', getdate(), 'admin')
+SET IDENTITY_INSERT [CO].[Departments] OFF
+GO
+INSERT INTO [PR].[DepartmentOptions] ([DepartmentId], [MD], [MW]) VALUES (0, getdate(), 'admin')
+GO
+-- the reasons a write-off or repricing line is chosen from (001 Stock/RepriceLine, WriteOffLine)
+INSERT INTO [CO].[RepriceWriteoffReason] ([Name], [MD], [MW]) VALUES
+    (N'Истёк срок годности', getdate(), 'admin'),
+    (N'Бой, порча', getdate(), 'admin'),
+    (N'Потеря качества', getdate(), 'admin'),
+    (N'Прочее', getdate(), 'admin')
+GO
+-- the "empty" ledger accounts and subconto types 0 and 1: the chart of accounts hides them, a
+-- posting type side without an account or subconto takes 1 (003 Export_1C)
+SET IDENTITY_INSERT [CO].[LedgerAccounts] ON
+INSERT INTO [CO].[LedgerAccounts] ([Id], [ParentId], [AccountNumber], [Name], [MD], [MW]) VALUES
+    (0, NULL, NULL, NULL, getdate(), 'admin'),
+    (1, NULL, NULL, NULL, getdate(), 'admin')
+SET IDENTITY_INSERT [CO].[LedgerAccounts] OFF
+GO
+SET IDENTITY_INSERT [CO].[LedgerSubcontoTypes] ON
+INSERT INTO [CO].[LedgerSubcontoTypes] ([Id], [Name], [MD], [MW]) VALUES
+    (0, NULL, getdate(), 'admin'),
+    (1, NULL, getdate(), 'admin')
+SET IDENTITY_INSERT [CO].[LedgerSubcontoTypes] OFF
+GO
+-- document type 14: a refusal, goods a customer asked for and the pharmacy lacked (001 Sales/
+-- CashReceipt.cs "Отказ", Data/Refusals.cs); its lines (goods, quantity) are in CD.ManageDocLines
+SET IDENTITY_INSERT [CO].[DocTypes] ON
+INSERT INTO [CO].[DocTypes] ([Id], [Name], [ShortName], [MD], [MW]) VALUES
+    (14, N'Отказ покупателю', N'Отказ', getdate(), 'admin')
+SET IDENTITY_INSERT [CO].[DocTypes] OFF
+GO

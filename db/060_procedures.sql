@@ -37,6 +37,426 @@ SET CloseDate = GETDATE(), CloseUserId = @Modified, Note = ISNULL(@F, Note), MD 
 WHERE Id = @Id AND CloseDate IS NULL
 SET @DocState = @@ROWCOUNT
 GO
+-- Writes a new stock document of type @DocTypeId (9 write-off, 10 repricing) with the next
+-- number of its type (001 Stock/WriteOff, Reprice through their list's adapter).
+CREATE PROCEDURE dbo.StockDocInsert
+    @DocTypeId int,
+    @DocDate datetime,
+    @Note varchar(250),
+    @MW varchar(50),
+    @Id int OUTPUT,
+    @DocNumber varchar(20) OUTPUT,
+    @MD datetime OUTPUT
+AS
+SET NOCOUNT ON
+BEGIN TRAN
+SET @MD = GETDATE()
+SELECT @DocNumber = CAST(ISNULL(MAX(CAST(DocNumber AS int)), 0) + 1 AS varchar(20)) FROM CA.Documents WHERE DocTypeId = @DocTypeId
+INSERT INTO CA.Documents (DocTypeId, DocNumber, DocDate, ContragentId, Note, MD, MW)
+VALUES (@DocTypeId, @DocNumber, @DocDate, 0, @Note, @MD, @MW)
+SET @Id = SCOPE_IDENTITY()
+COMMIT
+GO
+-- Deletes a write-off or repricing that nobody has changed since it was read: its lines give
+-- their quantities back to their batches, and a repricing's new batches go, unless they have
+-- moved since.
+CREATE PROCEDURE dbo.StockDocDelete
+    @Original_Id int,
+    @Original_MD datetime
+AS
+SET NOCOUNT ON
+BEGIN TRAN
+IF NOT EXISTS (SELECT * FROM CA.Documents WHERE Id = @Original_Id AND MD = @Original_MD AND DocTypeId IN (9, 10))
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Документ изменён или удалён другим пользователем', 16, 1)
+    RETURN
+END
+IF EXISTS (SELECT * FROM CA.GoodsDocLines AS l INNER JOIN CD.Parties AS p ON p.Id = l.PartyId
+    WHERE p.DocId = @Original_Id AND l.DocId <> @Original_Id)
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Товар по новой цене уже в движении', 16, 1)
+    RETURN
+END
+UPDATE CD.Parties
+SET RestQntty = RestQntty - (SELECT SUM(l.Qntty) FROM CA.GoodsDocLines AS l WHERE l.DocId = @Original_Id AND l.PartyId = CD.Parties.Id),
+    MD = GETDATE(), MW = SUSER_SNAME()
+WHERE Id IN (SELECT PartyId FROM CA.GoodsDocLines WHERE DocId = @Original_Id)
+DELETE FROM CA.RepriceWriteoffLines WHERE LineId IN (SELECT Id FROM CA.GoodsDocLines WHERE DocId = @Original_Id)
+DELETE FROM CA.GoodsDocLines WHERE DocId = @Original_Id
+DELETE FROM CD.Parties WHERE DocId = @Original_Id
+DELETE FROM CA.Documents WHERE Id = @Original_Id
+COMMIT
+GO
+-- Writes a write-off line (@NewRetailPrice NULL) or a repricing line of document @DocId: takes
+-- @Qntty off the batch @PartyId; a repricing puts it on a new batch at @NewRetailPrice with a
+-- barcode of its own.
+CREATE PROCEDURE dbo.RepriceWriteoffLineInsert
+    @DocId int,
+    @PartyId int,
+    @Qntty int,
+    @NewRetailPrice decimal(19,2),
+    @ReasonId int,
+    @ReasonText varchar(250),
+    @QualityLossMark varchar(250),
+    @Note varchar(250),
+    @MW varchar(50),
+    @Id int OUTPUT,
+    @MD datetime OUTPUT
+AS
+SET NOCOUNT ON
+DECLARE @Price decimal(19,2), @Rest int, @NewPartyId int
+BEGIN TRAN
+SELECT @Price = RetailPrice, @Rest = RestQntty FROM CD.Parties WHERE Id = @PartyId
+IF @Rest IS NULL OR @Rest < @Qntty
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Остаток партии меньше количества строки', 16, 1)
+    RETURN
+END
+SET @MD = GETDATE()
+UPDATE CD.Parties SET RestQntty = RestQntty - @Qntty, MD = @MD, MW = @MW WHERE Id = @PartyId
+INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, Note, MD, MW)
+VALUES (@DocId, @PartyId, -@Qntty, -@Qntty * @Price, @Note, @MD, @MW)
+SET @Id = SCOPE_IDENTITY()
+IF @NewRetailPrice IS NOT NULL
+BEGIN
+    INSERT INTO CD.Parties (DocId, InputLineId, GoodsId, DepartmentId, RetailPrice, BarCode, RestQntty, MD, MW)
+    SELECT @DocId, InputLineId, GoodsId, DepartmentId, @NewRetailPrice, '', @Qntty, @MD, @MW FROM CD.Parties WHERE Id = @PartyId
+    SET @NewPartyId = SCOPE_IDENTITY()
+    UPDATE CD.Parties SET BarCode = '2' + RIGHT('00000000000' + CAST(@NewPartyId AS varchar(11)), 11) WHERE Id = @NewPartyId
+    INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, Note, MD, MW)
+    VALUES (@DocId, @NewPartyId, @Qntty, @Qntty * @NewRetailPrice, @Note, @MD, @MW)
+END
+INSERT INTO CA.RepriceWriteoffLines (LineId, NewPartyId, ReasonId, ReasonText, QualityLossMark, MD, MW)
+VALUES (@Id, @NewPartyId, @ReasonId, @ReasonText, @QualityLossMark, @MD, @MW)
+COMMIT
+GO
+-- Changes a write-off or repricing line that nobody has changed since it was read: the batch
+-- gets the old quantity back and gives the new one; a repricing's new batch takes the new
+-- quantity and price, unless it has moved since.
+CREATE PROCEDURE dbo.RepriceWriteoffLineUpdate
+    @Original_Id int,
+    @Original_MD datetime,
+    @Qntty int,
+    @NewRetailPrice decimal(19,2),
+    @ReasonId int,
+    @ReasonText varchar(250),
+    @QualityLossMark varchar(250),
+    @Note varchar(250),
+    @MW varchar(50),
+    @MD datetime OUTPUT
+AS
+SET NOCOUNT ON
+DECLARE @PartyId int, @Old int, @DocId int, @NewPartyId int, @Price decimal(19,2), @Rest int
+BEGIN TRAN
+SELECT @PartyId = PartyId, @Old = -Qntty, @DocId = DocId FROM CA.GoodsDocLines WHERE Id = @Original_Id AND MD = @Original_MD
+IF @PartyId IS NULL
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Строка изменена или удалена другим пользователем', 16, 1)
+    RETURN
+END
+SELECT @NewPartyId = NewPartyId FROM CA.RepriceWriteoffLines WHERE LineId = @Original_Id
+SELECT @Price = RetailPrice, @Rest = RestQntty FROM CD.Parties WHERE Id = @PartyId
+IF @Rest + @Old < @Qntty
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Остаток партии меньше количества строки', 16, 1)
+    RETURN
+END
+IF EXISTS (SELECT * FROM CA.GoodsDocLines WHERE PartyId = @NewPartyId AND DocId <> @DocId)
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Товар по новой цене уже в движении', 16, 1)
+    RETURN
+END
+SET @MD = GETDATE()
+UPDATE CD.Parties SET RestQntty = RestQntty + @Old - @Qntty, MD = @MD, MW = @MW WHERE Id = @PartyId
+UPDATE CA.GoodsDocLines SET Qntty = -@Qntty, RetailSum = -@Qntty * @Price, Note = @Note, MD = @MD, MW = @MW WHERE Id = @Original_Id
+UPDATE CD.Parties SET RetailPrice = @NewRetailPrice, RestQntty = @Qntty, MD = @MD, MW = @MW WHERE Id = @NewPartyId
+UPDATE CA.GoodsDocLines SET Qntty = @Qntty, RetailSum = @Qntty * @NewRetailPrice, Note = @Note, MD = @MD, MW = @MW
+WHERE DocId = @DocId AND PartyId = @NewPartyId
+UPDATE CA.RepriceWriteoffLines SET ReasonId = @ReasonId, ReasonText = @ReasonText, QualityLossMark = @QualityLossMark, MD = @MD, MW = @MW
+WHERE LineId = @Original_Id
+COMMIT
+GO
+-- Deletes a write-off or repricing line that nobody has changed since it was read: the batch
+-- gets its quantity back, and a repricing's new batch goes, unless it has moved since.
+CREATE PROCEDURE dbo.RepriceWriteoffLineDelete
+    @Original_Id int,
+    @Original_MD datetime
+AS
+SET NOCOUNT ON
+DECLARE @PartyId int, @Qntty int, @DocId int, @NewPartyId int
+BEGIN TRAN
+SELECT @PartyId = PartyId, @Qntty = Qntty, @DocId = DocId FROM CA.GoodsDocLines WHERE Id = @Original_Id AND MD = @Original_MD
+IF @PartyId IS NULL
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Строка изменена или удалена другим пользователем', 16, 1)
+    RETURN
+END
+SELECT @NewPartyId = NewPartyId FROM CA.RepriceWriteoffLines WHERE LineId = @Original_Id
+IF EXISTS (SELECT * FROM CA.GoodsDocLines WHERE PartyId = @NewPartyId AND DocId <> @DocId)
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Товар по новой цене уже в движении', 16, 1)
+    RETURN
+END
+UPDATE CD.Parties SET RestQntty = RestQntty - @Qntty, MD = GETDATE(), MW = SUSER_SNAME() WHERE Id = @PartyId
+DELETE FROM CA.RepriceWriteoffLines WHERE LineId = @Original_Id
+DELETE FROM CA.GoodsDocLines WHERE Id = @Original_Id OR (DocId = @DocId AND PartyId = @NewPartyId)
+DELETE FROM CD.Parties WHERE Id = @NewPartyId
+COMMIT
+GO
+-- Supplier invoices (document type 2) taken in from supplier files or entered by hand
+-- (001 Data/Nkld.cs, ReceptionGoods/WaybillsImportList.cs, AddRowWithInnerGoods.cs).
+
+-- Writes the header of a supplier invoice into this database's department; a header without a
+-- number is numbered by its Id. Returns the header written.
+CREATE PROCEDURE dbo.SupplierInvoiceDocInsert
+    @DocDate datetime,
+    @DocNumber varchar(20) = NULL,
+    @ContragentId int,
+    @ContragentDocDate datetime,
+    @ContragentDocNumber varchar(20),
+    @PaymentDate datetime,
+    @Note varchar(250) = NULL,
+    @MD datetime,
+    @MW varchar(50)
+AS
+SET NOCOUNT ON
+DECLARE @Id int
+INSERT INTO CA.Documents (DocTypeId, DocNumber, DocDate, DepartmentId, ContragentId, ContragentDocNumber, ContragentDocDate, PaymentDate, Note, MD, MW)
+SELECT 2, @DocNumber, @DocDate, ISNULL(MIN(DepartmentId), 0), @ContragentId, @ContragentDocNumber, @ContragentDocDate, @PaymentDate, @Note, @MD, @MW
+FROM PR.DepartmentOptions
+SET @Id = SCOPE_IDENTITY()
+UPDATE CA.Documents SET DocNumber = CAST(@Id AS varchar(20)) WHERE Id = @Id AND DocNumber IS NULL
+SELECT d.Id, d.DocNumber, d.DocDate, d.DepartmentId, d.ContragentId, d.ContragentDocNumber, d.ContragentDocDate, d.PaymentDate, d.Note,
+    0 AS Lines, CAST(0 AS decimal(19,2)) AS SupplierSum, CAST(0 AS decimal(19,2)) AS RetailSum, d.MD, d.MW
+FROM CA.Documents AS d WHERE d.Id = @Id
+GO
+-- Changes the header of a supplier invoice nobody has changed since it was read; its lines keep
+-- the supplier's document number and date.
+CREATE PROCEDURE dbo.SupplierInvoiceDocUpdate
+    @DocDate smalldatetime,
+    @DocNumber varchar(20),
+    @ContragentId int,
+    @ContragentDocDate smalldatetime = NULL,
+    @ContragentDocNumber varchar(20) = NULL,
+    @PaymentDate smalldatetime = NULL,
+    @Note varchar(250) = NULL,
+    @MD datetime,
+    @MW varchar(50),
+    @Original_Id int,
+    @Original_MD datetime
+AS
+SET NOCOUNT ON
+UPDATE CD.InputLines
+SET ContragentId = @ContragentId, ContragentDocDate = @ContragentDocDate, ContragentDocNumber = @ContragentDocNumber
+WHERE DocId = @Original_Id AND EXISTS (SELECT * FROM CA.Documents WHERE Id = @Original_Id AND MD = @Original_MD AND DocTypeId = 2)
+SET NOCOUNT OFF
+UPDATE CA.Documents
+SET DocDate = @DocDate, DocNumber = @DocNumber, ContragentId = @ContragentId, ContragentDocDate = @ContragentDocDate,
+    ContragentDocNumber = @ContragentDocNumber, PaymentDate = @PaymentDate, Note = @Note, MD = @MD, MW = @MW
+WHERE Id = @Original_Id AND MD = @Original_MD AND DocTypeId = 2
+GO
+-- Writes a line of a supplier invoice and posts its goods to stock: the batch (CD.Parties) in the
+-- invoice's department at the retail price, with the supplier's barcode or, without one, the
+-- batch's Id as its barcode, and the incoming movement line. Returns the line and its batch.
+CREATE PROCEDURE dbo.SupplierInvoiceLinesInsert
+    @DocId int,
+    @GoodsId int,
+    @BarCode varchar(20) = NULL,
+    @DocQntty int,
+    @Qntty int = NULL,
+    @SupplierGoodsId int,
+    @ManufacturerPrice decimal(19,2) = NULL,
+    @SupplierPrice decimal(19,2),
+    @SupplierSumNOTAX decimal(19,2) = NULL,
+    @ImportMarkup float = NULL,
+    @SupplierMarkup float = NULL,
+    @BatchNumber nvarchar(50) = NULL,
+    @ReadyBefore datetime = NULL,
+    @MadeDate datetime = NULL,
+    @NDSTax tinyint = NULL,
+    @NDSValue decimal(19,2) = NULL,
+    @ReestrPrice decimal(19,2) = NULL,
+    @ReestrDate datetime = NULL,
+    @GTDNumber nvarchar(50) = NULL,
+    @CertificateNumber nvarchar(50) = NULL,
+    @CertificateDate datetime = NULL,
+    @CertificateOrgId int = NULL,
+    @RetailMarkup float = NULL,
+    @RetailPrice decimal(19,2),
+    @Note varchar(250) = NULL,
+    @MD datetime,
+    @MW varchar(50)
+AS
+SET NOCOUNT ON
+DECLARE @LineId int, @PartyId int
+SET @Qntty = ISNULL(@Qntty, @DocQntty)
+BEGIN TRAN
+INSERT INTO CD.InputLines (DocId, GoodsId, SupplierGoodsId, DocQntty, Qntty, ManufacturerPrice, SupplierPrice, SupplierSumNOTAX,
+    ImportMarkup, SupplierMarkup, BatchNumber, ReadyBefore, MadeDate, NDSTax, NDSValue, ReestrPrice, ReestrDate, GTDNumber,
+    CertificateNumber, CertificateDate, CertificateOrgId, RetailMarkup, ContragentId, ContragentDocDate, ContragentDocNumber, Note, MD, MW)
+SELECT @DocId, @GoodsId, @SupplierGoodsId, @DocQntty, @Qntty, @ManufacturerPrice, @SupplierPrice, @SupplierSumNOTAX,
+    @ImportMarkup, @SupplierMarkup, @BatchNumber, @ReadyBefore, @MadeDate, @NDSTax, @NDSValue, @ReestrPrice, @ReestrDate, @GTDNumber,
+    @CertificateNumber, @CertificateDate, @CertificateOrgId, @RetailMarkup, d.ContragentId, d.ContragentDocDate, d.ContragentDocNumber, @Note, @MD, @MW
+FROM CA.Documents AS d WHERE d.Id = @DocId AND d.DocTypeId = 2
+SET @LineId = SCOPE_IDENTITY()
+IF @LineId IS NULL
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Накладная не найдена', 16, 1)
+    RETURN
+END
+INSERT INTO CD.Parties (DocId, InputLineId, GoodsId, DepartmentId, RetailPrice, BarCode, RestQntty, MD, MW)
+SELECT @DocId, @LineId, @GoodsId, d.DepartmentId, @RetailPrice, ISNULL(NULLIF(@BarCode, ''), ''), @Qntty, @MD, @MW
+FROM CA.Documents AS d WHERE d.Id = @DocId
+SET @PartyId = SCOPE_IDENTITY()
+UPDATE CD.Parties SET BarCode = CAST(@PartyId AS varchar(20)) WHERE Id = @PartyId AND BarCode = ''
+INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, MD, MW)
+VALUES (@DocId, @PartyId, @Qntty, @Qntty * @RetailPrice, @MD, @MW)
+COMMIT
+SELECT @LineId AS Id, @PartyId AS PartyId
+GO
+-- Changes a line of a supplier invoice nobody has changed since it was read (@Id, @MD), and its
+-- batch and incoming movement: the batch's rest moves by the change of the quantity.
+CREATE PROCEDURE dbo.SupplierInvoiceLinesUpdate
+    @GoodsId int,
+    @BarCode varchar(20) = NULL,
+    @Quantity int,
+    @QuantityShipped int = NULL,
+    @SupplierGoodsId int,
+    @ManufOutlayPNds decimal(19,2) = NULL,
+    @SupplierPNds decimal(19,2),
+    @SupplierSumNOTAX decimal(19,2) = NULL,
+    @ImportMarkup float = NULL,
+    @SupplierMarkup float = NULL,
+    @BatchNumber nvarchar(50) = NULL,
+    @ReadyBefore datetime = NULL,
+    @MadeDate datetime = NULL,
+    @NDSTax tinyint = NULL,
+    @NDSValue decimal(19,2) = NULL,
+    @ReestrPrice decimal(19,2) = NULL,
+    @ReestrDate datetime = NULL,
+    @GTDNumber nvarchar(50) = NULL,
+    @CertificateNumber nvarchar(50) = NULL,
+    @CertificateDate datetime = NULL,
+    @SertificatedOrgId int = NULL,
+    @RetailMarkup float = NULL,
+    @RetailPrice decimal(19,2),
+    @Note varchar(255) = NULL,
+    @InsertDate datetime = NULL,
+    @Insertor varchar(255) = NULL,
+    @Id int,
+    @MD datetime = NULL
+AS
+SET NOCOUNT ON
+DECLARE @OldQntty int, @DocId int
+SET @QuantityShipped = ISNULL(@QuantityShipped, @Quantity)
+SET @InsertDate = ISNULL(@InsertDate, GETDATE())
+BEGIN TRAN
+SELECT @OldQntty = Qntty, @DocId = DocId FROM CD.InputLines WHERE Id = @Id AND MD = @MD
+IF @DocId IS NULL
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Строка накладной изменена или удалена другим пользователем', 16, 1)
+    RETURN
+END
+UPDATE CD.InputLines
+SET GoodsId = @GoodsId, SupplierGoodsId = @SupplierGoodsId, DocQntty = @Quantity, Qntty = @QuantityShipped,
+    ManufacturerPrice = @ManufOutlayPNds, SupplierPrice = @SupplierPNds, SupplierSumNOTAX = @SupplierSumNOTAX,
+    ImportMarkup = @ImportMarkup, SupplierMarkup = @SupplierMarkup, BatchNumber = @BatchNumber, ReadyBefore = @ReadyBefore,
+    MadeDate = @MadeDate, NDSTax = @NDSTax, NDSValue = @NDSValue, ReestrPrice = @ReestrPrice, ReestrDate = @ReestrDate,
+    GTDNumber = @GTDNumber, CertificateNumber = @CertificateNumber, CertificateDate = @CertificateDate,
+    CertificateOrgId = @SertificatedOrgId, RetailMarkup = @RetailMarkup, Note = @Note, MD = @InsertDate, MW = @Insertor
+WHERE Id = @Id
+UPDATE CD.Parties
+SET GoodsId = @GoodsId, RetailPrice = @RetailPrice, BarCode = ISNULL(NULLIF(@BarCode, ''), BarCode),
+    RestQntty = RestQntty + @QuantityShipped - @OldQntty, MD = @InsertDate, MW = @Insertor
+WHERE InputLineId = @Id AND DocId = @DocId
+UPDATE CA.GoodsDocLines
+SET Qntty = @QuantityShipped, RetailSum = @QuantityShipped * @RetailPrice, MD = @InsertDate, MW = @Insertor
+WHERE DocId = @DocId AND PartyId IN (SELECT Id FROM CD.Parties WHERE InputLineId = @Id AND DocId = @DocId)
+COMMIT
+SELECT @Id AS Id
+GO
+-- Adds a goods item of an assortment item (001 Data/Goods.cs NewGood): returns its row (Id, MD).
+CREATE PROCEDURE dbo.GoodsInsert
+    @AssortmentId int,
+    @ManufacturerId int,
+    @CountryId int,
+    @WholesalePack int,
+    @RetailPack int,
+    @ChildId int = NULL,
+    @AllowUnPack bit = 0,
+    @ManufactureBarCode varchar(50) = NULL,
+    @FixedPrice decimal(19,2) = NULL,
+    @DefekturaAggregate bit = 0,
+    @Note varchar(250) = NULL,
+    @MD datetime,
+    @MW varchar(50)
+AS
+SET NOCOUNT ON
+INSERT INTO CA.Goods (AssortmentId, ManufacturerId, CountryId, WholesalePack, RetailPack, ChildId, AllowUnPack,
+    ManufactureBarCode, FixedPrice, DefekturaAggregate, Note, MD, MW)
+VALUES (@AssortmentId, @ManufacturerId, @CountryId, @WholesalePack, @RetailPack, @ChildId, @AllowUnPack,
+    @ManufactureBarCode, @FixedPrice, @DefekturaAggregate, @Note, @MD, @MW)
+SELECT Id, MD FROM CA.Goods WHERE Id = SCOPE_IDENTITY()
+GO
+-- Changes a goods item that nobody has changed since it was read (001 Data/Goods.cs GoodsModifi):
+-- returns its row (Id, MD).
+CREATE PROCEDURE dbo.GoodsUpdate
+    @AssortmentId int,
+    @ManufacturerId int,
+    @CountryId int,
+    @WholesalePack int,
+    @RetailPack int,
+    @ChildId int = NULL,
+    @AllowUnPack bit = 0,
+    @ManufactureBarCode varchar(50) = NULL,
+    @FixedPrice decimal(19,2) = NULL,
+    @DefekturaAggregate bit = 0,
+    @Note varchar(250) = NULL,
+    @MD datetime,
+    @MW varchar(50),
+    @ToDelete bit = 0,
+    @Original_Id int,
+    @Original_MD datetime
+AS
+SET NOCOUNT ON
+UPDATE CA.Goods
+SET AssortmentId = @AssortmentId, ManufacturerId = @ManufacturerId, CountryId = @CountryId,
+    WholesalePack = @WholesalePack, RetailPack = @RetailPack, ChildId = @ChildId, AllowUnPack = @AllowUnPack,
+    ManufactureBarCode = @ManufactureBarCode, FixedPrice = @FixedPrice, DefekturaAggregate = @DefekturaAggregate,
+    Note = @Note, ToDelete = @ToDelete, MD = @MD, MW = @MW
+WHERE Id = @Original_Id AND MD = @Original_MD
+IF @@ROWCOUNT = 0
+BEGIN
+    RAISERROR (N'Товар изменён или удалён другим пользователем', 16, 1)
+    RETURN
+END
+SELECT Id, MD FROM CA.Goods WHERE Id = @Original_Id
+GO
+-- Deletes a goods item that nobody has changed since it was read and that no batch or supplier
+-- invoice line holds (001 Data/Goods.cs GoodsDelete); the caller reads the count of rows deleted.
+CREATE PROCEDURE dbo.GoodsDelete
+    @Original_Id int,
+    @Original_MD datetime,
+    @MW varchar(50)
+AS
+IF EXISTS (SELECT * FROM CD.Parties WHERE GoodsId = @Original_Id)
+    OR EXISTS (SELECT * FROM CD.InputLines WHERE GoodsId = @Original_Id)
+BEGIN
+    RAISERROR (N'Товар есть в документах, его нельзя удалить', 16, 1)
+    RETURN
+END
+DELETE FROM CA.Goods WHERE Id = @Original_Id AND MD = @Original_MD
+GO
 -- A new requisition (document type 13) of today for a department, numbered after the last one
 -- (007 ReceptionGoods/Orders.cs, the Requisitions adapter); its Id comes back as a result.
 CREATE PROCEDURE dbo.RequisitionInsert
@@ -203,4 +623,113 @@ FROM #Need AS n
     INNER JOIN CA.Goods AS g ON g.Id = gr.GoodsId
     INNER JOIN dbo.vwGoodsDetailed AS v ON v.Id = g.Id
 ORDER BY v.FullName
+GO
+-- Writes a cash receipt (document type 3) of an open register shift, in the department of the
+-- register (001 Data/Cash.cs); returns its Id and MD. The first letter of @СashlessPayment is the
+-- Cyrillic С, as the program sends it.
+CREATE PROCEDURE dbo.CashRegisterDocInsert
+    @DocDate smalldatetime,
+    @DocNumber int,
+    @CashRegisterShiftId int,
+    @DepartmentUserId int = NULL,
+    @SaleDiscountTypesId int = 1,
+    @СashlessPayment bit = 0,
+    @Note varchar(250) = NULL,
+    @MD datetime,
+    @MW varchar(50)
+AS
+SET NOCOUNT ON
+INSERT INTO CA.Documents (DocTypeId, DocNumber, DocDate, DepartmentId, ContragentId, DepartmentUserId, CashRegisterShiftId, SaleDiscountTypesId, CashlessPayment, Note, MD, MW)
+SELECT 3, CAST(@DocNumber AS varchar(20)), @DocDate, r.DepartmentId, 0, @DepartmentUserId, @CashRegisterShiftId, @SaleDiscountTypesId, @СashlessPayment, @Note, @MD, @MW
+FROM CD.CashRegisterShifts AS s INNER JOIN CD.CashRegisters AS r ON r.Id = s.CashRegisterId
+WHERE s.Id = @CashRegisterShiftId AND s.CloseDate IS NULL
+IF @@ROWCOUNT = 0
+BEGIN
+    RAISERROR (N'Смена кассы не открыта', 16, 1)
+    RETURN
+END
+SELECT Id, MD FROM CA.Documents WHERE Id = SCOPE_IDENTITY()
+GO
+-- Writes a line of a cash receipt (001 Data/Cash.cs) and writes its quantity off the batch; the
+-- line goes out of stock, so Qntty and RetailSum are stored negative. Returns the line's Id.
+CREATE PROCEDURE dbo.CashRegisterLinesInsert
+    @DocId int,
+    @PartyId int,
+    @Qntty int,
+    @RetailSum decimal(19,2),
+    @DiscountValue tinyint = 0,
+    @Note varchar(250) = NULL,
+    @MD datetime,
+    @MW varchar(50)
+AS
+SET NOCOUNT ON
+DECLARE @Id int
+BEGIN TRAN
+INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, DiscountValue, Note, MD, MW)
+VALUES (@DocId, @PartyId, -@Qntty, -@RetailSum, @DiscountValue, @Note, @MD, @MW)
+SET @Id = SCOPE_IDENTITY()
+UPDATE CD.Parties SET RestQntty = RestQntty - @Qntty, MD = GETDATE(), MW = @MW WHERE Id = @PartyId
+COMMIT
+SELECT @Id AS Id
+GO
+-- Deletes a cash receipt that nobody has changed since it was written (001 Data/Cash.cs
+-- Rollback): its lines give their quantities back to their batches.
+CREATE PROCEDURE dbo.CashRegisterDocDelete
+    @Original_Id int,
+    @Original_MD datetime
+AS
+SET NOCOUNT ON
+BEGIN TRAN
+IF NOT EXISTS (SELECT * FROM CA.Documents WHERE Id = @Original_Id AND MD = @Original_MD AND DocTypeId = 3)
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Документ изменён или удалён другим пользователем', 16, 1)
+    RETURN
+END
+UPDATE CD.Parties
+SET RestQntty = RestQntty - (SELECT SUM(l.Qntty) FROM CA.GoodsDocLines AS l WHERE l.DocId = @Original_Id AND l.PartyId = CD.Parties.Id),
+    MD = GETDATE(), MW = SUSER_SNAME()
+WHERE Id IN (SELECT PartyId FROM CA.GoodsDocLines WHERE DocId = @Original_Id)
+DELETE FROM CA.GoodsDocLines WHERE DocId = @Original_Id
+DELETE FROM CA.Documents WHERE Id = @Original_Id
+COMMIT
+GO
+-- Splits one unit of a batch whose goods may be unpacked into the goods of its child pack
+-- (001 Stock/CashDisgather.cs, Stock/Disgather.cs): a pack split document (type 12) takes the
+-- unit out of the batch and brings in two new batches of @GoodsId, @Qntty1 at @RetailPrice1 and
+-- @Qntty2 at @RetailPrice2, each with a barcode of its own ('2' and its Id); @NewId is the document.
+CREATE PROCEDURE dbo.DisgatherGoodsInsert
+    @PartyId int,
+    @GoodsId int,
+    @RetailPrice1 decimal(19,2),
+    @Qntty1 int,
+    @RetailPrice2 decimal(19,2),
+    @Qntty2 int,
+    @Note varchar(250) = NULL,
+    @MW varchar(50),
+    @NewId int = NULL OUTPUT
+AS
+SET NOCOUNT ON
+IF NOT EXISTS (SELECT * FROM CD.Parties AS p INNER JOIN CA.Goods AS g ON g.Id = p.GoodsId
+    WHERE p.Id = @PartyId AND p.RestQntty >= 1 AND g.AllowUnPack = 1)
+BEGIN
+    RAISERROR (N'Партию нельзя разукомплектовать: нет остатка или товар не разрешено разделять', 16, 1)
+    RETURN
+END
+BEGIN TRAN
+INSERT INTO CA.Documents (DocTypeId, DocDate, DepartmentId, ContragentId, Note, MD, MW)
+SELECT 12, GETDATE(), DepartmentId, 0, @Note, GETDATE(), @MW FROM CD.Parties WHERE Id = @PartyId
+SET @NewId = SCOPE_IDENTITY()
+UPDATE CA.Documents SET DocNumber = CAST(@NewId AS varchar(20)) WHERE Id = @NewId
+INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, MD, MW)
+SELECT @NewId, Id, -1, -RetailPrice, GETDATE(), @MW FROM CD.Parties WHERE Id = @PartyId
+UPDATE CD.Parties SET RestQntty = RestQntty - 1, MD = GETDATE(), MW = @MW WHERE Id = @PartyId
+INSERT INTO CD.Parties (DocId, InputLineId, GoodsId, DepartmentId, RetailPrice, BarCode, RestQntty, MD, MW)
+SELECT @NewId, InputLineId, @GoodsId, DepartmentId, @RetailPrice1, '', @Qntty1, GETDATE(), @MW FROM CD.Parties WHERE Id = @PartyId
+INSERT INTO CD.Parties (DocId, InputLineId, GoodsId, DepartmentId, RetailPrice, BarCode, RestQntty, MD, MW)
+SELECT @NewId, InputLineId, @GoodsId, DepartmentId, @RetailPrice2, '', @Qntty2, GETDATE(), @MW FROM CD.Parties WHERE Id = @PartyId
+UPDATE CD.Parties SET BarCode = '2' + RIGHT('000000000000' + CAST(Id AS varchar(12)), 12) WHERE DocId = @NewId
+INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, MD, MW)
+SELECT @NewId, Id, RestQntty, RestQntty * RetailPrice, GETDATE(), @MW FROM CD.Parties WHERE DocId = @NewId
+COMMIT
 GO

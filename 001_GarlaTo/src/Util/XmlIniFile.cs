@@ -30,13 +30,23 @@ namespace GarlaTo.Util
                 if (document == null)
                 {
                     document = new XmlDocument();
-                    if (File.Exists(FileName))
+                    if (System.IO.File.Exists(FileName))
                         document.Load(FileName);
                     else
-                        document.AppendChild(document.CreateElement("settings"));
+                        document.AppendChild(document.CreateElement("root"));
                 }
                 return document;
             }
+        }
+
+        /// <summary>
+        /// Writes the document to the file; it is the document Document gives from then on.
+        /// </summary>
+        public static void Save(XmlDocument doc)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(FileName));
+            doc.Save(FileName);
+            document = doc;
         }
 
         public static int GetInt(XmlNode node, string name, int defaultValue)

@@ -839,6 +839,7 @@ namespace GarlaTo.DataSets
         {
             BeginInit();
             InitClass();
+            InitReceptionTables();
             System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = SchemaChanged;
             Tables.CollectionChanged += schemaChangedHandler;
             Relations.CollectionChanged += schemaChangedHandler;

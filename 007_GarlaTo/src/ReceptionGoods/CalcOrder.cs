@@ -5,6 +5,7 @@ using System.Xml;
 namespace GarlaTo.ReceptionGoods
 {
     using Util;
+    using Convert = System.Convert;
 
     /// <summary>
     /// Dialog for order calculation parameters. All values except the period are stored between
