@@ -733,3 +733,52 @@ INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, MD, MW)
 SELECT @NewId, Id, RestQntty, RestQntty * RetailPrice, GETDATE(), @MW FROM CD.Parties WHERE DocId = @NewId
 COMMIT
 GO
+-- Puts a supplier's current price list aside before a new one is loaded (008 InDB.ArhivePrice):
+-- its matched and unmatched lines are no longer offered.
+CREATE PROCEDURE dbo.ArhivePriceFor
+    @ContragentId int
+AS
+SET NOCOUNT ON
+DELETE FROM PR.PriceLinesParsed WHERE ContragentId = @ContragentId
+DELETE FROM PR.PriceLinesNOTParsed WHERE ContragentId = @ContragentId
+GO
+-- One line of a supplier's price list (008 InDB.PriceItemsInsert): a line whose supplier code is
+-- linked to our goods (CA.GoodsVsContragents) is an offer (PR.PriceLinesParsed, Note the
+-- supplier's own item id), any other waits for its link (PR.PriceLinesNOTParsed).
+CREATE PROCEDURE dbo.PriceLinesInsert
+    @ContragentId int,
+    @GoodsCode int,
+    @GoodsName nvarchar(255),
+    @CountryName nvarchar(20) = NULL,
+    @ManufacturerName nvarchar(70) = NULL,
+    @Price decimal(19,2),
+    @Qntty int,
+    @NDSTax tinyint = NULL,
+    @BatchNumber nvarchar(50) = NULL,
+    @ReadyBefore smalldatetime = NULL,
+    @ReestrPrice decimal(19,2) = NULL,
+    @ReestrDate smalldatetime = NULL,
+    @Mandatory bit = NULL,
+    @Drastic bit = NULL,
+    @RetailPack int = NULL,
+    @ManufactureBarCode varchar(50) = NULL,
+    @GNVLS bit = NULL,
+    @Note varchar(250) = NULL
+AS
+SET NOCOUNT ON
+DECLARE @LinkId int, @GoodsId int
+SELECT TOP 1 @LinkId = Id, @GoodsId = GoodsId FROM CA.GoodsVsContragents
+WHERE ContragentId = @ContragentId AND GoodsCode = @GoodsCode AND GoodsId IS NOT NULL AND ToDelete = 0
+ORDER BY Id
+IF @LinkId IS NOT NULL
+    INSERT INTO PR.PriceLinesParsed (ContragentId, GoodsVsContragentsId, GoodsId, Price, Qntty, NDSTax, BatchNumber,
+        ReadyBefore, ReestrPrice, ReestrDate, Note, MD, MW)
+    VALUES (@ContragentId, @LinkId, @GoodsId, @Price, @Qntty, @NDSTax, @BatchNumber,
+        @ReadyBefore, @ReestrPrice, @ReestrDate, @Note, GETDATE(), SUSER_SNAME())
+ELSE
+    INSERT INTO PR.PriceLinesNOTParsed (ContragentId, GoodsCode, GoodsName, CountryName, ManufacturerName, Price, Qntty,
+        NDSTax, BatchNumber, ReadyBefore, ReestrPrice, Note, MD, MW)
+    VALUES (@ContragentId, @GoodsCode, @GoodsName, @CountryName, @ManufacturerName, @Price, @Qntty,
+        @NDSTax, @BatchNumber, @ReadyBefore, @ReestrPrice, @Note, GETDATE(), SUSER_SNAME())
+RETURN 0
+GO

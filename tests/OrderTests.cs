@@ -145,7 +145,7 @@ INNER JOIN CA.Documents d ON d.Id = l.DocId WHERE d.ParentId = @p0", requisition
                 ds = Field<waybillsData>(order, "waybillsData");
                 Assert.Equal(new int?[] { 5, 12, 3 }, Ordered(ds, offers));
 
-                string file = Path.Combine(Path.GetTempPath(), "order-" + requisition + ".csv");
+                string file = Path.Combine(Folder("order"), "order.csv");
                 SaveFileDialog sfd = Field<SaveFileDialog>(order, "sfd");
                 sfd.InitialDirectory = Path.GetDirectoryName(file);
                 sfd.FileName = file;
@@ -162,5 +162,119 @@ INNER JOIN CA.Documents d ON d.Id = l.DocId WHERE d.ParentId = @p0", requisition
                 Assert.Contains("Анальгин табл. 500мг №10;;;1;5;;20;;236,00", lines);
             }
         }
-    }
+    
+        /// <summary>
+        /// Saves the suppliers of the settings file for the job, and puts the file back after it.
+        /// </summary>
+        private void WithSuppliers(Action job, params GarlaTo.Util.OrderInfo[] suppliers)
+        {
+            string saved = File.Exists(GarlaTo.Util.Setting2.Path) ? File.ReadAllText(GarlaTo.Util.Setting2.Path) : null;
+            GarlaTo.Util.SettingFile setting = new GarlaTo.Util.SettingFile();
+            setting.Orders = suppliers.ToList();
+            GarlaTo.Util.Setting2.Save(setting);
+            try
+            {
+                job();
+            }
+            finally
+            {
+                if (saved == null)
+                    File.Delete(GarlaTo.Util.Setting2.Path);
+                else
+                    File.WriteAllText(GarlaTo.Util.Setting2.Path, saved);
+            }
+        }
+
+        private static string Folder(string name)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "garlato-" + name + "-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        /// <summary>
+        /// The contragent 38, the one the Katren order query names.
+        /// </summary>
+        private int Katren()
+        {
+            database.Scalar(@"SET IDENTITY_INSERT CA.Contragents ON
+INSERT INTO CA.Contragents (Id, Name, IsSeller) SELECT 38, N'Катрен', 1 WHERE NOT EXISTS (SELECT * FROM CA.Contragents WHERE Id = 38)
+SET IDENTITY_INSERT CA.Contragents OFF");
+            return 38;
+        }
+
+        [Fact]
+        public void LoadsKatrenAndTaltaliaPricesMatchingKnownCodes()
+        {
+            int katren = Katren(), taltalia = Supplier();
+            int code = new Random().Next(100000, 1000000);
+            foreach (int supplier in new[] { katren, taltalia })
+                data.Insert(@"INSERT INTO CA.GoodsVsContragents (GoodsId, ContragentId, GoodsCode, GoodsName)
+VALUES (@p0, @p1, @p2, N'Анальгин 0,5 N10')", data.Goods, supplier, code);
+            string katrenFile = Path.Combine(Folder("katren"), "price.txt"), taltaliaFolder = Folder("taltalia");
+            File.WriteAllText(katrenFile, code + "|7|Анальгин 0,5 N10|Фармстандарт|11.50|12.00|40|01.06.2028|10|1|\r\n"
+                + (code + 1) + "|8|Аспирин 0,5 N20|Байер|120.00||5|01.01.2029|10|1|\r\n", System.Text.Encoding.GetEncoding(1251));
+            File.WriteAllText(Path.Combine(taltaliaFolder, "price.sst"), "[Header]\r\nКод;Наименование;Производитель;;Остаток;Цена;Годен до\r\n[Body]\r\n"
+                + code + ";Анальгин 0,5 N10;Фармстандарт;;30;11.20;2028-06-01\r\n" + (code + 2) + ";Цитрамон N10;Дальхимфарм;;8;25.00;2028-01-01\r\n",
+                System.Text.Encoding.GetEncoding(1251));
+            WithSuppliers(() =>
+            {
+                using (FirstForm main = new FirstForm())
+                {
+                    main.Show();
+                    Accept<Form>(main.loadPricesToolStripMenuItem.PerformClick, f => { }, "Загрузка прайсов успешно выполнена!");
+                }
+            },
+            new GarlaTo.Util.OrderInfo { Note = "2", PriceType = GarlaTo.Util.PriceType.KATREN, ContragentId = katren, PricePath = katrenFile },
+            new GarlaTo.Util.OrderInfo { Note = "2", PriceType = GarlaTo.Util.PriceType.TALTALIA, ContragentId = taltalia, PricePath = taltaliaFolder });
+
+            Assert.Equal(11.50m, database.Scalar(@"SELECT Price FROM PR.PriceLinesParsed WHERE ContragentId = @p0 AND GoodsId = @p1 AND Note = '7'", katren, data.Goods));
+            Assert.Equal(11.20m, database.Scalar(@"SELECT Price FROM PR.PriceLinesParsed WHERE ContragentId = @p0 AND GoodsId = @p1 AND Qntty = 30", taltalia, data.Goods));
+            Assert.Equal("Аспирин 0,5 N20", database.Scalar("SELECT GoodsName FROM PR.PriceLinesNOTParsed WHERE ContragentId = @p0 AND GoodsCode = @p1", katren, code + 1));
+            Assert.Equal("Цитрамон N10", database.Scalar("SELECT GoodsName FROM PR.PriceLinesNOTParsed WHERE ContragentId = @p0 AND GoodsCode = @p1", taltalia, code + 2));
+        }
+
+        [Fact]
+        public void UnloadsTheOrderOfADepartmentToTaltaliaAndKatren()
+        {
+            int katren = Katren(), taltalia = Supplier();
+            string number = "U" + new Random().Next(1000000, 10000000);
+            int requisition = data.Insert(@"INSERT INTO CA.Documents (DocTypeId, DocNumber, DocDate, ShiftDepartmentId)
+VALUES (13, @p0, GETDATE(), @p1)", number, department);
+            int[] codes = { 5101, 5102 };
+            int[] suppliers = { katren, taltalia };
+            for (int i = 0; i < 2; i++)
+            {
+                int order = data.Insert(@"INSERT INTO CA.Documents (DocTypeId, DocNumber, DocDate, ParentId, DepartmentId, ContragentId, Note)
+VALUES (11, @p0, GETDATE(), @p1, @p2, @p3, @p4)", number, requisition, department, suppliers[i], department.ToString());
+                int link = data.Insert(@"INSERT INTO CA.GoodsVsContragents (GoodsId, ContragentId, GoodsCode, GoodsName)
+VALUES (@p0, @p1, @p2, N'Анальгин 0,5 N10')", data.Goods, suppliers[i], codes[i]);
+                data.Insert(@"INSERT INTO CD.ManageDocLines (DocId, GoodsVsContragentsId, GoodsId, Qntty, QnttySum)
+VALUES (@p0, @p1, @p2, @p3, @p4)", order, link, data.Goods, 6 + i, (6 + i) * 11.5m);
+            }
+            string katrenFolder = Folder("katren-order"), taltaliaFolder = Folder("taltalia-order");
+            Directory.CreateDirectory(Path.Combine(katrenFolder, department.ToString()));
+            WithSuppliers(() =>
+            {
+                using (FirstForm main = new FirstForm())
+                {
+                    main.Show();
+                    Accept<GarlaTo.Util.Orders.UnloadOrder>(main.unloadOrderToolStripMenuItem.PerformClick, dialog =>
+                    {
+                        dialog.DocNumber = number;
+                        dialog.DepartmentId = department;
+                    });
+                }
+            },
+            new GarlaTo.Util.OrderInfo { Note = department.ToString(), OrderType = GarlaTo.Util.OrderType.KATREN, ContragentId = katren, OrderPath = katrenFolder },
+            new GarlaTo.Util.OrderInfo { Note = department.ToString(), OrderType = GarlaTo.Util.OrderType.TALTALIA, ContragentId = taltalia, OrderPath = taltaliaFolder });
+
+            Assert.Equal(new[] { "5102;7;" }, File.ReadAllLines(Path.Combine(taltaliaFolder, "order.sst")));
+            // code, the supplier's own id (none in a price), shelf life (none), price, quantity
+            string[] katrenLine = File.ReadAllLines(Path.Combine(katrenFolder, department.ToString(), "Order.txt")).Single().Split('|');
+            Assert.Equal(new[] { "5101", "0", "" }, katrenLine.Take(3));
+            Assert.Equal(11.5m, decimal.Parse(katrenLine[3]));
+            Assert.Equal("6", katrenLine[4]);
+        }
+}
 }

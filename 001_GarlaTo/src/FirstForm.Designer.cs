@@ -29,6 +29,9 @@ namespace GarlaTo
             this.receptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ordersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.requisitionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.loadPricesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.unloadOrderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.valmedorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dictionaryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.assortmentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.reportsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -130,7 +133,9 @@ namespace GarlaTo
             // ordersToolStripMenuItem
             // 
             this.ordersToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.requisitionsToolStripMenuItem});
+            this.requisitionsToolStripMenuItem,
+            this.loadPricesToolStripMenuItem,
+            this.unloadOrderToolStripMenuItem});
             this.ordersToolStripMenuItem.Name = "ordersToolStripMenuItem";
             this.ordersToolStripMenuItem.Text = "Заказы";
             // 
@@ -139,6 +144,18 @@ namespace GarlaTo
             this.requisitionsToolStripMenuItem.Name = "requisitionsToolStripMenuItem";
             this.requisitionsToolStripMenuItem.Text = "Заявки и заказы поставщикам";
             this.requisitionsToolStripMenuItem.Click += new System.EventHandler(this.requisitionsToolStripMenuItem_Click);
+            // 
+            // loadPricesToolStripMenuItem
+            // 
+            this.loadPricesToolStripMenuItem.Name = "loadPricesToolStripMenuItem";
+            this.loadPricesToolStripMenuItem.Text = "Загрузка прайсов поставщиков";
+            this.loadPricesToolStripMenuItem.Click += new System.EventHandler(this.loadPricesToolStripMenuItem_Click);
+            // 
+            // unloadOrderToolStripMenuItem
+            // 
+            this.unloadOrderToolStripMenuItem.Name = "unloadOrderToolStripMenuItem";
+            this.unloadOrderToolStripMenuItem.Text = "Выгрузка заказа поставщикам...";
+            this.unloadOrderToolStripMenuItem.Click += new System.EventHandler(this.unloadOrderToolStripMenuItem_Click);
             // 
             // dictionaryToolStripMenuItem
             // 
@@ -200,8 +217,16 @@ namespace GarlaTo
             // 
             // serviceToolStripMenuItem
             // 
+            this.serviceToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.valmedorToolStripMenuItem});
             this.serviceToolStripMenuItem.Name = "serviceToolStripMenuItem";
             this.serviceToolStripMenuItem.Text = "Сервис";
+            // 
+            // valmedorToolStripMenuItem
+            // 
+            this.valmedorToolStripMenuItem.Name = "valmedorToolStripMenuItem";
+            this.valmedorToolStripMenuItem.Text = "Выгрузка остатков в VALMEDOR";
+            this.valmedorToolStripMenuItem.Click += new System.EventHandler(this.valmedorToolStripMenuItem_Click);
             // 
             // statusStrip
             // 
@@ -255,6 +280,9 @@ namespace GarlaTo
         internal System.Windows.Forms.ToolStripMenuItem uploadToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem downloadToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem serviceToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem loadPricesToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem unloadOrderToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem valmedorToolStripMenuItem;
         private System.Windows.Forms.StatusStrip statusStrip;
         internal System.Windows.Forms.ToolStripStatusLabel lblMessage;
         internal System.Windows.Forms.ToolStripMenuItem waybillsImportListToolStripMenuItem;

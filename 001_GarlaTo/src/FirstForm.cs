@@ -206,6 +206,53 @@ namespace GarlaTo
         }
 
         /// <summary>
+        /// Loads the price list of every supplier of the settings file (Setting.xml).
+        /// </summary>
+        private void loadPricesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                new Util.Orders.PricesLoad().Load();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Properties.Resources.strError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Unloads the orders of a requisition for a department to the suppliers' folders.
+        /// </summary>
+        private void unloadOrderToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (Util.Orders.UnloadOrder dialog = new Util.Orders.UnloadOrder())
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    new Util.Orders.OrdersUnload().Unload(dialog.DocNumber, dialog.DepartmentId);
+        }
+
+        /// <summary>
+        /// Exports the stock of the goods of the supplier VALMEDORContragentId (organisation
+        /// VALMEDOROrgId) to ASSORT.DBF in the folder VALMEDORPath of the configuration.
+        /// </summary>
+        private void valmedorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ToVALMEDOR.VALMEDORUnloader unloader = new ToVALMEDOR.VALMEDORUnloader();
+                unloader.ConnectionString = Properties.Settings.Default.ValmeTorConnectionString;
+                unloader.Path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+                    ConfigurationManager.AppSettings["VALMEDORPath"]);
+                unloader.SaveData(unloader.GetData(int.Parse(ConfigurationManager.AppSettings["VALMEDORContragentId"]),
+                    int.Parse(ConfigurationManager.AppSettings["VALMEDOROrgId"])));
+                MessageBox.Show(this, unloader.PathToOldFile, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Properties.Resources.strError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
         /// Opens the sale on the open shift of the attached register: the item's Tag gets the
         /// shift's id (the Tag protocol of CashOperation).
         /// </summary>

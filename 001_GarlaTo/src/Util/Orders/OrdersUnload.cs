@@ -18,7 +18,7 @@ namespace GarlaTo.Util.Orders
         /// </summary>
         public void Unload(string docNum, int deptId)
         {
-            string criteria = Convert.ToString(deptId);
+            string criteria = System.Convert.ToString(deptId);
             SettingFile setting = Setting2.GetSetting();
             List<OrderInfo> orders = setting.Orders;
             // Suppliers are processed in the order they appear in the settings file. Each handler
@@ -348,11 +348,11 @@ WHERE     (ParentContragentId = @ContragentId) OR
                     object i = command.ExecuteScalar();
                     // ExecuteScalar returns null when no row is found and DBNull when the column
                     // is NULL. Both cases are treated as "no parent".
-                    if ((i == null) || (Convert.IsDBNull(i)))
+                    if ((i == null) || (System.Convert.IsDBNull(i)))
                     {
                         throw new Exception("Не удалось получить идентификатор родительского контрагента!" + Environment.NewLine + "ID=" + contragentId);
                     }
-                    return Convert.ToInt32(i);
+                    return System.Convert.ToInt32(i);
                 }
                 catch (SqlException ex)
                 {
