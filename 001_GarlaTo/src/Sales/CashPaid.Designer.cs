@@ -60,6 +60,7 @@ namespace GarlaTo.Sales
             this.numericUpDownPaid.Name = "numericUpDownPaid";
             this.numericUpDownPaid.Size = new System.Drawing.Size(150, 20);
             this.numericUpDownPaid.TabIndex = 1;
+            this.numericUpDownPaid.Enter += new System.EventHandler(this.numericUpDown_Enter);
             // 
             // labelPayment
             // 
@@ -96,6 +97,7 @@ namespace GarlaTo.Sales
             this.numericUpDownDiscount.Name = "numericUpDownDiscount";
             this.numericUpDownDiscount.Size = new System.Drawing.Size(150, 20);
             this.numericUpDownDiscount.TabIndex = 5;
+            this.numericUpDownDiscount.Enter += new System.EventHandler(this.numericUpDown_Enter);
             // 
             // buttonOk
             // 

@@ -31,7 +31,15 @@ namespace GarlaTo.Sales
         private void CashPaid_Shown(object sender, EventArgs e)
         {
             numericUpDownPaid.Focus();
-            numericUpDownPaid.Select(0, numericUpDownPaid.Text.Length);
+        }
+
+        /// <summary>
+        /// What the cashier types replaces the value.
+        /// </summary>
+        private void numericUpDown_Enter(object sender, EventArgs e)
+        {
+            NumericUpDown box = (NumericUpDown)sender;
+            box.Select(0, box.Text.Length);
         }
     }
 }
