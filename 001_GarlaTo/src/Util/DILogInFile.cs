@@ -24,7 +24,7 @@ namespace GarlaTo.Util
 			string line = String.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss}\t{1}\t{2}\tMD {3:yyyy-MM-dd HH:mm:ss.fff}\tчек {4}{5}",
 				DateTime.Now, FirstForm.Login, operation, md, docNumber, details);
 			lock (sync)
-				File.AppendAllText(FilePath, line + Environment.NewLine, new UTF8Encoding(false));
+				System.IO.File.AppendAllText(FilePath, line + Environment.NewLine, new UTF8Encoding(false));
 		}
 
 		private static string Sale(int partyId, int goodsId, int qntty, decimal sum)

@@ -5,12 +5,13 @@ using System.Xml;
 namespace GarlaTo.ReceptionGoods
 {
     using Util;
+    using Convert = System.Convert;
 
     /// <summary>
     /// Dialog for order calculation parameters. All values except the period are stored between
     /// sessions, and only when the dialog closes with OK.
     /// </summary>
-    public class CalcOrder : Form
+    public class CalcOrder : GarlaTo.SwordfishControls.ThreeGridForm
     {
         private GroupBox groupBoxPeriod;
         private DateTimePicker dateTimePicker1;
