@@ -93,3 +93,10 @@ INSERT INTO [CO].[DocTypes] ([Id], [Name], [ShortName], [MD], [MW]) VALUES
     (14, N'Отказ покупателю', N'Отказ', getdate(), 'admin')
 SET IDENTITY_INSERT [CO].[DocTypes] OFF
 GO
+-- document type 15: a customer's return against a cash receipt (001 Sales/CustomerReturn.cs); its
+-- lines bring goods back into their batches and name the receipt line they return (ReturnLineId)
+SET IDENTITY_INSERT [CO].[DocTypes] ON
+INSERT INTO [CO].[DocTypes] ([Id], [Name], [ShortName], [MD], [MW]) VALUES
+    (15, N'Возврат от покупателя', N'Возврат от покупателя', getdate(), 'admin')
+SET IDENTITY_INSERT [CO].[DocTypes] OFF
+GO

@@ -733,3 +733,129 @@ INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, MD, MW)
 SELECT @NewId, Id, RestQntty, RestQntty * RetailPrice, GETDATE(), @MW FROM CD.Parties WHERE DocId = @NewId
 COMMIT
 GO
+-- Writes a customer return (document type 15) of the receipt of @ContragentDocNumber and
+-- @ContragentDocDate (001 Sales/CustomerReturn.cs); numbered by its Id when @DocNumber is NULL.
+CREATE PROCEDURE dbo.CustomerReturnDocInsert
+    @DocDate datetime,
+    @DocNumber varchar(20) = NULL,
+    @ContragentDocDate datetime = NULL,
+    @ContragentDocNumber varchar(20) = NULL,
+    @Note varchar(250) = NULL,
+    @MD datetime,
+    @MW varchar(50)
+AS
+SET NOCOUNT ON
+DECLARE @Id int
+INSERT INTO CA.Documents (DocTypeId, DocNumber, DocDate, ContragentId, ContragentDocNumber, ContragentDocDate, Note, MD, MW)
+VALUES (15, @DocNumber, @DocDate, 0, @ContragentDocNumber, @ContragentDocDate, @Note, @MD, @MW)
+SET @Id = SCOPE_IDENTITY()
+UPDATE CA.Documents SET DocNumber = CAST(@Id AS varchar(20)) WHERE Id = @Id AND DocNumber IS NULL
+SELECT Id, DocNumber, MD FROM CA.Documents WHERE Id = @Id
+GO
+-- Deletes a customer return that nobody has changed since it was written: its lines take their
+-- quantities out of their batches again.
+CREATE PROCEDURE dbo.CustomerReturnDocDelete
+    @Original_Id int,
+    @Original_MD datetime
+AS
+SET NOCOUNT ON
+BEGIN TRAN
+IF NOT EXISTS (SELECT * FROM CA.Documents WHERE Id = @Original_Id AND MD = @Original_MD AND DocTypeId = 15)
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Документ изменён или удалён другим пользователем', 16, 1)
+    RETURN
+END
+UPDATE CD.Parties
+SET RestQntty = RestQntty - (SELECT SUM(l.Qntty) FROM CA.GoodsDocLines AS l WHERE l.DocId = @Original_Id AND l.PartyId = CD.Parties.Id),
+    MD = GETDATE(), MW = SUSER_SNAME()
+WHERE Id IN (SELECT PartyId FROM CA.GoodsDocLines WHERE DocId = @Original_Id)
+DELETE FROM CA.GoodsDocLines WHERE DocId = @Original_Id
+DELETE FROM CA.Documents WHERE Id = @Original_Id
+COMMIT
+GO
+-- Writes a line of a customer return: @Qntty of receipt line @ReturnLineId come back into its
+-- batch; no more than the receipt sold less what was returned of it before. The return takes the
+-- department of its first batch. Returns the line's Id and MD.
+CREATE PROCEDURE dbo.CustomerReturnLinesInsert
+    @DocId int,
+    @ReturnLineId int,
+    @PartyId int,
+    @Qntty int,
+    @RetailSum decimal(19,2),
+    @Note varchar(250) = NULL,
+    @MD datetime,
+    @MW varchar(50)
+AS
+SET NOCOUNT ON
+DECLARE @Id int, @Left int
+SELECT @Left = -s.Qntty - ISNULL((SELECT SUM(r.Qntty) FROM CA.GoodsDocLines AS r INNER JOIN CA.Documents AS rd ON rd.Id = r.DocId AND rd.DocTypeId = 15
+    WHERE r.ReturnLineId = s.Id), 0)
+FROM CA.GoodsDocLines AS s WHERE s.Id = @ReturnLineId AND s.PartyId = @PartyId
+IF @Left IS NULL OR @Qntty < 1 OR @Qntty > @Left
+BEGIN
+    RAISERROR (N'Возвращается больше, чем продано по чеку', 16, 1)
+    RETURN
+END
+BEGIN TRAN
+INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, ReturnLineId, Note, MD, MW)
+VALUES (@DocId, @PartyId, @Qntty, @RetailSum, @ReturnLineId, @Note, @MD, @MW)
+SET @Id = SCOPE_IDENTITY()
+UPDATE CD.Parties SET RestQntty = RestQntty + @Qntty, MD = GETDATE(), MW = @MW WHERE Id = @PartyId
+UPDATE CA.Documents SET DepartmentId = (SELECT DepartmentId FROM CD.Parties WHERE Id = @PartyId) WHERE Id = @DocId AND DepartmentId IS NULL
+COMMIT
+SELECT Id, MD FROM CA.GoodsDocLines WHERE Id = @Id
+GO
+-- Changes the quantity of a customer return line nobody has changed since it was read; the batch
+-- follows, and the line returns no more than its receipt line sold. Returns its Id and new MD.
+CREATE PROCEDURE dbo.CustomerReturnLinesUpdate
+    @Qntty int,
+    @RetailSum decimal(19,2),
+    @Note varchar(250) = NULL,
+    @MW varchar(50),
+    @Original_Id int,
+    @Original_MD datetime
+AS
+SET NOCOUNT ON
+DECLARE @Old int, @Left int, @PartyId int
+SELECT @Old = l.Qntty, @PartyId = l.PartyId,
+    @Left = -s.Qntty - ISNULL((SELECT SUM(r.Qntty) FROM CA.GoodsDocLines AS r INNER JOIN CA.Documents AS rd ON rd.Id = r.DocId AND rd.DocTypeId = 15
+        WHERE r.ReturnLineId = s.Id), 0)
+FROM CA.GoodsDocLines AS l INNER JOIN CA.GoodsDocLines AS s ON s.Id = l.ReturnLineId
+WHERE l.Id = @Original_Id AND l.MD = @Original_MD
+IF @Old IS NULL
+BEGIN
+    RAISERROR (N'Строка изменена или удалена другим пользователем', 16, 1)
+    RETURN
+END
+IF @Qntty < 1 OR @Qntty - @Old > @Left
+BEGIN
+    RAISERROR (N'Возвращается больше, чем продано по чеку', 16, 1)
+    RETURN
+END
+BEGIN TRAN
+UPDATE CA.GoodsDocLines SET Qntty = @Qntty, RetailSum = @RetailSum, Note = @Note, MD = GETDATE(), MW = @MW WHERE Id = @Original_Id
+UPDATE CD.Parties SET RestQntty = RestQntty + @Qntty - @Old, MD = GETDATE(), MW = @MW WHERE Id = @PartyId
+COMMIT
+SELECT Id, MD FROM CA.GoodsDocLines WHERE Id = @Original_Id
+GO
+-- Deletes a customer return line nobody has changed since it was read; its quantity leaves the
+-- batch again.
+CREATE PROCEDURE dbo.CustomerReturnLinesDelete
+    @Original_Id int,
+    @Original_MD datetime
+AS
+SET NOCOUNT ON
+DECLARE @Old int, @PartyId int
+SELECT @Old = Qntty, @PartyId = PartyId FROM CA.GoodsDocLines WHERE Id = @Original_Id AND MD = @Original_MD
+IF @Old IS NULL
+BEGIN
+    RAISERROR (N'Строка изменена или удалена другим пользователем', 16, 1)
+    RETURN
+END
+BEGIN TRAN
+UPDATE CD.Parties SET RestQntty = RestQntty - @Old, MD = GETDATE(), MW = SUSER_SNAME() WHERE Id = @PartyId
+DELETE FROM CA.GoodsDocLines WHERE Id = @Original_Id
+COMMIT
+SELECT @Original_Id AS Id
+GO

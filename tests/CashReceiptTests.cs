@@ -13,7 +13,8 @@ namespace GarlaTo.Tests
 {
     /// <summary>
     /// Selling at the cash desk (Sales/CashReceipt) as the main menu opens it on the open shift of
-    /// the register stand-in: the keys and boxes the cashier uses, the dialogs answered as they come.
+    /// the register stand-in, and customers' returns (Sales/CustomerReturn, CheckReturns): the keys
+    /// and boxes the cashier uses, the dialogs answered as they come.
     /// </summary>
     [Collection("Database")]
     public class CashReceiptTests : IDisposable
@@ -93,12 +94,13 @@ WHERE KkmNumber = @p0 AND NOT EXISTS (SELECT * FROM CD.CashRegisterShifts s WHER
         /// <summary>
         /// Types text into the box and presses Enter in it, as the scanner or the cashier does.
         /// </summary>
-        private void Enter(string box, string text)
+        private void Enter(string box, string text, CashOperation form = null)
         {
-            TextBox textBox = Field<TextBox>(receipt, box);
+            form = form ?? receipt;
+            TextBox textBox = Field<TextBox>(form, box);
             textBox.Text = text;
             typeof(CashOperation).GetMethod(box + "_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(receipt, new object[] { textBox, new KeyPressEventArgs('\r') });
+                .Invoke(form, new object[] { textBox, new KeyPressEventArgs('\r') });
         }
 
         private void KeyInSearchGrid(Keys key)
@@ -242,6 +244,69 @@ WHERE d.DocTypeId = 14 AND l.GoodsId = @p0 AND d.MW = @p1", goods, DatabaseFixtu
             // one unit at 12.35 - 9 x 1.23 = 1.28, nine at the floored 12.35 / 10
             Assert.Equal(1, database.Scalar("SELECT RestQntty FROM CD.Parties WHERE GoodsId = @p0 AND RetailPrice = 1.28", unit));
             Assert.Equal(9, database.Scalar("SELECT RestQntty FROM CD.Parties WHERE GoodsId = @p0 AND RetailPrice = 1.23", unit));
+        }
+
+        /// <summary>
+        /// A receipt of qntty units of a new batch written as the sale writes it (Data.Cash), and a
+        /// return against it opened from the menu, the receipt chosen in its list.
+        /// </summary>
+        private CustomerReturn ReturnAgainstAReceipt(int qntty, out int party, out string barcode)
+        {
+            party = Party(data.Goods, 15.00m, 10, out barcode);
+            int shift = (int)database.Scalar(@"SELECT s.Id FROM CD.CashRegisterShifts s INNER JOIN CD.CashRegisters r ON r.Id = s.CashRegisterId
+WHERE r.KkmNumber = @p0 AND s.CloseDate IS NULL", Serial);
+            Data.Cash cash = new Data.Cash(Properties.Settings.Default.DIAptekaConnectionString);
+            int receiptId = cash.CreateNewDoc2(DateTime.Now, 9000, shift, null, 1, false, "", DateTime.Now, DatabaseFixture.Admin);
+            cash.InsertNewLine2(receiptId, party, qntty, qntty * 15.00m, 0, "", DateTime.Now, DatabaseFixture.Admin);
+            answer = form =>
+            {
+                DataGridView checks = form is CashReceiptChoice ? Field<DataGridView>(form, "checksGridView") : null;
+                if (checks != null)
+                    checks.CurrentCell = checks.Rows.Cast<DataGridViewRow>()
+                        .Single(row => ((DataSets.Sales.ChecksRow)((System.Data.DataRowView)row.DataBoundItem).Row).Id == receiptId).Cells[0];
+                return DialogResult.OK;
+            };
+            main.customerReturnToolStripMenuItem.PerformClick();
+            CustomerReturn customerReturn = (CustomerReturn)main.customerReturnToolStripMenuItem.Tag;
+            Field<ToolStripItem>(customerReturn, "toolStripButtonCreate").PerformClick();
+            Assert.Equal(receiptId, customerReturn.ContragentDocId);
+            return customerReturn;
+        }
+
+        [Fact]
+        public void ReturnOfALineOfAReceiptPutsItBackAndIsListedWithItsSum()
+        {
+            int party;
+            string barcode;
+            CustomerReturn customerReturn = ReturnAgainstAReceipt(3, out party, out barcode);
+
+            Enter("textBoxBarcode", barcode, customerReturn);
+            Field<ToolStripItem>(customerReturn, "toolStripButtonClose").PerformClick();
+
+            Assert.Equal(8, Rest(party));
+            main.checkReturnsToolStripMenuItem.PerformClick();
+            DataGridView returns = Field<DataGridView>(main.checkReturnsToolStripMenuItem.Tag, "checkReturnsGridView");
+            DataSets.Sales.CheckReturnsRow listed = returns.Rows.Cast<DataGridViewRow>()
+                .Select(row => (DataSets.Sales.CheckReturnsRow)((System.Data.DataRowView)row.DataBoundItem).Row)
+                .Single(row => row.Id == customerReturn.NewDoc.Id);
+            Assert.Equal(15.00m, listed.DocSum);
+        }
+
+        [Fact]
+        public void ReturnCannotExceedWhatTheReceiptSold()
+        {
+            int party;
+            string barcode;
+            CustomerReturn customerReturn = ReturnAgainstAReceipt(2, out party, out barcode);
+            Enter("textBoxBarcode", barcode, customerReturn);
+
+            // five of the two sold, typed into the return's quantity column: refused with a message
+            DataGridView lines = Field<DataGridView>(customerReturn, "cashRegisterLines");
+            lines.Rows[0].Cells["qnttyDataGridViewTextBoxColumn"].Value = 5;
+
+            Assert.Equal("MessageBoxForm", seen.Last().GetType().Name);
+            Assert.Equal(1, lines.Rows[0].Cells["qnttyDataGridViewTextBoxColumn"].Value);
+            Assert.Equal(9, Rest(party));
         }
     }
 }

@@ -23,6 +23,8 @@ namespace GarlaTo
             this.closeCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.partiesListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cashReceiptToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.customerReturnToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.checkReturnsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.stockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeOffsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.repricesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -66,7 +68,9 @@ namespace GarlaTo
             this.openCashToolStripMenuItem,
             this.closeCashToolStripMenuItem,
             this.partiesListToolStripMenuItem,
-            this.cashReceiptToolStripMenuItem});
+            this.cashReceiptToolStripMenuItem,
+            this.customerReturnToolStripMenuItem,
+            this.checkReturnsToolStripMenuItem});
             this.salesToolStripMenuItem.Name = "salesToolStripMenuItem";
             this.salesToolStripMenuItem.Tag = 0;
             this.salesToolStripMenuItem.Text = "Продажи";
@@ -93,6 +97,18 @@ namespace GarlaTo
             this.cashReceiptToolStripMenuItem.Name = "cashReceiptToolStripMenuItem";
             this.cashReceiptToolStripMenuItem.Text = "Касса";
             this.cashReceiptToolStripMenuItem.Click += new System.EventHandler(this.cashReceiptToolStripMenuItem_Click);
+            // 
+            // customerReturnToolStripMenuItem
+            // 
+            this.customerReturnToolStripMenuItem.Name = "customerReturnToolStripMenuItem";
+            this.customerReturnToolStripMenuItem.Text = "Возврат от покупателя";
+            this.customerReturnToolStripMenuItem.Click += new System.EventHandler(this.customerReturnToolStripMenuItem_Click);
+            // 
+            // checkReturnsToolStripMenuItem
+            // 
+            this.checkReturnsToolStripMenuItem.Name = "checkReturnsToolStripMenuItem";
+            this.checkReturnsToolStripMenuItem.Text = "Возвраты от покупателей";
+            this.checkReturnsToolStripMenuItem.Click += new System.EventHandler(this.checkReturnsToolStripMenuItem_Click);
             // 
             // stockToolStripMenuItem
             // 
@@ -239,6 +255,8 @@ namespace GarlaTo
         internal System.Windows.Forms.ToolStripMenuItem closeCashToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem partiesListToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem cashReceiptToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem customerReturnToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem checkReturnsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem stockToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem writeOffsToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem repricesToolStripMenuItem;

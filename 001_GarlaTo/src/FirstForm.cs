@@ -224,5 +224,15 @@ namespace GarlaTo
             }
             ShowForm(cashReceiptToolStripMenuItem, item => new CashReceipt(item));
         }
+
+        private void customerReturnToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(customerReturnToolStripMenuItem, item => new CustomerReturn(item));
+        }
+
+        private void checkReturnsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(checkReturnsToolStripMenuItem, item => new CheckReturns(item));
+        }
     }
 }
