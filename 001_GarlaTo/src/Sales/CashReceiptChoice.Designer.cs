@@ -69,6 +69,7 @@ namespace GarlaTo.Sales
             this.checksGridView.Size = new System.Drawing.Size(560, 300);
             this.checksGridView.TabIndex = 0;
             this.checksGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.checksGridView_CellDoubleClick);
+            this.checksGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.checksGridView_KeyDown);
             // 
             // docDateDataGridViewTextBoxColumn
             // 

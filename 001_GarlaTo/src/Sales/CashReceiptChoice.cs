@@ -54,6 +54,16 @@ namespace GarlaTo.Sales
                 DialogResult = DialogResult.OK;
         }
 
+        private void checksGridView_KeyDown(object sender, KeyEventArgs e)
+        {
+            // Enter chooses the receipt instead of moving to the next row
+            if (e.KeyCode == Keys.Return)
+            {
+                e.Handled = true;
+                DialogResult = DialogResult.OK;
+            }
+        }
+
         private void CashReceiptChoice_FormClosing(object sender, FormClosingEventArgs e)
         {
             // a receipt must be chosen to return against it

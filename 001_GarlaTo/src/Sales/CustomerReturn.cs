@@ -349,7 +349,7 @@ namespace GarlaTo.Sales
             // 
             // CustomerReturn
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(12F, 25F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(567, 303);
             this.Name = "CustomerReturn";
