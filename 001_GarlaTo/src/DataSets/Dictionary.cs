@@ -22,6 +22,8 @@ namespace GarlaTo.DataSets
             Tables.Add(tableRepriceWriteoffReason);
             tableAssortment = new AssortmentDataTable();
             Tables.Add(tableAssortment);
+            tableContragents = new ContragentsDataTable();
+            Tables.Add(tableContragents);
         }
 
         public PartiesDataTable Parties
@@ -252,6 +254,26 @@ namespace GarlaTo.DataSets
             public bool ToDelete { get { return (bool)this["ToDelete"]; } set { this["ToDelete"] = value; } }
             public DateTime MD { get { return (DateTime)this["MD"]; } set { this["MD"] = value; } }
         }
+
+        private ContragentsDataTable tableContragents;
+
+        public ContragentsDataTable Contragents
+        {
+            get { return tableContragents; }
+        }
+
+        /// <summary>
+        /// The contragents (CA.Contragents): suppliers are those with IsSeller.
+        /// </summary>
+        public class ContragentsDataTable : TypedTable<DataRow>
+        {
+            public ContragentsDataTable() : base("Contragents")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("Name", typeof(string));
+                AddColumn("IsSeller", typeof(bool));
+            }
+        }
     }
 }
 
@@ -401,6 +423,14 @@ g.DefekturaAggregate, g.ToDelete, g.Note, g.MD
 FROM vwGoodsDetailed AS v INNER JOIN CA.Goods AS g ON g.Id = v.Id
 ORDER BY v.FullName", CommandType.Text));
             return dataTable;
+        }
+    }
+
+    public partial class ContragentsTableAdapter : TableAdapter
+    {
+        public int Fill(Dictionary.ContragentsDataTable dataTable)
+        {
+            return Fill(dataTable, Command("SELECT Id, Name, IsSeller FROM CA.Contragents ORDER BY Name", CommandType.Text));
         }
     }
 }
