@@ -23,15 +23,28 @@ namespace GarlaTo
             this.closeCashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.partiesListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cashReceiptToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.customerReturnToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.checkReturnsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.stockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeOffsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.repricesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.disgathersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.receptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ordersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.requisitionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.loadPricesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.unloadOrderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.valmedorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dictionaryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.assortmentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.reportsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.goodsReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.restReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.turnoverBookToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.goodsTransferToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.roznDocIncomeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.workingLivesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.coordinationPricesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.export1CToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ledgerAccountsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ledgerTransTypesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -67,7 +80,9 @@ namespace GarlaTo
             this.openCashToolStripMenuItem,
             this.closeCashToolStripMenuItem,
             this.partiesListToolStripMenuItem,
-            this.cashReceiptToolStripMenuItem});
+            this.cashReceiptToolStripMenuItem,
+            this.customerReturnToolStripMenuItem,
+            this.checkReturnsToolStripMenuItem});
             this.salesToolStripMenuItem.Name = "salesToolStripMenuItem";
             this.salesToolStripMenuItem.Tag = 0;
             this.salesToolStripMenuItem.Text = "Продажи";
@@ -95,11 +110,24 @@ namespace GarlaTo
             this.cashReceiptToolStripMenuItem.Text = "Касса";
             this.cashReceiptToolStripMenuItem.Click += new System.EventHandler(this.cashReceiptToolStripMenuItem_Click);
             // 
+            // customerReturnToolStripMenuItem
+            // 
+            this.customerReturnToolStripMenuItem.Name = "customerReturnToolStripMenuItem";
+            this.customerReturnToolStripMenuItem.Text = "Возврат от покупателя";
+            this.customerReturnToolStripMenuItem.Click += new System.EventHandler(this.customerReturnToolStripMenuItem_Click);
+            // 
+            // checkReturnsToolStripMenuItem
+            // 
+            this.checkReturnsToolStripMenuItem.Name = "checkReturnsToolStripMenuItem";
+            this.checkReturnsToolStripMenuItem.Text = "Возвраты от покупателей";
+            this.checkReturnsToolStripMenuItem.Click += new System.EventHandler(this.checkReturnsToolStripMenuItem_Click);
+            // 
             // stockToolStripMenuItem
             // 
             this.stockToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.writeOffsToolStripMenuItem,
-            this.repricesToolStripMenuItem});
+            this.repricesToolStripMenuItem,
+            this.disgathersToolStripMenuItem});
             this.stockToolStripMenuItem.Name = "stockToolStripMenuItem";
             this.stockToolStripMenuItem.Text = "Склад";
             // 
@@ -114,6 +142,12 @@ namespace GarlaTo
             this.repricesToolStripMenuItem.Name = "repricesToolStripMenuItem";
             this.repricesToolStripMenuItem.Text = "Переоценки";
             this.repricesToolStripMenuItem.Click += new System.EventHandler(this.repricesToolStripMenuItem_Click);
+            // 
+            // disgathersToolStripMenuItem
+            // 
+            this.disgathersToolStripMenuItem.Name = "disgathersToolStripMenuItem";
+            this.disgathersToolStripMenuItem.Text = "Разборка товара";
+            this.disgathersToolStripMenuItem.Click += new System.EventHandler(this.disgathersToolStripMenuItem_Click);
             // 
             // receptionToolStripMenuItem
             // 
@@ -138,7 +172,9 @@ namespace GarlaTo
             // ordersToolStripMenuItem
             // 
             this.ordersToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.requisitionsToolStripMenuItem});
+            this.requisitionsToolStripMenuItem,
+            this.loadPricesToolStripMenuItem,
+            this.unloadOrderToolStripMenuItem});
             this.ordersToolStripMenuItem.Name = "ordersToolStripMenuItem";
             this.ordersToolStripMenuItem.Text = "Заказы";
             // 
@@ -147,6 +183,18 @@ namespace GarlaTo
             this.requisitionsToolStripMenuItem.Name = "requisitionsToolStripMenuItem";
             this.requisitionsToolStripMenuItem.Text = "Заявки и заказы поставщикам";
             this.requisitionsToolStripMenuItem.Click += new System.EventHandler(this.requisitionsToolStripMenuItem_Click);
+            // 
+            // loadPricesToolStripMenuItem
+            // 
+            this.loadPricesToolStripMenuItem.Name = "loadPricesToolStripMenuItem";
+            this.loadPricesToolStripMenuItem.Text = "Загрузка прайсов поставщиков";
+            this.loadPricesToolStripMenuItem.Click += new System.EventHandler(this.loadPricesToolStripMenuItem_Click);
+            // 
+            // unloadOrderToolStripMenuItem
+            // 
+            this.unloadOrderToolStripMenuItem.Name = "unloadOrderToolStripMenuItem";
+            this.unloadOrderToolStripMenuItem.Text = "Выгрузка заказа поставщикам...";
+            this.unloadOrderToolStripMenuItem.Click += new System.EventHandler(this.unloadOrderToolStripMenuItem_Click);
             // 
             // dictionaryToolStripMenuItem
             // 
@@ -163,8 +211,58 @@ namespace GarlaTo
             // 
             // reportsToolStripMenuItem
             // 
+            this.reportsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.goodsReportToolStripMenuItem,
+            this.restReportToolStripMenuItem,
+            this.turnoverBookToolStripMenuItem,
+            this.goodsTransferToolStripMenuItem,
+            this.roznDocIncomeToolStripMenuItem,
+            this.workingLivesToolStripMenuItem,
+            this.coordinationPricesToolStripMenuItem});
             this.reportsToolStripMenuItem.Name = "reportsToolStripMenuItem";
             this.reportsToolStripMenuItem.Text = "Отчёты";
+            // 
+            // goodsReportToolStripMenuItem
+            // 
+            this.goodsReportToolStripMenuItem.Name = "goodsReportToolStripMenuItem";
+            this.goodsReportToolStripMenuItem.Text = "Товарный отчёт";
+            this.goodsReportToolStripMenuItem.Click += new System.EventHandler(this.goodsReportToolStripMenuItem_Click);
+            // 
+            // restReportToolStripMenuItem
+            // 
+            this.restReportToolStripMenuItem.Name = "restReportToolStripMenuItem";
+            this.restReportToolStripMenuItem.Text = "Остатки на дату";
+            this.restReportToolStripMenuItem.Click += new System.EventHandler(this.restReportToolStripMenuItem_Click);
+            // 
+            // turnoverBookToolStripMenuItem
+            // 
+            this.turnoverBookToolStripMenuItem.Name = "turnoverBookToolStripMenuItem";
+            this.turnoverBookToolStripMenuItem.Text = "Оборотная ведомость";
+            this.turnoverBookToolStripMenuItem.Click += new System.EventHandler(this.turnoverBookToolStripMenuItem_Click);
+            // 
+            // goodsTransferToolStripMenuItem
+            // 
+            this.goodsTransferToolStripMenuItem.Name = "goodsTransferToolStripMenuItem";
+            this.goodsTransferToolStripMenuItem.Text = "Движение товара по партиям";
+            this.goodsTransferToolStripMenuItem.Click += new System.EventHandler(this.goodsTransferToolStripMenuItem_Click);
+            // 
+            // roznDocIncomeToolStripMenuItem
+            // 
+            this.roznDocIncomeToolStripMenuItem.Name = "roznDocIncomeToolStripMenuItem";
+            this.roznDocIncomeToolStripMenuItem.Text = "Реестр приходных накладных";
+            this.roznDocIncomeToolStripMenuItem.Click += new System.EventHandler(this.roznDocIncomeToolStripMenuItem_Click);
+            // 
+            // workingLivesToolStripMenuItem
+            // 
+            this.workingLivesToolStripMenuItem.Name = "workingLivesToolStripMenuItem";
+            this.workingLivesToolStripMenuItem.Text = "Сроки годности";
+            this.workingLivesToolStripMenuItem.Click += new System.EventHandler(this.workingLivesToolStripMenuItem_Click);
+            // 
+            // coordinationPricesToolStripMenuItem
+            // 
+            this.coordinationPricesToolStripMenuItem.Name = "coordinationPricesToolStripMenuItem";
+            this.coordinationPricesToolStripMenuItem.Text = "Протокол согласования цен";
+            this.coordinationPricesToolStripMenuItem.Click += new System.EventHandler(this.coordinationPricesToolStripMenuItem_Click);
             // 
             // export1CToolStripMenuItem
             // 
@@ -208,8 +306,16 @@ namespace GarlaTo
             // 
             // serviceToolStripMenuItem
             // 
+            this.serviceToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.valmedorToolStripMenuItem});
             this.serviceToolStripMenuItem.Name = "serviceToolStripMenuItem";
             this.serviceToolStripMenuItem.Text = "Сервис";
+            // 
+            // valmedorToolStripMenuItem
+            // 
+            this.valmedorToolStripMenuItem.Name = "valmedorToolStripMenuItem";
+            this.valmedorToolStripMenuItem.Text = "Выгрузка остатков в VALMEDOR";
+            this.valmedorToolStripMenuItem.Click += new System.EventHandler(this.valmedorToolStripMenuItem_Click);
             // 
             // statusStrip
             // 
@@ -247,15 +353,25 @@ namespace GarlaTo
         internal System.Windows.Forms.ToolStripMenuItem closeCashToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem partiesListToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem cashReceiptToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem customerReturnToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem checkReturnsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem stockToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem writeOffsToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem repricesToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem disgathersToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem receptionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ordersToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem requisitionsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem dictionaryToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem assortmentToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem reportsToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem goodsReportToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem restReportToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem turnoverBookToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem goodsTransferToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem roznDocIncomeToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem workingLivesToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem coordinationPricesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem export1CToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem ledgerAccountsToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem ledgerTransTypesToolStripMenuItem;
@@ -263,6 +379,9 @@ namespace GarlaTo
         internal System.Windows.Forms.ToolStripMenuItem uploadToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem downloadToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem serviceToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem loadPricesToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem unloadOrderToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem valmedorToolStripMenuItem;
         private System.Windows.Forms.StatusStrip statusStrip;
         internal System.Windows.Forms.ToolStripStatusLabel lblMessage;
         internal System.Windows.Forms.ToolStripMenuItem waybillsImportListToolStripMenuItem;

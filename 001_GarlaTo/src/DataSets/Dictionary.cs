@@ -20,10 +20,10 @@ namespace GarlaTo.DataSets
             Tables.Add(tableParties);
             tableRepriceWriteoffReason = new RepriceWriteoffReasonDataTable();
             Tables.Add(tableRepriceWriteoffReason);
-            tableContragents = new ContragentsDataTable();
-            Tables.Add(tableContragents);
             tableAssortment = new AssortmentDataTable();
             Tables.Add(tableAssortment);
+            tableContragents = new ContragentsDataTable();
+            Tables.Add(tableContragents);
         }
 
         public PartiesDataTable Parties
@@ -315,14 +315,6 @@ ORDER BY g.FullName, p.Id", CommandType.Text,
         }
     }
 
-    public partial class ContragentsTableAdapter : TableAdapter
-    {
-        public int Fill(Dictionary.ContragentsDataTable dataTable)
-        {
-            return Fill(dataTable, Command("SELECT Id, Name, IsSeller FROM CA.Contragents ORDER BY Name", CommandType.Text));
-        }
-    }
-
     /// <summary>
     /// The assortment; rows marked ToDelete only for an administrator.
     /// </summary>
@@ -431,6 +423,14 @@ g.DefekturaAggregate, g.ToDelete, g.Note, g.MD
 FROM vwGoodsDetailed AS v INNER JOIN CA.Goods AS g ON g.Id = v.Id
 ORDER BY v.FullName", CommandType.Text));
             return dataTable;
+        }
+    }
+
+    public partial class ContragentsTableAdapter : TableAdapter
+    {
+        public int Fill(Dictionary.ContragentsDataTable dataTable)
+        {
+            return Fill(dataTable, Command("SELECT Id, Name, IsSeller FROM CA.Contragents ORDER BY Name", CommandType.Text));
         }
     }
 }

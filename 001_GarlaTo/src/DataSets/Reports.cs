@@ -198,6 +198,7 @@ namespace GarlaTo.DataSets
                 AddColumn("BarCode", typeof(string));
             }
         }
+
         #region Returns to suppliers: the return act (ShortageReport) and the TORG-12 invoice
         private ShortageReport_InfoDataTable tableShortageReport_Info;
         private ShortageReport_DataDataTable tableShortageReport_Data;
@@ -334,6 +335,7 @@ namespace GarlaTo.DataSets
                 AddColumn("SupplierSum", typeof(decimal));
             }
         }
+
         #endregion
     }
 }
@@ -509,5 +511,6 @@ ORDER BY l.Id";
 " + LinesSql, CommandType.Text, Parameter("@DocId", SqlDbType.Int, docId)));
         }
     }
+
     #endregion
 }
