@@ -31,6 +31,8 @@ namespace GarlaTo.Util.Orders
             try
             {
                 departmentsTableAdapter.Fill(waybillsData.Departments);
+                if (comboBoxDepartment.Items.Count > 0)
+                    comboBoxDepartment.SelectedIndex = 0;
             }
             catch (Exception exception)
             {
