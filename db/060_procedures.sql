@@ -733,6 +733,305 @@ INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, MD, MW)
 SELECT @NewId, Id, RestQntty, RestQntty * RetailPrice, GETDATE(), @MW FROM CD.Parties WHERE DocId = @NewId
 COMMIT
 GO
+-- Returns to suppliers (document type 8; 001 ReceptionGoods/SupplierReturns, SupplierReturn):
+-- each line takes its quantity off a party received from the supplier (Qntty < 0 in
+-- CA.GoodsDocLines).
+
+-- Writes a new return to supplier @ContragentId with the next number of its type.
+CREATE PROCEDURE dbo.SupplierReturnDocInsert
+    @DocDate datetime,
+    @ContragentId int,
+    @Note varchar(250),
+    @MW varchar(50),
+    @Id int OUTPUT,
+    @DocNumber varchar(20) OUTPUT,
+    @MD datetime OUTPUT
+AS
+SET NOCOUNT ON
+BEGIN TRAN
+SET @MD = GETDATE()
+SELECT @DocNumber = CAST(ISNULL(MAX(CAST(DocNumber AS int)), 0) + 1 AS varchar(20)) FROM CA.Documents WHERE DocTypeId = 8
+INSERT INTO CA.Documents (DocTypeId, DocNumber, DocDate, DepartmentId, ContragentId, Note, MD, MW)
+SELECT 8, @DocNumber, @DocDate, ISNULL(MIN(DepartmentId), 0), @ContragentId, @Note, @MD, @MW FROM PR.DepartmentOptions
+SET @Id = SCOPE_IDENTITY()
+COMMIT
+GO
+-- Deletes a return to a supplier that nobody has changed since it was read: its lines give their
+-- quantities back to their parties.
+CREATE PROCEDURE dbo.SupplierReturnDocDelete
+    @Original_Id int,
+    @Original_MD datetime
+AS
+SET NOCOUNT ON
+BEGIN TRAN
+IF NOT EXISTS (SELECT * FROM CA.Documents WHERE Id = @Original_Id AND MD = @Original_MD AND DocTypeId = 8)
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Документ изменён или удалён другим пользователем', 16, 1)
+    RETURN
+END
+UPDATE CD.Parties
+SET RestQntty = RestQntty - (SELECT SUM(l.Qntty) FROM CA.GoodsDocLines AS l WHERE l.DocId = @Original_Id AND l.PartyId = CD.Parties.Id),
+    MD = GETDATE(), MW = SUSER_SNAME()
+WHERE Id IN (SELECT PartyId FROM CA.GoodsDocLines WHERE DocId = @Original_Id)
+DELETE FROM CA.GoodsDocLines WHERE DocId = @Original_Id
+DELETE FROM CA.Documents WHERE Id = @Original_Id
+COMMIT
+GO
+-- Writes a line of return @DocId: takes @Qntty off the party @PartyId, which must have as much.
+CREATE PROCEDURE dbo.SupplierReturnLineInsert
+    @DocId int,
+    @PartyId int,
+    @Qntty int,
+    @Note varchar(250),
+    @MW varchar(50),
+    @Id int OUTPUT,
+    @MD datetime OUTPUT
+AS
+SET NOCOUNT ON
+DECLARE @Price decimal(19,2), @Rest int
+BEGIN TRAN
+SELECT @Price = RetailPrice, @Rest = RestQntty FROM CD.Parties WHERE Id = @PartyId
+IF @Rest IS NULL OR @Rest < @Qntty
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Остаток партии меньше количества строки', 16, 1)
+    RETURN
+END
+SET @MD = GETDATE()
+UPDATE CD.Parties SET RestQntty = RestQntty - @Qntty, MD = @MD, MW = @MW WHERE Id = @PartyId
+INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, Note, MD, MW)
+VALUES (@DocId, @PartyId, -@Qntty, -@Qntty * @Price, @Note, @MD, @MW)
+SET @Id = SCOPE_IDENTITY()
+COMMIT
+GO
+-- Changes a line of a return that nobody has changed since it was read: the party gets the old
+-- quantity back and gives the new one.
+CREATE PROCEDURE dbo.SupplierReturnLineUpdate
+    @Original_Id int,
+    @Original_MD datetime,
+    @Qntty int,
+    @Note varchar(250),
+    @MW varchar(50),
+    @MD datetime OUTPUT
+AS
+SET NOCOUNT ON
+DECLARE @PartyId int, @Old int, @Price decimal(19,2), @Rest int
+BEGIN TRAN
+SELECT @PartyId = PartyId, @Old = -Qntty FROM CA.GoodsDocLines WHERE Id = @Original_Id AND MD = @Original_MD
+IF @PartyId IS NULL
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Строка изменена или удалена другим пользователем', 16, 1)
+    RETURN
+END
+SELECT @Price = RetailPrice, @Rest = RestQntty FROM CD.Parties WHERE Id = @PartyId
+IF @Rest + @Old < @Qntty
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Остаток партии меньше количества строки', 16, 1)
+    RETURN
+END
+SET @MD = GETDATE()
+UPDATE CD.Parties SET RestQntty = RestQntty + @Old - @Qntty, MD = @MD, MW = @MW WHERE Id = @PartyId
+UPDATE CA.GoodsDocLines SET Qntty = -@Qntty, RetailSum = -@Qntty * @Price, Note = @Note, MD = @MD, MW = @MW WHERE Id = @Original_Id
+COMMIT
+GO
+-- Deletes a line of a return that nobody has changed since it was read: the party gets its
+-- quantity back.
+CREATE PROCEDURE dbo.SupplierReturnLineDelete
+    @Original_Id int,
+    @Original_MD datetime
+AS
+SET NOCOUNT ON
+DECLARE @PartyId int, @Qntty int
+BEGIN TRAN
+SELECT @PartyId = PartyId, @Qntty = Qntty FROM CA.GoodsDocLines WHERE Id = @Original_Id AND MD = @Original_MD
+IF @PartyId IS NULL
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Строка изменена или удалена другим пользователем', 16, 1)
+    RETURN
+END
+UPDATE CD.Parties SET RestQntty = RestQntty - @Qntty, MD = GETDATE(), MW = SUSER_SNAME() WHERE Id = @PartyId
+DELETE FROM CA.GoodsDocLines WHERE Id = @Original_Id
+COMMIT
+GO
+-- Puts a supplier's current price list aside before a new one is loaded (008 InDB.ArhivePrice):
+-- its matched and unmatched lines are no longer offered.
+CREATE PROCEDURE dbo.ArhivePriceFor
+    @ContragentId int
+AS
+SET NOCOUNT ON
+DELETE FROM PR.PriceLinesParsed WHERE ContragentId = @ContragentId
+DELETE FROM PR.PriceLinesNOTParsed WHERE ContragentId = @ContragentId
+GO
+-- One line of a supplier's price list (008 InDB.PriceItemsInsert): a line whose supplier code is
+-- linked to our goods (CA.GoodsVsContragents) is an offer (PR.PriceLinesParsed, Note the
+-- supplier's own item id), any other waits for its link (PR.PriceLinesNOTParsed).
+CREATE PROCEDURE dbo.PriceLinesInsert
+    @ContragentId int,
+    @GoodsCode int,
+    @GoodsName nvarchar(255),
+    @CountryName nvarchar(20) = NULL,
+    @ManufacturerName nvarchar(70) = NULL,
+    @Price decimal(19,2),
+    @Qntty int,
+    @NDSTax tinyint = NULL,
+    @BatchNumber nvarchar(50) = NULL,
+    @ReadyBefore smalldatetime = NULL,
+    @ReestrPrice decimal(19,2) = NULL,
+    @ReestrDate smalldatetime = NULL,
+    @Mandatory bit = NULL,
+    @Drastic bit = NULL,
+    @RetailPack int = NULL,
+    @ManufactureBarCode varchar(50) = NULL,
+    @GNVLS bit = NULL,
+    @Note varchar(250) = NULL
+AS
+SET NOCOUNT ON
+DECLARE @LinkId int, @GoodsId int
+SELECT TOP 1 @LinkId = Id, @GoodsId = GoodsId FROM CA.GoodsVsContragents
+WHERE ContragentId = @ContragentId AND GoodsCode = @GoodsCode AND GoodsId IS NOT NULL AND ToDelete = 0
+ORDER BY Id
+IF @LinkId IS NOT NULL
+    INSERT INTO PR.PriceLinesParsed (ContragentId, GoodsVsContragentsId, GoodsId, Price, Qntty, NDSTax, BatchNumber,
+        ReadyBefore, ReestrPrice, ReestrDate, Note, MD, MW)
+    VALUES (@ContragentId, @LinkId, @GoodsId, @Price, @Qntty, @NDSTax, @BatchNumber,
+        @ReadyBefore, @ReestrPrice, @ReestrDate, @Note, GETDATE(), SUSER_SNAME())
+ELSE
+    INSERT INTO PR.PriceLinesNOTParsed (ContragentId, GoodsCode, GoodsName, CountryName, ManufacturerName, Price, Qntty,
+        NDSTax, BatchNumber, ReadyBefore, ReestrPrice, Note, MD, MW)
+    VALUES (@ContragentId, @GoodsCode, @GoodsName, @CountryName, @ManufacturerName, @Price, @Qntty,
+        @NDSTax, @BatchNumber, @ReadyBefore, @ReestrPrice, @Note, GETDATE(), SUSER_SNAME())
+RETURN 0
+GO
+-- Writes a customer return (document type 15) of the receipt of @ContragentDocNumber and
+-- @ContragentDocDate (001 Sales/CustomerReturn.cs); numbered by its Id when @DocNumber is NULL.
+CREATE PROCEDURE dbo.CustomerReturnDocInsert
+    @DocDate datetime,
+    @DocNumber varchar(20) = NULL,
+    @ContragentDocDate datetime = NULL,
+    @ContragentDocNumber varchar(20) = NULL,
+    @Note varchar(250) = NULL,
+    @MD datetime,
+    @MW varchar(50)
+AS
+SET NOCOUNT ON
+DECLARE @Id int
+INSERT INTO CA.Documents (DocTypeId, DocNumber, DocDate, ContragentId, ContragentDocNumber, ContragentDocDate, Note, MD, MW)
+VALUES (15, @DocNumber, @DocDate, 0, @ContragentDocNumber, @ContragentDocDate, @Note, @MD, @MW)
+SET @Id = SCOPE_IDENTITY()
+UPDATE CA.Documents SET DocNumber = CAST(@Id AS varchar(20)) WHERE Id = @Id AND DocNumber IS NULL
+SELECT Id, DocNumber, MD FROM CA.Documents WHERE Id = @Id
+GO
+-- Deletes a customer return that nobody has changed since it was written: its lines take their
+-- quantities out of their batches again.
+CREATE PROCEDURE dbo.CustomerReturnDocDelete
+    @Original_Id int,
+    @Original_MD datetime
+AS
+SET NOCOUNT ON
+BEGIN TRAN
+IF NOT EXISTS (SELECT * FROM CA.Documents WHERE Id = @Original_Id AND MD = @Original_MD AND DocTypeId = 15)
+BEGIN
+    ROLLBACK
+    RAISERROR (N'Документ изменён или удалён другим пользователем', 16, 1)
+    RETURN
+END
+UPDATE CD.Parties
+SET RestQntty = RestQntty - (SELECT SUM(l.Qntty) FROM CA.GoodsDocLines AS l WHERE l.DocId = @Original_Id AND l.PartyId = CD.Parties.Id),
+    MD = GETDATE(), MW = SUSER_SNAME()
+WHERE Id IN (SELECT PartyId FROM CA.GoodsDocLines WHERE DocId = @Original_Id)
+DELETE FROM CA.GoodsDocLines WHERE DocId = @Original_Id
+DELETE FROM CA.Documents WHERE Id = @Original_Id
+COMMIT
+GO
+-- Writes a line of a customer return: @Qntty of receipt line @ReturnLineId come back into its
+-- batch; no more than the receipt sold less what was returned of it before. The return takes the
+-- department of its first batch. Returns the line's Id and MD.
+CREATE PROCEDURE dbo.CustomerReturnLinesInsert
+    @DocId int,
+    @ReturnLineId int,
+    @PartyId int,
+    @Qntty int,
+    @RetailSum decimal(19,2),
+    @Note varchar(250) = NULL,
+    @MD datetime,
+    @MW varchar(50)
+AS
+SET NOCOUNT ON
+DECLARE @Id int, @Left int
+SELECT @Left = -s.Qntty - ISNULL((SELECT SUM(r.Qntty) FROM CA.GoodsDocLines AS r INNER JOIN CA.Documents AS rd ON rd.Id = r.DocId AND rd.DocTypeId = 15
+    WHERE r.ReturnLineId = s.Id), 0)
+FROM CA.GoodsDocLines AS s WHERE s.Id = @ReturnLineId AND s.PartyId = @PartyId
+IF @Left IS NULL OR @Qntty < 1 OR @Qntty > @Left
+BEGIN
+    RAISERROR (N'Возвращается больше, чем продано по чеку', 16, 1)
+    RETURN
+END
+BEGIN TRAN
+INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, ReturnLineId, Note, MD, MW)
+VALUES (@DocId, @PartyId, @Qntty, @RetailSum, @ReturnLineId, @Note, @MD, @MW)
+SET @Id = SCOPE_IDENTITY()
+UPDATE CD.Parties SET RestQntty = RestQntty + @Qntty, MD = GETDATE(), MW = @MW WHERE Id = @PartyId
+UPDATE CA.Documents SET DepartmentId = (SELECT DepartmentId FROM CD.Parties WHERE Id = @PartyId) WHERE Id = @DocId AND DepartmentId IS NULL
+COMMIT
+SELECT Id, MD FROM CA.GoodsDocLines WHERE Id = @Id
+GO
+-- Changes the quantity of a customer return line nobody has changed since it was read; the batch
+-- follows, and the line returns no more than its receipt line sold. Returns its Id and new MD.
+CREATE PROCEDURE dbo.CustomerReturnLinesUpdate
+    @Qntty int,
+    @RetailSum decimal(19,2),
+    @Note varchar(250) = NULL,
+    @MW varchar(50),
+    @Original_Id int,
+    @Original_MD datetime
+AS
+SET NOCOUNT ON
+DECLARE @Old int, @Left int, @PartyId int
+SELECT @Old = l.Qntty, @PartyId = l.PartyId,
+    @Left = -s.Qntty - ISNULL((SELECT SUM(r.Qntty) FROM CA.GoodsDocLines AS r INNER JOIN CA.Documents AS rd ON rd.Id = r.DocId AND rd.DocTypeId = 15
+        WHERE r.ReturnLineId = s.Id), 0)
+FROM CA.GoodsDocLines AS l INNER JOIN CA.GoodsDocLines AS s ON s.Id = l.ReturnLineId
+WHERE l.Id = @Original_Id AND l.MD = @Original_MD
+IF @Old IS NULL
+BEGIN
+    RAISERROR (N'Строка изменена или удалена другим пользователем', 16, 1)
+    RETURN
+END
+IF @Qntty < 1 OR @Qntty - @Old > @Left
+BEGIN
+    RAISERROR (N'Возвращается больше, чем продано по чеку', 16, 1)
+    RETURN
+END
+BEGIN TRAN
+UPDATE CA.GoodsDocLines SET Qntty = @Qntty, RetailSum = @RetailSum, Note = @Note, MD = GETDATE(), MW = @MW WHERE Id = @Original_Id
+UPDATE CD.Parties SET RestQntty = RestQntty + @Qntty - @Old, MD = GETDATE(), MW = @MW WHERE Id = @PartyId
+COMMIT
+SELECT Id, MD FROM CA.GoodsDocLines WHERE Id = @Original_Id
+GO
+-- Deletes a customer return line nobody has changed since it was read; its quantity leaves the
+-- batch again.
+CREATE PROCEDURE dbo.CustomerReturnLinesDelete
+    @Original_Id int,
+    @Original_MD datetime
+AS
+SET NOCOUNT ON
+DECLARE @Old int, @PartyId int
+SELECT @Old = Qntty, @PartyId = PartyId FROM CA.GoodsDocLines WHERE Id = @Original_Id AND MD = @Original_MD
+IF @Old IS NULL
+BEGIN
+    RAISERROR (N'Строка изменена или удалена другим пользователем', 16, 1)
+    RETURN
+END
+BEGIN TRAN
+UPDATE CD.Parties SET RestQntty = RestQntty - @Old, MD = GETDATE(), MW = SUSER_SNAME() WHERE Id = @PartyId
+DELETE FROM CA.GoodsDocLines WHERE Id = @Original_Id
+COMMIT
+SELECT @Original_Id AS Id
+GO
 -- Internal transfers (001 Stock/ShiftsOut, ShiftOut, ShiftsIn, ShiftIn; 006 Data/Shifts.cs). An
 -- outgoing transfer (type 4) takes its lines' quantities off their batches (lines negative); an
 -- incoming one (type 5) brings each line in as an invoice line with a new batch in its department.

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 
@@ -13,6 +14,7 @@ namespace GarlaTo.DataSets
         private WriteOffLinesDataTable tableWriteOffLines;
         private RepricesDataTable tableReprices;
         private RepriceLinesDataTable tableRepriceLines;
+        private DisgathersDataTable tableDisgathers;
 
         public Stock()
         {
@@ -26,6 +28,8 @@ namespace GarlaTo.DataSets
             tableRepriceLines = new RepriceLinesDataTable();
             Tables.Add(tableRepriceLines);
             InitDisgather();
+            tableDisgathers = new DisgathersDataTable();
+            Tables.Add(tableDisgathers);
             InitShifts();
         }
 
@@ -47,6 +51,11 @@ namespace GarlaTo.DataSets
         public RepriceLinesDataTable RepriceLines
         {
             get { return tableRepriceLines; }
+        }
+
+        public DisgathersDataTable Disgathers
+        {
+            get { return tableDisgathers; }
         }
 
         /// <summary>
@@ -269,6 +278,48 @@ namespace GarlaTo.DataSets
             public decimal OldRetailPrice { get { return (decimal)this["OldRetailPrice"]; } set { this["OldRetailPrice"] = value; } }
             public decimal NewRetailPrice { get { return (decimal)this["NewRetailPrice"]; } set { this["NewRetailPrice"] = value; } }
         }
+
+        /// <summary>
+        /// The list of disassembly documents (type 12): what pack of which batch each split.
+        /// </summary>
+        public class DisgathersDataTable : TypedTable<DisgathersRow>
+        {
+            public DisgathersDataTable() : base("Disgathers")
+            {
+                DataColumn id = AddColumn("Id", typeof(int));
+                id.AutoIncrement = true;
+                id.AutoIncrementSeed = -1;
+                id.AutoIncrementStep = -1;
+                AddColumn("DocDate", typeof(DateTime));
+                AddColumn("DocNumber", typeof(string));
+                AddColumn("Note", typeof(string));
+                AddColumn("MD", typeof(DateTime));
+                AddColumn("MW", typeof(string));
+                AddColumn("GoodsName0", typeof(string));
+                AddColumn("ManufacturerName", typeof(string));
+                AddColumn("Barcode0", typeof(string));
+                AddColumn("RetailPrice0", typeof(decimal));
+            }
+
+            public DisgathersRow AddDisgathersRow(DateTime DocDate, string DocNumber, string Note, DateTime MD, string MW, string GoodsName0, string ManufacturerName, string Barcode0, decimal RetailPrice0)
+            {
+                return (DisgathersRow)Rows.Add(null, DocDate, DocNumber, Note, MD, MW, GoodsName0, ManufacturerName, Barcode0, RetailPrice0);
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new DisgathersRow(builder);
+            }
+        }
+
+        public class DisgathersRow : DataRow
+        {
+            internal DisgathersRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int Id { get { return (int)this["Id"]; } set { this["Id"] = value; } }
+        }
     }
 
     public partial class Stock
@@ -329,7 +380,8 @@ namespace GarlaTo.DataSets
 
         /// <summary>
         /// A pack split document (type 12): one unit of batch PartyId (position 0) becomes Qntty1
-        /// units of goods GoodsId at RetailPrice1 and Qntty2 at RetailPrice2, two new batches.
+        /// units of goods GoodsId at RetailPrice1 and Qntty2 at RetailPrice2, two new batches. The
+        /// form binds its boxes to the row, so an empty quantity or price reads as 0.
         /// </summary>
         public class DisgatherDataTable : TypedTable<DisgatherRow>
         {
@@ -362,6 +414,12 @@ namespace GarlaTo.DataSets
                 return (DisgatherRow)NewRow();
             }
 
+            protected override void OnColumnChanged(DataColumnChangeEventArgs e)
+            {
+                base.OnColumnChanged(e);
+                ((DisgatherRow)e.Row).OnChanged(e.Column.ColumnName);
+            }
+
             public void AddDisgatherRow(DisgatherRow row)
             {
                 Rows.Add(row);
@@ -380,24 +438,60 @@ namespace GarlaTo.DataSets
             }
 
             public int Id { get { return (int)this["Id"]; } set { this["Id"] = value; } }
-            public string DocNumber { get { return (string)this["DocNumber"]; } set { this["DocNumber"] = value; } }
+            public string DocNumber { get { return this["DocNumber"] as string; } set { this["DocNumber"] = value; } }
             public DateTime DocDate { get { return (DateTime)this["DocDate"]; } set { this["DocDate"] = value; } }
             public DateTime MD { get { return (DateTime)this["MD"]; } set { this["MD"] = value; } }
             public string MW { get { return (string)this["MW"]; } set { this["MW"] = value; } }
             public string Note { get { return IsNull("Note") ? null : (string)this["Note"]; } set { this["Note"] = (object)value ?? DBNull.Value; } }
             public int PartyId { get { return (int)this["PartyId"]; } set { this["PartyId"] = value; } }
             public int GoodsId { get { return (int)this["GoodsId"]; } set { this["GoodsId"] = value; } }
-            public string GoodsName0 { get { return (string)this["GoodsName0"]; } set { this["GoodsName0"] = value; } }
-            public string ManufacturerName { get { return (string)this["ManufacturerName"]; } set { this["ManufacturerName"] = value; } }
-            public string Barcode0 { get { return (string)this["Barcode0"]; } set { this["Barcode0"] = value; } }
-            public decimal RetailPrice0 { get { return (decimal)this["RetailPrice0"]; } set { this["RetailPrice0"] = value; } }
-            public string GoodsName1 { get { return (string)this["GoodsName1"]; } set { this["GoodsName1"] = value; } }
-            public string Barcode1 { get { return (string)this["Barcode1"]; } set { this["Barcode1"] = value; } }
-            public int Qntty1 { get { return (int)this["Qntty1"]; } set { this["Qntty1"] = value; } }
-            public decimal RetailPrice1 { get { return (decimal)this["RetailPrice1"]; } set { this["RetailPrice1"] = value; } }
-            public string Barcode2 { get { return (string)this["Barcode2"]; } set { this["Barcode2"] = value; } }
-            public int Qntty2 { get { return (int)this["Qntty2"]; } set { this["Qntty2"] = value; } }
-            public decimal RetailPrice2 { get { return (decimal)this["RetailPrice2"]; } set { this["RetailPrice2"] = value; } }
+            public string GoodsName0 { get { return this["GoodsName0"] as string; } set { this["GoodsName0"] = value; } }
+            public string ManufacturerName { get { return this["ManufacturerName"] as string; } set { this["ManufacturerName"] = value; } }
+            public string Barcode0 { get { return this["Barcode0"] as string; } set { this["Barcode0"] = value; } }
+            public int Qntty0 { get { return IsNull("Qntty0") ? 0 : (int)this["Qntty0"]; } set { this["Qntty0"] = value; } }
+            public decimal RetailPrice0 { get { return IsNull("RetailPrice0") ? 0m : (decimal)this["RetailPrice0"]; } set { this["RetailPrice0"] = value; } }
+            public string GoodsName1 { get { return this["GoodsName1"] as string; } set { this["GoodsName1"] = value; } }
+            public string Barcode1 { get { return this["Barcode1"] as string; } set { this["Barcode1"] = value; } }
+            public int Qntty1 { get { return IsNull("Qntty1") ? 0 : (int)this["Qntty1"]; } set { this["Qntty1"] = value; } }
+            public decimal RetailPrice1 { get { return IsNull("RetailPrice1") ? 0m : (decimal)this["RetailPrice1"]; } set { this["RetailPrice1"] = value; } }
+            public string Barcode2 { get { return this["Barcode2"] as string; } set { this["Barcode2"] = value; } }
+            public int Qntty2 { get { return IsNull("Qntty2") ? 0 : (int)this["Qntty2"]; } set { this["Qntty2"] = value; } }
+            public decimal RetailPrice2 { get { return IsNull("RetailPrice2") ? 0m : (decimal)this["RetailPrice2"]; } set { this["RetailPrice2"] = value; } }
+
+            /// <summary>
+            /// The XChanged events of the columns the form's boxes are bound to: a binding to the
+            /// row itself learns of a changed value through them.
+            /// </summary>
+            private readonly Dictionary<string, EventHandler> changed = new Dictionary<string, EventHandler>();
+
+            private void Changed(string column, EventHandler handler, bool add)
+            {
+                EventHandler handlers;
+                changed.TryGetValue(column, out handlers);
+                changed[column] = add ? handlers + handler : handlers - handler;
+            }
+
+            internal void OnChanged(string column)
+            {
+                EventHandler handlers;
+                if (changed.TryGetValue(column, out handlers) && handlers != null)
+                    handlers(this, EventArgs.Empty);
+            }
+
+            public event EventHandler GoodsName0Changed { add { Changed("GoodsName0", value, true); } remove { Changed("GoodsName0", value, false); } }
+            public event EventHandler ManufacturerNameChanged { add { Changed("ManufacturerName", value, true); } remove { Changed("ManufacturerName", value, false); } }
+            public event EventHandler Barcode0Changed { add { Changed("Barcode0", value, true); } remove { Changed("Barcode0", value, false); } }
+            public event EventHandler Qntty0Changed { add { Changed("Qntty0", value, true); } remove { Changed("Qntty0", value, false); } }
+            public event EventHandler RetailPrice0Changed { add { Changed("RetailPrice0", value, true); } remove { Changed("RetailPrice0", value, false); } }
+            public event EventHandler GoodsName1Changed { add { Changed("GoodsName1", value, true); } remove { Changed("GoodsName1", value, false); } }
+            public event EventHandler Barcode1Changed { add { Changed("Barcode1", value, true); } remove { Changed("Barcode1", value, false); } }
+            public event EventHandler Qntty1Changed { add { Changed("Qntty1", value, true); } remove { Changed("Qntty1", value, false); } }
+            public event EventHandler RetailPrice1Changed { add { Changed("RetailPrice1", value, true); } remove { Changed("RetailPrice1", value, false); } }
+            public event EventHandler Barcode2Changed { add { Changed("Barcode2", value, true); } remove { Changed("Barcode2", value, false); } }
+            public event EventHandler Qntty2Changed { add { Changed("Qntty2", value, true); } remove { Changed("Qntty2", value, false); } }
+            public event EventHandler RetailPrice2Changed { add { Changed("RetailPrice2", value, true); } remove { Changed("RetailPrice2", value, false); } }
+            public event EventHandler NoteChanged { add { Changed("Note", value, true); } remove { Changed("Note", value, false); } }
+
             public bool IsGoodsName1Null() { return IsNull("GoodsName1"); }
             public bool IsBarcode1Null() { return IsNull("Barcode1"); }
             public bool IsRetailPrice1Null() { return IsNull("RetailPrice1"); }
@@ -1454,6 +1548,24 @@ WHERE d.Id = @Id AND d.DocTypeId = 12", CommandType.Text, Parameter("@Id", SqlDb
                 id));
             newId = id.Value == DBNull.Value ? null : (int?)id.Value;
             return result;
+        }
+    }
+
+    /// <summary>
+    /// The list of disassembly documents.
+    /// </summary>
+    public partial class DisgathersTableAdapter : TableAdapter
+    {
+        public int Fill(Stock.DisgathersDataTable dataTable)
+        {
+            return Fill(dataTable, Command(@"SELECT d.Id, d.DocDate, d.DocNumber, d.Note, d.MD, d.MW, g.FullName AS GoodsName0,
+    g.ManufacturerName, p.BarCode AS Barcode0, p.RetailPrice AS RetailPrice0
+FROM CA.Documents AS d
+    INNER JOIN CA.GoodsDocLines AS l ON l.DocId = d.Id AND l.Qntty < 0
+    INNER JOIN CD.Parties AS p ON p.Id = l.PartyId
+    INNER JOIN dbo.vwGoodsDetailed AS g ON g.Id = p.GoodsId
+WHERE d.DocTypeId = 12
+ORDER BY d.DocDate, d.Id", CommandType.Text));
         }
     }
 
