@@ -29,6 +29,8 @@ namespace GarlaTo
             this.writeOffsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.repricesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.disgathersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.shiftsOutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.shiftsInToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.receptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ordersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.requisitionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -127,7 +129,9 @@ namespace GarlaTo
             this.stockToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.writeOffsToolStripMenuItem,
             this.repricesToolStripMenuItem,
-            this.disgathersToolStripMenuItem});
+            this.disgathersToolStripMenuItem,
+            this.shiftsOutToolStripMenuItem,
+            this.shiftsInToolStripMenuItem});
             this.stockToolStripMenuItem.Name = "stockToolStripMenuItem";
             this.stockToolStripMenuItem.Text = "Склад";
             // 
@@ -148,6 +152,18 @@ namespace GarlaTo
             this.disgathersToolStripMenuItem.Name = "disgathersToolStripMenuItem";
             this.disgathersToolStripMenuItem.Text = "Разборка товара";
             this.disgathersToolStripMenuItem.Click += new System.EventHandler(this.disgathersToolStripMenuItem_Click);
+            // 
+            // shiftsOutToolStripMenuItem
+            // 
+            this.shiftsOutToolStripMenuItem.Name = "shiftsOutToolStripMenuItem";
+            this.shiftsOutToolStripMenuItem.Text = "Внутренние расходные документы";
+            this.shiftsOutToolStripMenuItem.Click += new System.EventHandler(this.shiftsOutToolStripMenuItem_Click);
+            // 
+            // shiftsInToolStripMenuItem
+            // 
+            this.shiftsInToolStripMenuItem.Name = "shiftsInToolStripMenuItem";
+            this.shiftsInToolStripMenuItem.Text = "Внутренние приходные документы";
+            this.shiftsInToolStripMenuItem.Click += new System.EventHandler(this.shiftsInToolStripMenuItem_Click);
             // 
             // receptionToolStripMenuItem
             // 
@@ -359,6 +375,8 @@ namespace GarlaTo
         internal System.Windows.Forms.ToolStripMenuItem writeOffsToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem repricesToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem disgathersToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem shiftsOutToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem shiftsInToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem receptionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ordersToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem requisitionsToolStripMenuItem;

@@ -140,7 +140,7 @@ namespace GarlaTo.Stock
                 BinaryReader reader = null;
                 try
                 {
-                    reader = new BinaryReader(File.OpenRead(openFileDialog.FileName));
+                    reader = new BinaryReader(System.IO.File.OpenRead(openFileDialog.FileName));
                     // The file starts with two Int32 values; the second is the document count.
                     // Each document follows as a header table and then a lines table, in that
                     // order. A count of zero or less imports nothing.
@@ -177,7 +177,7 @@ namespace GarlaTo.Stock
                         shiftsIn.DocNumber = shiftInDownload.DocNumber;
                         shiftsIn.DepartmentId = shiftInDownload.ContragentId;
                         shiftsIn.DepartmentName = (string)r1[stock.ShiftOutUpload.DepartmentNameColumn.ColumnName];
-                        shiftsIn.ContragentDocDate = shiftInDownload.ContragentDocDate;
+                        shiftsIn.ContragentDocDateStr = shiftInDownload.ContragentDocDate.ToString("dd.MM.yyyy");
                         shiftsIn.ContragentDocNumber = shiftInDownload.ContragentDocNumber;
                         shiftsIn.MD = shiftInDownload.MD;
                         shiftsIn.MW = shiftInDownload.MW;

@@ -41,7 +41,7 @@ namespace GarlaTo.ReceptionGoods
 
         private System.ComponentModel.IContainer components = null;
 
-        private DataTable orderLines = new DataTable("OrderLines");
+        private System.Data.DataTable orderLines = new System.Data.DataTable("OrderLines");
 
         private waybillsData.RequisitionsRow requisitionsRow = null;
 
