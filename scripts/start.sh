@@ -6,6 +6,8 @@ cd "$(dirname "$0")/.."
 exe=001_GarlaTo/bin/Debug/net48/GarlaTo.exe
 [ -f "$exe" ] || dotnet build GarlaTo.sln -nologo -v:q
 bash stubs/SqlServer/start.sh
+# another department's sync service (Приход: Передать в отделение)
+bash stubs/SyncService/start.sh
 export MONO_IOMAP=all
 # the program reads its files (RulesCalculation.xml, …) from the folder it runs in
 cd "$(dirname "$exe")"

@@ -60,6 +60,7 @@ namespace GarlaTo.ReceptionGoods
             this.batchNumberColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.readyBeforeColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnAddLine = new System.Windows.Forms.Button();
+            this.btnTransfer = new System.Windows.Forms.Button();
             this.gbInvoice.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvLines)).BeginInit();
             this.SuspendLayout();
@@ -361,12 +362,24 @@ namespace GarlaTo.ReceptionGoods
             this.btnAddLine.Click += new System.EventHandler(this.btnAddLine_Click);
             this.btnAddLine.Name = "btnAddLine";
             // 
+            // btnTransfer
+            // 
+            this.btnTransfer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnTransfer.Location = new System.Drawing.Point(360, 515);
+            this.btnTransfer.Size = new System.Drawing.Size(200, 23);
+            this.btnTransfer.TabIndex = 18;
+            this.btnTransfer.Text = "Передать в отделение...";
+            this.btnTransfer.UseVisualStyleBackColor = true;
+            this.btnTransfer.Click += new System.EventHandler(this.btnTransfer_Click);
+            this.btnTransfer.Name = "btnTransfer";
+            // 
             // WaybillsImportList
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(900, 550);
             this.Controls.Add(this.btnAddLine);
+            this.Controls.Add(this.btnTransfer);
             this.Controls.Add(this.dgvLines);
             this.Controls.Add(this.lblSums);
             this.Controls.Add(this.gbInvoice);
@@ -422,5 +435,6 @@ namespace GarlaTo.ReceptionGoods
         private System.Windows.Forms.DataGridViewTextBoxColumn batchNumberColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn readyBeforeColumn;
         private System.Windows.Forms.Button btnAddLine;
+        private System.Windows.Forms.Button btnTransfer;
     }
 }

@@ -218,7 +218,7 @@ namespace GarlaTo.ReceptionGoods
         private void ShowInvoice(waybillsData.SupplierInvoicesRow row)
         {
             invoice = row;
-            gbInvoice.Enabled = btnAddLine.Enabled = row != null;
+            gbInvoice.Enabled = btnAddLine.Enabled = btnTransfer.Enabled = row != null;
             if (row == null)
             {
                 data.CurrentNakl.Clear();
@@ -249,6 +249,28 @@ namespace GarlaTo.ReceptionGoods
             if (invoice == null) return;
             using (AddRowWithInnerGoods line = new AddRowWithInnerGoods(invoice.Id, this))
                 line.ShowDialog(this);
+        }
+
+        /// <summary>
+        /// Sends the invoice to another department over its sync service (NewSync): an outgoing
+        /// transfer here, an incoming one with the invoice's lines there.
+        /// </summary>
+        private void btnTransfer_Click(object sender, EventArgs e)
+        {
+            if (invoice == null) return;
+            using (ArrivalTransfer transfer = new ArrivalTransfer())
+            {
+                if (transfer.ShowDialog(this) != DialogResult.OK) return;
+                try
+                {
+                    NewSync.Data.Common.ConnectionString = Properties.Settings.Default.ValmeTorConnectionString;
+                    new NewSync.Runner().FromArrivalToInternalCharge(invoice.Id, transfer.DepartmentId, FirstForm.Login, transfer.ServiceUrl);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(this, ex.Message, Properties.Resources.strError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
         }
 
         private void dgvLines_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -234,7 +234,7 @@ namespace NewSync.Data
 
         private String GetDateTimeString(DateTime date)
         {
-            string formatString = @"'{0}-{1}-{2} {3}:{4}:{5}.{6}'";
+            string formatString = @"'{0}-{1}-{2} {3}:{4}:{5}.{6:000}'";
             string result = string.Format(formatString, date.Year, date.Month, date.Day, date.Hour, date.Minute, date.Second, date.Millisecond);
             return result;
         }

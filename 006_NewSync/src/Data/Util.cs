@@ -11,10 +11,10 @@ namespace NewSync.Data
         /// "CA.Goods" gives schema CA and table Goods, while "Goods" or "dbo.CA.Goods" throws
         /// ArgumentException.
         /// </summary>
-        public static NewSync.Data.SchemaAndTable GetScemaAndTableFromTableName(string tableName)
+        public static global::NewSync.Data.SchemaAndTable GetScemaAndTableFromTableName(string tableName)
         {
 
-            NewSync.Data.SchemaAndTable res = new NewSync.Data.SchemaAndTable();
+            global::NewSync.Data.SchemaAndTable res = new global::NewSync.Data.SchemaAndTable();
 
             string[] words = tableName.Split('.');
 
