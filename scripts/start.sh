@@ -9,7 +9,7 @@ bash stubs/SqlServer/start.sh
 # another department's sync service (Приход: Передать в отделение)
 bash stubs/SyncService/start.sh
 export MONO_IOMAP=all
-# the program reads its files (RulesCalculation.xml, …) from the folder it runs in
+# the program reads its files (RulesCalculation.xml, TypePayments.xml, …) from the folder it runs in
 cd "$(dirname "$exe")"
 if [ -z "${DISPLAY:-}" ]; then
   exec xvfb-run -a -s "-screen 0 1280x800x24" mono GarlaTo.exe "$@"
