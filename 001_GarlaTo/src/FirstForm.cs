@@ -175,6 +175,16 @@ namespace GarlaTo
             ShowForm(disgathersToolStripMenuItem, item => new Stock.Disgathers(item));
         }
 
+        private void shiftsOutToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(shiftsOutToolStripMenuItem, item => new Stock.ShiftsOut(item));
+        }
+
+        private void shiftsInToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowForm(shiftsInToolStripMenuItem, item => new Stock.ShiftsIn(item));
+        }
+
         /// <summary>
         /// Opens a plug-in form as IGarlaToForm asks: connection, login and the menu item (or the
         /// common property the form takes instead).

@@ -24,6 +24,7 @@ namespace GarlaTo.DataSets
             Tables.Add(tableAssortment);
             tableContragents = new ContragentsDataTable();
             Tables.Add(tableContragents);
+            Tables.Add(tableDepartments = new DepartmentsDataTable());
         }
 
         public PartiesDataTable Parties
@@ -274,6 +275,36 @@ namespace GarlaTo.DataSets
                 AddColumn("IsSeller", typeof(bool));
             }
         }
+
+        // Departments (Stock/ShiftOut, ShiftIn, ShiftOutByIncome) ------------------------------------
+
+        private DepartmentsDataTable tableDepartments;
+
+        public DepartmentsDataTable Departments { get { return tableDepartments; } }
+
+        /// <summary>
+        /// The departments that goods are moved between, by short name.
+        /// </summary>
+        public class DepartmentsDataTable : TypedTable<DepartmentsRow>
+        {
+            public DepartmentsDataTable() : base("Departments")
+            {
+                AddColumn("Id", typeof(int));
+                AddColumn("ShortName", typeof(string));
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new DepartmentsRow(builder);
+            }
+        }
+
+        public class DepartmentsRow : DataRow
+        {
+            internal DepartmentsRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+        }
     }
 }
 
@@ -431,6 +462,14 @@ ORDER BY v.FullName", CommandType.Text));
         public int Fill(Dictionary.ContragentsDataTable dataTable)
         {
             return Fill(dataTable, Command("SELECT Id, Name, IsSeller FROM CA.Contragents ORDER BY Name", CommandType.Text));
+        }
+    }
+
+    public partial class DepartmentsTableAdapter : TableAdapter
+    {
+        public int Fill(Dictionary.DepartmentsDataTable dataTable)
+        {
+            return Fill(dataTable, Command("SELECT Id, ISNULL(ShortName, Name) AS ShortName FROM CO.Departments ORDER BY Name", CommandType.Text));
         }
     }
 }

@@ -191,5 +191,35 @@ namespace GarlaTo.Properties {
                 return ResourceManager.GetString("strClosingCashCheck", resourceCulture);
             }
         }
+        
+        internal static string strDeleteShiftIn {
+            get {
+                return ResourceManager.GetString("strDeleteShiftIn", resourceCulture);
+            }
+        }
+        
+        internal static string strDeleteShiftsIn {
+            get {
+                return ResourceManager.GetString("strDeleteShiftsIn", resourceCulture);
+            }
+        }
+        
+        internal static string strDeleteShiftOut {
+            get {
+                return ResourceManager.GetString("strDeleteShiftOut", resourceCulture);
+            }
+        }
+        
+        internal static string strDeleteShiftsOut {
+            get {
+                return ResourceManager.GetString("strDeleteShiftsOut", resourceCulture);
+            }
+        }
+        
+        internal static string strShiftOutUploadDepartmentError {
+            get {
+                return ResourceManager.GetString("strShiftOutUploadDepartmentError", resourceCulture);
+            }
+        }
     }
 }

@@ -229,8 +229,8 @@ namespace GarlaTo.Stock
                 if (actionType == Util.ActionType.Insert)
                 {
                     // The new header row was appended to the list, so the list grid's last row is
-                    // selected. This needs a current cell there for its column index.
-                    shiftsOut.shiftsOutGridView.CurrentCell = shiftsOut.shiftsOutGridView.Rows[shiftsOut.shiftsOutGridView.Rows.Count - 1].Cells[shiftsOut.shiftsOutGridView.CurrentCell.ColumnIndex];
+                    // selected, in the current column or else the first.
+                    shiftsOut.shiftsOutGridView.CurrentCell = shiftsOut.shiftsOutGridView.Rows[shiftsOut.shiftsOutGridView.Rows.Count - 1].Cells[shiftsOut.shiftsOutGridView.CurrentCell != null ? shiftsOut.shiftsOutGridView.CurrentCell.ColumnIndex : 0];
 
                     for (int i = 0, count = stock.ShiftOutLines.Rows.Count; i < count; i++)
                         stock.ShiftOutLines[i].DocId = shiftsOutRow.Id;
@@ -310,9 +310,9 @@ namespace GarlaTo.Stock
                     row.MW = FirstForm.Login;
                     stock.ShiftOutLines.AddShiftOutLinesRow(row);
 
-                    // The new row is the table's last row, so it is selected, keeping the current
-                    // column.
-                    linesGridView.CurrentCell = linesGridView.Rows[stock.ShiftOutLines.Count - 1].Cells[linesGridView.CurrentCell.ColumnIndex];
+                    // The new row is the grid's last row, so it is selected, keeping the current
+                    // column or else taking the first.
+                    linesGridView.CurrentCell = linesGridView.Rows[linesGridView.Rows.Count - 1].Cells[linesGridView.CurrentCell != null ? linesGridView.CurrentCell.ColumnIndex : 0];
                 }
                 catch (System.Data.SqlClient.SqlException ex)
                 {
