@@ -27,8 +27,10 @@ namespace SyncServiceStandIn
             // The service's own log file is named by the date in its culture (NewSync.Log.Logger).
             CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
             NewSync.Log.Logger.LogDirectoryPath = Path.GetTempPath();
-            Common.ConnectionString = Environment.GetEnvironmentVariable("SYNCSTUB_CONNECTION")
-                ?? "Data Source=127.0.0.1,1433;Initial Catalog=ValmeTorRemote;User ID=admin;Password=admin";
+            // No pooled connections: this server outlives restarts of the SQL Server stand-in, which
+            // leave a pooled connection dead.
+            Common.ConnectionString = new System.Data.SqlClient.SqlConnectionStringBuilder(Environment.GetEnvironmentVariable("SYNCSTUB_CONNECTION")
+                ?? "Data Source=127.0.0.1,1433;Initial Catalog=ValmeTorRemote;User ID=admin;Password=admin") { Pooling = false }.ConnectionString;
             string prefix = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("SYNCSTUB_PORT") ?? "8733") + "/";
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(prefix);
