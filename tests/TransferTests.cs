@@ -138,7 +138,7 @@ namespace GarlaTo.Tests
         public void ExportedTransfersComeInWithTheirLinesAndAreEdited()
         {
             int first = Transfer(branch, data.Party(data.Department, 0), 3), second = Transfer(branch, data.Party(data.Department, 0), 5);
-            string folder = Path.Combine(Path.GetTempPath(), "transfer-" + first), file = Path.Combine(folder, "transfer");
+            string folder = Path.Combine(Path.GetTempPath(), "transfer-" + Guid.NewGuid().ToString("N")), file = Path.Combine(folder, "transfer");
             Directory.CreateDirectory(folder);
 
             using (FirstForm main = new FirstForm())
