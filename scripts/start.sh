@@ -9,6 +9,8 @@ bash stubs/SqlServer/start.sh
 # another department's sync service (Приход: Передать в отделение)
 bash stubs/SyncService/start.sh
 export MONO_IOMAP=all
+# the culture the program is written for: dd.MM.yyyy, decimal comma
+export LANG=ru_RU.UTF-8
 # the program reads its files (RulesCalculation.xml, TypePayments.xml, …) from the folder it runs in
 cd "$(dirname "$exe")"
 if [ -z "${DISPLAY:-}" ]; then

@@ -14,6 +14,8 @@ fi
 dotnet build GarlaTo.sln -nologo -v:q
 bash stubs/SqlServer/start.sh
 export MONO_IOMAP=all
+# the culture the program is written for (dd.MM.yyyy, decimal comma); dotnet's own messages stay English
+export LANG=ru_RU.UTF-8 DOTNET_CLI_UI_LANGUAGE=en
 out=$(mktemp)
 set +e
 xvfb-run -a -s "-screen 0 1280x800x24" dotnet test tests/GarlaTo.Tests.csproj --no-build 2>&1 | tee "$out"

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using GarlaTo.ReceptionGoods;
 using Xunit;
@@ -29,7 +27,6 @@ namespace GarlaTo.Tests
 
         public ReceptionTests(DatabaseFixture database)
         {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
             this.database = database;
             data = new StockData(database);
             supplier = data.Insert("INSERT INTO CA.Contragents (Name, IsSeller) VALUES (@p0, 1)", "Поставщик " + suffix);
@@ -49,7 +46,7 @@ namespace GarlaTo.Tests
 
         private static string Line(int code, string name, int qntty, string price, string priceNoTax)
         {
-            return string.Format("{0};{1};Фармстандарт;Россия;{2};{3};90.50;{4};;12.5;;10130000/1;С-{0}^РОСС RU.01^01.02.2024 ЦСМ г.Москва;;01.01.2024;01.01.2027;46012345{0};05.02.2024;95.25;10",
+            return string.Format("{0};{1};Фармстандарт;Россия;{2};{3};90.50;{4};;12.5;;10130000/1;С-{0}^РОСС RU.01^01.02.2024 ЦСМ г.Москва;;01.01.2024;31.01.2027;46012345{0};05.02.2024;95.25;10",
                 code, name, qntty, price, priceNoTax);
         }
 
@@ -182,6 +179,10 @@ namespace GarlaTo.Tests
                 Assert.Equal(147.50m, database.Scalar("SELECT RetailPrice FROM CD.Parties WHERE DocId = @p0 AND GoodsId = @p1 AND RestQntty = 12", invoice, linkedGoods));
                 Assert.Equal(68.75m, database.Scalar("SELECT RetailPrice FROM CD.Parties WHERE DocId = @p0 AND GoodsId = @p1 AND RestQntty = 3", invoice, newGoods));
                 Assert.Equal(15, database.Scalar("SELECT SUM(Qntty) FROM CA.GoodsDocLines WHERE DocId = @p0", invoice));
+                // the file's dates read day first, in the culture the program runs in (scripts/test.sh): a day above 12 and one of 12 or less
+                Assert.Equal(new DateTime(2027, 1, 31), database.Scalar("SELECT ReadyBefore FROM CD.InputLines WHERE DocId = @p0 AND GoodsId = @p1", invoice, linkedGoods));
+                Assert.Equal(new DateTime(2024, 2, 5), database.Scalar("SELECT ReestrDate FROM CD.InputLines WHERE DocId = @p0 AND GoodsId = @p1", invoice, linkedGoods));
+                Assert.Equal(new DateTime(2024, 2, 1), database.Scalar("SELECT CertificateDate FROM CD.InputLines WHERE DocId = @p0 AND GoodsId = @p1", invoice, linkedGoods));
                 // the code the user linked is the supplier's code of the chosen goods now
                 Assert.Equal(newGoods, database.Scalar("SELECT GoodsId FROM CA.GoodsVsContragents WHERE ContragentId = @p0 AND GoodsCode = 778", supplier));
                 Assert.Equal(2, Field<DataGridView>(list, "dgvLines").Rows.Count);

@@ -228,7 +228,7 @@ sealed partial class Exec
     {
         if (!keepTran) RollbackAll();
         NoCount = false; XactAbort = false; lastError = 0;
-        if (tx == null) try { Raw("DISCARD TEMP; SET DateStyle = 'ISO, MDY'"); } catch (Exception) { }
+        if (tx == null) try { Raw("DISCARD TEMP; SET DateStyle = 'ISO, DMY'"); } catch (Exception) { }
     }
 
     // ---- variables ----
@@ -277,6 +277,9 @@ sealed partial class Exec
 
     static string PgType(string ts) { var t = Lex.Run(ts); int i = 0; return Tr.Type(t, ref i, false).pg; }
 
+    // a date in text reads day first, as on a server whose logins speak Russian (dd.MM.yyyy)
+    static readonly DateTimeFormatInfo Dmy = new DateTimeFormatInfo { ShortDatePattern = "dd.MM.yyyy", DateSeparator = "." };
+
     public static object Conv(object v, string ts)
     {
         if (v == null || v is DBNull) return null;
@@ -294,7 +297,7 @@ sealed partial class Exec
                 case "float": return Convert.ToDouble(v, inv);
                 case "real": return Convert.ToSingle(v, inv);
                 case "datetime" or "smalldatetime" or "date" or "datetime2":
-                    return v is string s1 ? (DateTime.TryParseExact(s1.Trim(), new[] { "yyyyMMdd", "yyyyMMdd HH:mm", "yyyyMMdd HH:mm:ss", "yyyyMMdd HH:mm:ss.FFF" }, inv, DateTimeStyles.None, out var d8) ? d8 : DateTime.Parse(s1, inv)) : v is DateTimeOffset o ? o.DateTime : Convert.ToDateTime(v, inv);
+                    return v is string s1 ? (DateTime.TryParseExact(s1.Trim(), new[] { "yyyyMMdd", "yyyyMMdd HH:mm", "yyyyMMdd HH:mm:ss", "yyyyMMdd HH:mm:ss.FFF" }, inv, DateTimeStyles.None, out var d8) ? d8 : DateTime.Parse(s1, Dmy)) : v is DateTimeOffset o ? o.DateTime : Convert.ToDateTime(v, inv);
                 case "uniqueidentifier": return v is Guid ? v : Guid.Parse(v.ToString());
                 case "varbinary" or "binary" or "image": return v as byte[] ?? System.Text.Encoding.Unicode.GetBytes(v.ToString());
                 case "time": return v is TimeSpan ? v : Convert.ToDateTime(v).TimeOfDay;

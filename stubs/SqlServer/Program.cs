@@ -72,7 +72,7 @@ static class Program
 
     public static string Cs(string db, string user = null, string pw = null)
     {
-        var b = new NpgsqlConnectionStringBuilder(PgAdmin) { Database = db, SearchPath = "dbo,public", Timezone = TimeZoneInfo.Local.Id, ApplicationName = "sqlserver-stand-in" };
+        var b = new NpgsqlConnectionStringBuilder(PgAdmin) { Database = db, SearchPath = "dbo,public", Timezone = TimeZoneInfo.Local.Id, ApplicationName = "sqlserver-stand-in", Options = "-c DateStyle=ISO,DMY" };
         if (user != null) { b.Username = user; b.Password = pw; }
         b.IncludeErrorDetail = true;
         return b.ConnectionString;
@@ -283,8 +283,8 @@ sealed class Conn
         w.Env(1, db, "master");
         w.Message(true, 5701, 2, 0, $"Changed database context to '{db}'.", "", 1);
         w.EnvBin(7, TdsWriter.Collation, null);
-        w.Env(2, "us_english", "");
-        w.Message(true, 5703, 1, 0, "Changed language setting to us_english.", "", 1);
+        w.Env(2, "русский", "");
+        w.Message(true, 5703, 1, 0, "Changed language setting to русский.", "", 1);
         var prog = "Microsoft SQL Server";
         w.B(0xAD); w.U16(1 + 4 + 1 + prog.Length * 2 + 4); w.B(1); w.Raw(new byte[] { 0x74, 0, 0, 4 }); w.BVar(prog); w.Raw(new byte[] { 15, 0, 0x07, 0xD0 });
         w.Env(4, packetSize.ToString(), "4096");
