@@ -1,5 +1,6 @@
 -- Stored procedures the program calls by name, or that its adapters use for writes of more than
--- one statement.
+-- one statement. Those that write in a transaction set XACT_ABORT ON: a statement that fails
+-- undoes the whole transaction, so that no stock moves half-way.
 
 -- Deletes an outgoing transfer (document type 4) that nobody has changed since it was read
 -- (001 Data/ShiftOut.cs): its lines give their quantities back to their batches.
@@ -8,6 +9,7 @@ CREATE PROCEDURE dbo.ShiftOutDocDelete
     @Original_MD datetime
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 BEGIN TRAN
 IF NOT EXISTS (SELECT * FROM CA.Documents WHERE Id = @Original_Id AND MD = @Original_MD AND DocTypeId = 4)
 BEGIN
@@ -49,6 +51,7 @@ CREATE PROCEDURE dbo.StockDocInsert
     @MD datetime OUTPUT
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 BEGIN TRAN
 SET @MD = GETDATE()
 SELECT @DocNumber = CAST(ISNULL(MAX(CAST(DocNumber AS int)), 0) + 1 AS varchar(20)) FROM CA.Documents WHERE DocTypeId = @DocTypeId
@@ -65,6 +68,7 @@ CREATE PROCEDURE dbo.StockDocDelete
     @Original_MD datetime
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 BEGIN TRAN
 IF NOT EXISTS (SELECT * FROM CA.Documents WHERE Id = @Original_Id AND MD = @Original_MD AND DocTypeId IN (9, 10))
 BEGIN
@@ -106,6 +110,7 @@ CREATE PROCEDURE dbo.RepriceWriteoffLineInsert
     @MD datetime OUTPUT
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 DECLARE @Price decimal(19,2), @Rest int, @NewPartyId int
 BEGIN TRAN
 SELECT @Price = RetailPrice, @Rest = RestQntty FROM CD.Parties WHERE Id = @PartyId
@@ -149,6 +154,7 @@ CREATE PROCEDURE dbo.RepriceWriteoffLineUpdate
     @MD datetime OUTPUT
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 DECLARE @PartyId int, @Old int, @DocId int, @NewPartyId int, @Price decimal(19,2), @Rest int
 BEGIN TRAN
 SELECT @PartyId = PartyId, @Old = -Qntty, @DocId = DocId FROM CA.GoodsDocLines WHERE Id = @Original_Id AND MD = @Original_MD
@@ -189,6 +195,7 @@ CREATE PROCEDURE dbo.RepriceWriteoffLineDelete
     @Original_MD datetime
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 DECLARE @PartyId int, @Qntty int, @DocId int, @NewPartyId int
 BEGIN TRAN
 SELECT @PartyId = PartyId, @Qntty = Qntty, @DocId = DocId FROM CA.GoodsDocLines WHERE Id = @Original_Id AND MD = @Original_MD
@@ -296,6 +303,7 @@ CREATE PROCEDURE dbo.SupplierInvoiceLinesInsert
     @MW varchar(50)
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 DECLARE @LineId int, @PartyId int
 SET @Qntty = ISNULL(@Qntty, @DocQntty)
 BEGIN TRAN
@@ -356,6 +364,7 @@ CREATE PROCEDURE dbo.SupplierInvoiceLinesUpdate
     @MD datetime = NULL
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 DECLARE @OldQntty int, @DocId int
 SET @QuantityShipped = ISNULL(@QuantityShipped, @Quantity)
 SET @InsertDate = ISNULL(@InsertDate, GETDATE())
@@ -478,6 +487,7 @@ CREATE PROCEDURE dbo.RequisitionDelete
     @Original_MD datetime
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 BEGIN TRAN
 IF NOT EXISTS (SELECT * FROM CA.Documents WHERE Id = @Original_Id AND MD = @Original_MD AND DocTypeId = 13)
 BEGIN
@@ -663,6 +673,7 @@ CREATE PROCEDURE dbo.CashRegisterLinesInsert
     @MW varchar(50)
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 DECLARE @Id int
 BEGIN TRAN
 INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, DiscountValue, Note, MD, MW)
@@ -679,6 +690,7 @@ CREATE PROCEDURE dbo.CashRegisterDocDelete
     @Original_MD datetime
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 BEGIN TRAN
 IF NOT EXISTS (SELECT * FROM CA.Documents WHERE Id = @Original_Id AND MD = @Original_MD AND DocTypeId = 3)
 BEGIN
@@ -710,10 +722,17 @@ CREATE PROCEDURE dbo.DisgatherGoodsInsert
     @NewId int = NULL OUTPUT
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 IF NOT EXISTS (SELECT * FROM CD.Parties AS p INNER JOIN CA.Goods AS g ON g.Id = p.GoodsId
     WHERE p.Id = @PartyId AND p.RestQntty >= 1 AND g.AllowUnPack = 1)
 BEGIN
     RAISERROR (N'Партию нельзя разукомплектовать: нет остатка или товар не разрешено разделять', 16, 1)
+    RETURN
+END
+IF NOT EXISTS (SELECT * FROM CD.Parties AS p INNER JOIN CA.Goods AS g ON g.Id = p.GoodsId INNER JOIN CA.Goods AS c ON c.Id = @GoodsId
+    WHERE p.Id = @PartyId AND @Qntty1 > 0 AND @Qntty2 > 0 AND g.RetailPack = (@Qntty1 + @Qntty2) * c.RetailPack)
+BEGIN
+    RAISERROR (N'Партию нельзя разделить: количества должны быть больше нуля и составлять упаковку', 16, 1)
     RETURN
 END
 BEGIN TRAN
@@ -748,6 +767,7 @@ CREATE PROCEDURE dbo.SupplierReturnDocInsert
     @MD datetime OUTPUT
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 BEGIN TRAN
 SET @MD = GETDATE()
 SELECT @DocNumber = CAST(ISNULL(MAX(CAST(DocNumber AS int)), 0) + 1 AS varchar(20)) FROM CA.Documents WHERE DocTypeId = 8
@@ -763,6 +783,7 @@ CREATE PROCEDURE dbo.SupplierReturnDocDelete
     @Original_MD datetime
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 BEGIN TRAN
 IF NOT EXISTS (SELECT * FROM CA.Documents WHERE Id = @Original_Id AND MD = @Original_MD AND DocTypeId = 8)
 BEGIN
@@ -789,6 +810,7 @@ CREATE PROCEDURE dbo.SupplierReturnLineInsert
     @MD datetime OUTPUT
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 DECLARE @Price decimal(19,2), @Rest int
 BEGIN TRAN
 SELECT @Price = RetailPrice, @Rest = RestQntty FROM CD.Parties WHERE Id = @PartyId
@@ -816,6 +838,7 @@ CREATE PROCEDURE dbo.SupplierReturnLineUpdate
     @MD datetime OUTPUT
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 DECLARE @PartyId int, @Old int, @Price decimal(19,2), @Rest int
 BEGIN TRAN
 SELECT @PartyId = PartyId, @Old = -Qntty FROM CA.GoodsDocLines WHERE Id = @Original_Id AND MD = @Original_MD
@@ -844,6 +867,7 @@ CREATE PROCEDURE dbo.SupplierReturnLineDelete
     @Original_MD datetime
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 DECLARE @PartyId int, @Qntty int
 BEGIN TRAN
 SELECT @PartyId = PartyId, @Qntty = Qntty FROM CA.GoodsDocLines WHERE Id = @Original_Id AND MD = @Original_MD
@@ -932,6 +956,7 @@ CREATE PROCEDURE dbo.CustomerReturnDocDelete
     @Original_MD datetime
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 BEGIN TRAN
 IF NOT EXISTS (SELECT * FROM CA.Documents WHERE Id = @Original_Id AND MD = @Original_MD AND DocTypeId = 15)
 BEGIN
@@ -961,6 +986,7 @@ CREATE PROCEDURE dbo.CustomerReturnLinesInsert
     @MW varchar(50)
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 DECLARE @Id int, @Left int
 SELECT @Left = -s.Qntty - ISNULL((SELECT SUM(r.Qntty) FROM CA.GoodsDocLines AS r INNER JOIN CA.Documents AS rd ON rd.Id = r.DocId AND rd.DocTypeId = 15
     WHERE r.ReturnLineId = s.Id), 0)
@@ -990,6 +1016,7 @@ CREATE PROCEDURE dbo.CustomerReturnLinesUpdate
     @Original_MD datetime
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 DECLARE @Old int, @Left int, @PartyId int
 SELECT @Old = l.Qntty, @PartyId = l.PartyId,
     @Left = -s.Qntty - ISNULL((SELECT SUM(r.Qntty) FROM CA.GoodsDocLines AS r INNER JOIN CA.Documents AS rd ON rd.Id = r.DocId AND rd.DocTypeId = 15
@@ -1019,6 +1046,7 @@ CREATE PROCEDURE dbo.CustomerReturnLinesDelete
     @Original_MD datetime
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 DECLARE @Old int, @PartyId int
 SELECT @Old = Qntty, @PartyId = PartyId FROM CA.GoodsDocLines WHERE Id = @Original_Id AND MD = @Original_MD
 IF @Old IS NULL
@@ -1066,6 +1094,7 @@ CREATE PROCEDURE dbo.ShiftOutLinesInsert
     @Note varchar(250) = NULL
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 BEGIN TRAN
 UPDATE CD.Parties SET RestQntty = RestQntty - @Qntty, MD = GETDATE(), MW = @MW
 WHERE Id = @PartyId AND RestQntty >= @Qntty
@@ -1088,6 +1117,7 @@ CREATE PROCEDURE dbo.ShiftOutLinesUpdate
     @MW varchar(50)
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 BEGIN TRAN
 UPDATE CD.Parties SET RestQntty = RestQntty - @Qntty - (SELECT l.Qntty FROM CA.GoodsDocLines l WHERE l.Id = @Original_Id), MD = GETDATE(), MW = @MW
 WHERE Id = (SELECT l.PartyId FROM CA.GoodsDocLines l WHERE l.Id = @Original_Id)
@@ -1099,6 +1129,7 @@ CREATE PROCEDURE dbo.ShiftOutLinesDelete
     @Original_Id int
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 BEGIN TRAN
 UPDATE CD.Parties SET RestQntty = RestQntty - (SELECT l.Qntty FROM CA.GoodsDocLines l WHERE l.Id = @Original_Id), MD = GETDATE(), MW = SUSER_SNAME()
 WHERE Id = (SELECT l.PartyId FROM CA.GoodsDocLines l WHERE l.Id = @Original_Id)
@@ -1116,6 +1147,7 @@ CREATE PROCEDURE dbo.ShiftDocUpdate
     @MD datetime = NULL OUTPUT
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 SET @MD = GETDATE()
 BEGIN TRAN
 UPDATE CA.Documents SET ShiftDepartmentId = @ShiftDepartmentId, Note = @Note, MD = @MD, MW = @MW
@@ -1186,6 +1218,7 @@ CREATE PROCEDURE dbo.ShiftInLinesInsert
     @MW varchar(50)
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 DECLARE @InputLineId int, @PartyId int
 SET @Qntty = ISNULL(@Qntty, @DocQntty)
 BEGIN TRAN
@@ -1213,6 +1246,7 @@ CREATE PROCEDURE dbo.ShiftInLinesUpdate
     @MW varchar(50)
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 BEGIN TRAN
 UPDATE CD.Parties SET RestQntty = RestQntty + @Qntty - (SELECT il.Qntty FROM CD.InputLines il WHERE il.Id = @Original_Id),
     Blocked = @Blocked, MD = GETDATE(), MW = @MW
@@ -1229,6 +1263,7 @@ CREATE PROCEDURE dbo.ShiftInLinesDelete
     @Original_Id int
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 IF EXISTS (SELECT * FROM CA.GoodsDocLines l INNER JOIN CD.Parties p ON p.Id = l.PartyId
     WHERE p.InputLineId = @Original_Id AND l.DocId <> p.DocId)
 BEGIN
@@ -1248,6 +1283,7 @@ CREATE PROCEDURE dbo.ShiftInDocDelete
     @Original_MD datetime
 AS
 SET NOCOUNT ON
+SET XACT_ABORT ON
 IF NOT EXISTS (SELECT * FROM CA.Documents WHERE Id = @Original_Id AND MD = @Original_MD AND DocTypeId = 5)
 BEGIN
     RAISERROR (N'Документ изменён или удалён другим пользователем', 16, 1)

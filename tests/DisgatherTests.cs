@@ -93,9 +93,13 @@ VALUES (@p0, 0, 0, 1, 10, @p1, 1)", assortment, child);
                     Member(refused, "buttonParty_Click", null, EventArgs.Empty);
                     Assert.Equal(1, boxes);
                     Assert.True(((DataSets.Stock)Member(refused, "stock")).Disgather[0].IsQntty1Null());
+                    // Сохранить after the refusal is refused too, and writes nothing
+                    Member(refused, "buttonAccept_Click", null, EventArgs.Empty);
+                    Assert.Equal(2, boxes);
                     refused.Close();
                 }
                 Assert.Equal(3, database.Scalar("SELECT RestQntty FROM CD.Parties WHERE Id = @p0", odd));
+                Assert.Equal(0, database.Scalar("SELECT COUNT(*) FROM CA.GoodsDocLines WHERE PartyId = @p0", odd));
 
                 using (Stock.Disgather form = new Stock.Disgather(Util.ActionType.New, list))
                 {
@@ -122,7 +126,7 @@ VALUES (@p0, 0, 0, 1, 10, @p1, 1)", assortment, child);
                     Assert.Equal(15.55m, database.Scalar("SELECT SUM(RestQntty * RetailPrice) FROM CD.Parties WHERE DocId = @p0", row.Id));
                     form.Close();
                 }
-                Assert.Equal(1, boxes);
+                Assert.Equal(2, boxes);
             }
         }
     }

@@ -111,6 +111,66 @@ namespace GarlaTo.Tests
             Assert.Equal(0, database.Scalar("SELECT COUNT(*) FROM CA.Documents WHERE Id = @p0", docId));
         }
 
+        private static object Member(object form, string name)
+        {
+            return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void PrintOfANewWriteOffSavesItOnceAndAFailingLineMovesNoStock()
+        {
+            int party = data.Party(data.Department, 5);
+            using (FirstForm main = new FirstForm())
+            {
+                main.Show();
+                main.writeOffsToolStripMenuItem.PerformClick();
+                using (Stock.WriteOff form = new Stock.WriteOff(Util.ActionType.New, (Stock.WriteOffs)main.writeOffsToolStripMenuItem.Tag))
+                {
+                    form.Show();
+                    DataSets.Stock stock = (DataSets.Stock)Member(form, "stock");
+                    DataSets.Stock.WriteOffLinesRow line = stock.WriteOffLines.NewWriteOffLinesRow();
+                    line.DocId = ((DataSets.Stock.WriteOffsRow)Member(form, "writeOffsRow")).Id;
+                    line.PartyId = party;
+                    line.RetailPrice = 15.00m;
+                    line.Qntty = 2;
+                    line.RetailSum = 30.00m;
+                    line.ReasonId = 1;
+                    line.MD = DateTime.Now;
+                    line.MW = FirstForm.Login;
+                    stock.WriteOffLines.AddWriteOffLinesRow(line);
+
+                    // Печать asks to save (Yes), then shows the print, which is closed
+                    Timer answering = new Timer { Interval = 50 };
+                    answering.Tick += delegate
+                    {
+                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                            open.DialogResult = open.GetType().Name == "MessageBoxForm" ? DialogResult.Yes : DialogResult.Cancel;
+                    };
+                    answering.Start();
+                    typeof(Stock.WriteOff).GetMethod("toolStripPrint_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    answering.Stop();
+                    Assert.Equal(9, database.Scalar("SELECT d.DocTypeId FROM CA.Documents d INNER JOIN CA.GoodsDocLines l ON l.DocId = d.Id WHERE l.PartyId = @p0", party));
+                    Assert.Equal(3, Rest(party));
+
+                    form.DialogResult = DialogResult.OK;
+                    form.Close();
+                    Assert.Equal(3, Rest(party));
+                }
+            }
+
+            // a line whose statement fails (its document does not exist) leaves the stock as it was
+            DataSets.Stock orphan = new DataSets.Stock();
+            DataSets.Stock.WriteOffLinesRow failing = orphan.WriteOffLines.NewWriteOffLinesRow();
+            failing.DocId = -1;
+            failing.PartyId = party;
+            failing.Qntty = 1;
+            failing.ReasonId = 1;
+            failing.MW = FirstForm.Login;
+            orphan.WriteOffLines.AddWriteOffLinesRow(failing);
+            Assert.Throws<SqlException>(() => new WriteOffLinesTableAdapter().Update(orphan));
+            Assert.Equal(3, Rest(party));
+        }
+
         [Fact]
         public void RepricingMovesTheQuantityOntoAPartyAtTheNewPrice()
         {

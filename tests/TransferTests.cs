@@ -164,29 +164,36 @@ namespace GarlaTo.Tests
                         database.Scalar(@"SELECT SUM(p.RestQntty) * 1000 + MIN(p.GoodsId) FROM CD.Parties p WHERE p.DocId = @p0 AND p.DepartmentId = @p1", incoming, branch));
                 }
 
-                // the second document's real quantity is 4, and its line is blocked
+                // the second document's real quantity is 4, and its line is blocked by ticking its box and saved at once
                 int changed = Scalar("SELECT Id FROM CA.Documents WHERE ParentId = @p0 AND DocTypeId = 5", second);
                 DataGridViewRow listRow = listIn.shiftsInGridView.Rows.Cast<DataGridViewRow>().Single(r => ((DataSets.Stock.ShiftsInRow)((System.Data.DataRowView)r.DataBoundItem).Row).Id == changed);
                 listIn.shiftsInGridView.CurrentCell = listRow.Cells[0];
                 bool edited = false;
+                int blocked = 0;
                 Click(Field<ToolStripButton>(listIn, "toolStripButtonUpdate"), () =>
                 {
                     ShiftIn form = Application.OpenForms.OfType<ShiftIn>().FirstOrDefault(f => f.Visible);
                     if (form == null || edited)
                         return false;
                     edited = true;
-                    Field<DataSets.Stock>(form, "stock").ShiftInLines[0]["Qntty"] = 4;
-                    Field<ToolStripButton>(form, "toolStripButtonBlock").PerformClick();
+                    DataGridView lines = Field<DataGridView>(form, "linesGridView");
+                    System.Drawing.Rectangle box = lines.GetCellDisplayRectangle(Field<DataGridViewColumn>(form, "blockedDataGridViewCheckBoxColumn").Index, 0, false);
+                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
+                    foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                        typeof(DataGridView).GetMethod(mouse, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lines, new object[] { click });
                     // after this tick, so that the timer answers the boxes they show
                     form.BeginInvoke((Action)delegate
                     {
                         Field<ToolStripButton>(form, "toolStripButtonSave").PerformClick();
+                        blocked = Scalar("SELECT COUNT(*) FROM CD.Parties WHERE DocId = @p0 AND Blocked = 1", changed);
+                        // a change left at closing is saved on the answer Yes
+                        Field<DataSets.Stock>(form, "stock").ShiftInLines[0]["Qntty"] = 4;
                         form.Close();
                     });
                     return true;
                 });
                 Assert.Equal(4, Scalar("SELECT RestQntty FROM CD.Parties WHERE DocId = @p0", changed));
-                Assert.Equal(1, Scalar("SELECT COUNT(*) FROM CD.Parties WHERE DocId = @p0 AND Blocked = 1", changed));
+                Assert.Equal(1, blocked);
 
                 // and deleted, with the batches it made
                 listIn.shiftsInGridView.ClearSelection();

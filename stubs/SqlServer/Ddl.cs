@@ -356,10 +356,11 @@ sealed partial class Exec
                 pe.Vars[n].Value = Conv(def.Count == 1 && def[0].K == K.Str ? def[0].S : def.Count == 1 && def[0].Is("NULL") ? null : Scalar(def, 0, def.Count, pe), ts);
             }
         int ret = 0, tc = TranCount; Depth++;
+        bool xactAbort = XactAbort; // SET XACT_ABORT in a procedure holds until it returns, as on SQL Server
         try { Run(p.Body, pe); }
         catch (Flow f) when (f.K == "RETURN") { ret = f.V == null ? 0 : Convert.ToInt32(f.V); }
         catch (TsqlError x) { x.Proc ??= p.Name; throw; }
-        finally { Depth--; DropTables(pe); }
+        finally { Depth--; XactAbort = xactAbort; DropTables(pe); }
         if (TranCount != tc) Report(new TsqlError(266, $"Transaction count after EXECUTE indicates a mismatching number of BEGIN and COMMIT statements. Previous count = {tc}, current count = {TranCount}.") { Proc = p.Name }, pe);
         foreach (var g in args.Where(g => g.Out))
         {

@@ -94,33 +94,7 @@ namespace GarlaTo.Stock
             try
             {
                 if (DialogResult == DialogResult.OK)
-                {
-                    // Count the deleted and added lines before saving, because a successful
-                    // adapter Update accepts the changes. After that, deleted rows are gone and
-                    // added rows read as unchanged.
-                    int deleted = stock.RepriceLines.Select(null, null, DataViewRowState.Deleted).Length;
-                    int added = stock.RepriceLines.Select(null, null, DataViewRowState.Added).Length;
-                    // The header is written before the lines so that, for a new document, the
-                    // lines below can take its Id.
-                    repricesTableAdapter.Update(repricesRow);
-                    if (actionType == ActionType.Add)
-                    {
-                        // A new header ends up last in the parent grid, so the parent grid's
-                        // selection moves there.
-                        reprices.repricesGridView.CurrentCell = reprices.repricesGridView.Rows[reprices.repricesGridView.Rows.Count - 1].Cells[reprices.repricesGridView.CurrentCell != null ? reprices.repricesGridView.CurrentCell.ColumnIndex : 0];
-                        // Every line of a new document is given the header's Id before the lines
-                        // are written.
-                        for (int i = 0, count = stock.RepriceLines.Rows.Count; i < count; i++) stock.RepriceLines[i].DocId = repricesRow.Id;
-                    }
-                    repriceLinesTableAdapter.Update(stock.RepriceLines);
-                    // Adjust the header's line count locally, e.g. 3 added and 1 deleted gives
-                    // Lines += 2.
-                    repricesRow.Lines += added - deleted;
-                    // Accepting here keeps the local count change from staying pending on the
-                    // header row.
-                    repricesRow.AcceptChanges();
-                    stock.RepriceLines.AcceptChanges();
-                }
+                    Save();
                 else
                 {
                     // On cancel, RejectChanges on an Added header removes it from the parent
@@ -205,6 +179,39 @@ namespace GarlaTo.Stock
             SetCaption();
         }
 
+        /// <summary>
+        /// Saves the document as closing with OK does: the header first, then its lines with the
+        /// header's Id.
+        /// </summary>
+        private void Save()
+        {
+            // Count the deleted and added lines before saving, because a successful
+            // adapter Update accepts the changes. After that, deleted rows are gone and
+            // added rows read as unchanged.
+            int deleted = stock.RepriceLines.Select(null, null, DataViewRowState.Deleted).Length;
+            int added = stock.RepriceLines.Select(null, null, DataViewRowState.Added).Length;
+            // The header is written before the lines so that, for a new document, the
+            // lines below can take its Id.
+            repricesTableAdapter.Update(repricesRow);
+            if (actionType == ActionType.Add)
+            {
+                // A new header ends up last in the parent grid, so the parent grid's
+                // selection moves there.
+                reprices.repricesGridView.CurrentCell = reprices.repricesGridView.Rows[reprices.repricesGridView.Rows.Count - 1].Cells[reprices.repricesGridView.CurrentCell != null ? reprices.repricesGridView.CurrentCell.ColumnIndex : 0];
+                // Every line of a new document is given the header's Id before the lines
+                // are written.
+                for (int i = 0, count = stock.RepriceLines.Rows.Count; i < count; i++) stock.RepriceLines[i].DocId = repricesRow.Id;
+            }
+            repriceLinesTableAdapter.Update(stock.RepriceLines);
+            // Adjust the header's line count locally, e.g. 3 added and 1 deleted gives
+            // Lines += 2.
+            repricesRow.Lines += added - deleted;
+            // Accepting here keeps the local count change from staying pending on the
+            // header row.
+            repricesRow.AcceptChanges();
+            stock.RepriceLines.AcceptChanges();
+        }
+
         private bool Changed()
         {
             // If the header or lines have unsaved changes, the user is asked to save them. The
@@ -216,8 +223,7 @@ namespace GarlaTo.Stock
                 {
                     try
                     {
-                        // Only the lines adapter is called here, on the whole dataset.
-                        repriceLinesTableAdapter.Update(stock);
+                        Save();
                         changed = false;
                     }
                     catch (SqlException ex)

@@ -176,8 +176,9 @@ namespace GarlaTo.Stock
             {
                 if (actionType != ActionType.Insert)
                 {
-                    // If the batch is not found, partyRow stays null and Accept stays disabled.
-                    partiesTableAdapter.Fill(dictionary.Parties, party, true, null, null);
+                    // The line's batch is looked up whatever its rest, as the line may have
+                    // taken all of it; if it is not found, partyRow stays null and Accept stays disabled.
+                    partiesTableAdapter.Fill(dictionary.Parties, party, false, null, null);
                     if (dictionary.Parties.Count > 0)
                     {
                         partyRow = dictionary.Parties[0];

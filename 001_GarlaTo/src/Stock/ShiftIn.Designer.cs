@@ -120,6 +120,8 @@ namespace GarlaTo.Stock
             BindingManagerBase manager = BindingContext[shiftsInRow];
             if (manager != null)
                 manager.EndCurrentEdit();
+            linesGridView.EndEdit();
+            shiftInLinesBindingSource.EndEdit();
             int newLines = 0;
             int deletedLines = 0;
             int linesChanges = stock.ShiftInLines.Select(null, null, DataViewRowState.ModifiedCurrent).Length;
@@ -187,6 +189,7 @@ namespace GarlaTo.Stock
                 if (manager != null)
                     manager.EndCurrentEdit();
                 linesGridView.EndEdit();
+                shiftInLinesBindingSource.EndEdit();
                 int newLines = 0;
                 int deletedLines = 0;
                 shiftsInTableAdapter.Update(shiftsInRow);

@@ -129,41 +129,7 @@ namespace GarlaTo.Stock
             try
             {
                 if (DialogResult == System.Windows.Forms.DialogResult.OK)
-                {
-                    // Count added and deleted lines before any adapter update, because the update
-                    // accepts the changes and these row states disappear afterwards.
-                    int deletedCount = stock.WriteOffLines.Select(null, null, DataViewRowState.Deleted).Length;
-                    int addedCount = stock.WriteOffLines.Select(null, null, DataViewRowState.Added).Length;
-
-                    // The header is saved first so that a new document has its Id before its lines
-                    // are given that Id below.
-                    writeOffsTableAdapter.Update(writeOffsRow);
-
-                    if (actionType == ActionType.New)
-                    {
-                        writeOffs.writeOffsGridView.CurrentCell = writeOffs.writeOffsGridView.Rows[
-                            writeOffs.writeOffsGridView.Rows.Count - 1].Cells[
-                            writeOffs.writeOffsGridView.CurrentCell != null ? writeOffs.writeOffsGridView.CurrentCell.ColumnIndex : 0];
-
-                        // Lines of a new document were created with the header's Id from before
-                        // the save. This copies over the Id held after the header update.
-                        for (int i = 0, cnt = stock.WriteOffLines.Rows.Count; i < cnt; i++)
-                            stock.WriteOffLines[i].DocId = writeOffsRow.Id;
-                    }
-
-                    writeOffLinesTableAdapter.Update(stock.WriteOffLines);
-
-                    // The list keeps a line count that is adjusted by the net change. For example,
-                    // 5 lines with 1 deleted and 2 added gives 6. A line added and then deleted in
-                    // this session is counted in neither.
-                    writeOffsRow.Lines = writeOffsRow.Lines - deletedCount + addedCount;
-                    writeOffsRow.DocSum = sum;
-
-                    // The totals are set after the header update and then accepted, so the list
-                    // shows them without marking the header row for another save.
-                    writeOffsRow.AcceptChanges();
-                    stock.WriteOffLines.AcceptChanges();
-                }
+                    Save();
                 else
                 {
                     // On Cancel or close the header and lines are reverted. For a new document the
@@ -184,6 +150,47 @@ namespace GarlaTo.Stock
                 MessageBox.Show(this, exception.Message, Properties.Resources.strError,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        /// <summary>
+        /// Saves the document as closing with OK does: the header first, then its lines with the
+        /// header's Id.
+        /// </summary>
+        private void Save()
+        {
+            // Count added and deleted lines before any adapter update, because the update
+            // accepts the changes and these row states disappear afterwards.
+            int deletedCount = stock.WriteOffLines.Select(null, null, DataViewRowState.Deleted).Length;
+            int addedCount = stock.WriteOffLines.Select(null, null, DataViewRowState.Added).Length;
+
+            // The header is saved first so that a new document has its Id before its lines
+            // are given that Id below.
+            writeOffsTableAdapter.Update(writeOffsRow);
+
+            if (actionType == ActionType.New)
+            {
+                writeOffs.writeOffsGridView.CurrentCell = writeOffs.writeOffsGridView.Rows[
+                    writeOffs.writeOffsGridView.Rows.Count - 1].Cells[
+                    writeOffs.writeOffsGridView.CurrentCell != null ? writeOffs.writeOffsGridView.CurrentCell.ColumnIndex : 0];
+
+                // Lines of a new document were created with the header's Id from before
+                // the save. This copies over the Id held after the header update.
+                for (int i = 0, cnt = stock.WriteOffLines.Rows.Count; i < cnt; i++)
+                    stock.WriteOffLines[i].DocId = writeOffsRow.Id;
+            }
+
+            writeOffLinesTableAdapter.Update(stock.WriteOffLines);
+
+            // The list keeps a line count that is adjusted by the net change. For example,
+            // 5 lines with 1 deleted and 2 added gives 6. A line added and then deleted in
+            // this session is counted in neither.
+            writeOffsRow.Lines = writeOffsRow.Lines - deletedCount + addedCount;
+            writeOffsRow.DocSum = sum;
+
+            // The totals are set after the header update and then accepted, so the list
+            // shows them without marking the header row for another save.
+            writeOffsRow.AcceptChanges();
+            stock.WriteOffLines.AcceptChanges();
         }
 
         private void WriteOff_Resize(object sender, EventArgs e)
@@ -287,7 +294,7 @@ namespace GarlaTo.Stock
                     {
                         // Printing goes ahead only if this save succeeds. A failed save or a "No"
                         // answer leaves hasChanges set, and nothing is printed.
-                        writeOffLinesTableAdapter.Update(stock);
+                        Save();
                         hasChanges = false;
                     }
                     catch (SqlException exception)

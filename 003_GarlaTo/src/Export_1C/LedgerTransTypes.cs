@@ -181,7 +181,7 @@ namespace GarlaTo.Export_1C
                     ledgerTransTypesTableAdapter.Update(ledgerTransTypesRow);
 
                     // Переходим на новую запись в конце списка без обновления DataGridView.
-                    gridView.CurrentCell = gridView.Rows[gridView.Rows.Count - 1].Cells[gridView.CurrentCell.ColumnIndex];
+                    gridView.CurrentCell = gridView.Rows[gridView.Rows.Count - 1].Cells[gridView.CurrentCell != null ? gridView.CurrentCell.ColumnIndex : 0];
                 }
                 catch (SqlException ex)
                 {
