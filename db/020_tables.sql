@@ -103,9 +103,9 @@ GO
 CREATE TABLE [CA].[Assortment] (
     [Id] int IDENTITY(1,1) NOT NULL,
     [Name] nvarchar(255) NOT NULL,
-    [CatalogId] int NULL,
-    [MedFormId] int NULL,
-    [AssesmentGroupId] int NULL,
+    [CatalogId] int NOT NULL DEFAULT ((0)),
+    [MedFormId] int NOT NULL DEFAULT ((0)),
+    [AssesmentGroupId] int NOT NULL DEFAULT ((0)),
     [ABList] nvarchar(50) NULL,
     [NotPatentedRus] nvarchar(255) NULL,
     [NotPatentedLat] nvarchar(255) NULL,
@@ -163,7 +163,8 @@ CREATE TABLE [CA].[GoodsVsContragents] (
 GO
 -- document headers of every kind; ParentId links a document to the one it was made from
 -- (order -> requisition, shift-out -> invoice); ShiftDepartmentId is the other department of an
--- internal transfer or requisition; ContragentId 0 = the pharmacy itself
+-- internal transfer or requisition; ContragentId 0 = the pharmacy itself; WaybillFile is the
+-- supplier's waybill file a supplier invoice was taken in from (001 ReceptionGoods/WaybillsImportList)
 CREATE TABLE [CA].[Documents] (
     [Id] int IDENTITY(1,1) NOT NULL,
     [DocTypeId] int NOT NULL,
@@ -181,6 +182,7 @@ CREATE TABLE [CA].[Documents] (
     [SaleDiscountTypesId] int NULL,
     [CashlessPayment] bit NOT NULL DEFAULT ((0)),
     [Note] varchar(250) NULL,
+    [WaybillFile] nvarchar(250) NULL,
     [MD] datetime NOT NULL DEFAULT (getdate()),
     [MW] varchar(50) NULL,
     CONSTRAINT PK_Documents PRIMARY KEY CLUSTERED (Id)

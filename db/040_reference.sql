@@ -100,3 +100,17 @@ INSERT INTO [CO].[DocTypes] ([Id], [Name], [ShortName], [MD], [MW]) VALUES
     (15, N'Возврат от покупателя', N'Возврат от покупателя', getdate(), 'admin')
 SET IDENTITY_INSERT [CO].[DocTypes] OFF
 GO
+-- catalog entry, med form and assessment group 0: those of an assortment item that names none
+-- (001 Dictionary/AssortmentDetails; 006 Data/All.cs joins every item to all three)
+SET IDENTITY_INSERT [CO].[Catalog] ON
+INSERT INTO [CO].[Catalog] ([Id], [Name], [MD], [MW]) VALUES (0, N'Не указан', getdate(), 'admin')
+SET IDENTITY_INSERT [CO].[Catalog] OFF
+GO
+SET IDENTITY_INSERT [CO].[MedForm] ON
+INSERT INTO [CO].[MedForm] ([Id], [Name], [MD], [MW]) VALUES (0, N'Не указана', getdate(), 'admin')
+SET IDENTITY_INSERT [CO].[MedForm] OFF
+GO
+SET IDENTITY_INSERT [CO].[AssessmentGroup] ON
+INSERT INTO [CO].[AssessmentGroup] ([Id], [Name], [MD], [MW]) VALUES (0, N'Не указана', getdate(), 'admin')
+SET IDENTITY_INSERT [CO].[AssessmentGroup] OFF
+GO

@@ -21,7 +21,7 @@ namespace GarlaTo.Tests
             this.database = database;
         }
 
-        private static T Field<T>(object form, string name)
+        internal static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
@@ -29,7 +29,7 @@ namespace GarlaTo.Tests
         /// <summary>
         /// Clicks the button and closes every message box it shows; returns their texts.
         /// </summary>
-        private static string Click(Form form, string button)
+        internal static string Click(Form form, string button)
         {
             string boxes = "";
             Timer timer = new Timer { Interval = 50 };
@@ -83,10 +83,24 @@ namespace GarlaTo.Tests
                 Assert.Equal(10, goods.Rows[0].Cells["retailPackColumn"].Value);
 
                 Field<ToolStripTextBox>(list, "txbFilter").Text = name;
+                Assert.NotNull(Field<ToolStripButton>(list, "btnFiltr").Image);
                 Click(list, "btnFiltr");
                 DataGridView grid = Field<DataGridView>(list, "dgvAssortment");
                 Assert.Equal(1, grid.RowCount);
                 Assert.Equal(name, grid.Rows[0].Cells[1].Value);
+
+                // Обновить reads the list anew and keeps the filter
+                database.Scalar("INSERT INTO CA.Assortment (Name) VALUES (@p0)", name + " (2)");
+                Click(list, "refreshButton");
+                Assert.Equal(2, grid.RowCount);
+
+                // a new item whose value does not parse is refused and not added
+                Click(list, "addButton");
+                AssortmentDetails refused = main.MdiChildren.OfType<AssortmentDetails>().Single(f => f != details);
+                Field<TextBox>(refused, "txbName").Text = name + " (3)";
+                Field<TextBox>(refused, "txbBeforeOverdue").Text = "36120,50";
+                Assert.NotEqual("", Click(refused, "btnSave"));
+                Assert.Equal(0, database.Scalar("SELECT COUNT(*) FROM CA.Assortment WHERE Name = @p0", name + " (3)"));
             }
         }
     }

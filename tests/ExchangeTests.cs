@@ -90,8 +90,12 @@ namespace GarlaTo.Tests
             int removed = Insert("INSERT INTO CO.Catalog (Name) VALUES (@p0)", name + " (дубль)");
             int assortment = Insert("INSERT INTO CA.Assortment (Name, CatalogId) VALUES (@p0, @p1)", name + " табл. №10", catalog);
             int goods = Insert("INSERT INTO CA.Goods (AssortmentId, ManufacturerId, CountryId, WholesalePack, RetailPack) VALUES (@p0, 0, 0, 10, 1)", assortment);
+            // a tree's rows are ordered by their parent, the root (no parent) first
+            int account = Insert("INSERT INTO CO.LedgerAccounts (AccountNumber, Name) VALUES ('41', @p0)", name);
+            int subaccount = Insert("INSERT INTO CO.LedgerAccounts (ParentId, AccountNumber, Name) VALUES (@p0, '41.1', @p1)", account, name);
 
             List<string> tables = Exchange(start);
+            Assert.Equal(account, BranchScalar("SELECT ParentId FROM CO.LedgerAccounts WHERE Id = @p0", subaccount));
             Assert.True(tables.IndexOf("CO.Catalog") < tables.IndexOf("CA.Assortment"));
             Assert.True(tables.IndexOf("CA.Assortment") < tables.IndexOf("CA.Goods"));
             Assert.Equal(1, Result("CO.Catalog", catalog));

@@ -3,7 +3,9 @@ using System.Configuration;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using GarlaTo.Data;
 using GarlaTo.Properties;
 using Xunit;
@@ -51,16 +53,27 @@ namespace GarlaTo.Tests
         [Fact]
         public void TransferWritesOutgoingHereAndIncomingThereWithTheGoods()
         {
-            // goods with every reference row the lines' push reads, unknown to the remote side
-            int manufacturer = data.Insert("INSERT INTO CO.Manufacturers (Name) VALUES (N'Фармстандарт')");
-            int catalog = data.Insert("INSERT INTO CO.Catalog (Name) VALUES (N'Анальгетики')");
-            int medForm = data.Insert("INSERT INTO CO.MedForm (Name) VALUES (N'Таблетки')");
-            int group = data.Insert("INSERT INTO CO.AssessmentGroup (Name) VALUES (N'Группа 1')");
-            int assortment = data.Insert("INSERT INTO CA.Assortment (Name, CatalogId, MedFormId, AssesmentGroupId) VALUES (N'Парацетамол табл. 500мг №10', @p0, @p1, @p2)",
-                catalog, medForm, group);
+            // an assortment item with its goods made in Справочники → Ассортимент, with no catalog,
+            // med form or assessment group, unknown to the remote side
+            database.Scalar("INSERT INTO CO.Manufacturers (Name) VALUES (N'Фармстандарт')");
+            database.Scalar("INSERT INTO CO.Countries (Name) VALUES (N'Россия')");
+            string name = "Парацетамол табл. 500мг №" + data.Department;
+            using (FirstForm main = new FirstForm())
+            {
+                main.Show();
+                main.assortmentToolStripMenuItem.PerformClick();
+                AssortmentTests.Click(main.MdiChildren.OfType<Dictionary.Assortment>().Single(), "addButton");
+                Dictionary.AssortmentDetails details = main.MdiChildren.OfType<Dictionary.AssortmentDetails>().Single();
+                AssortmentTests.Field<TextBox>(details, "txbName").Text = name;
+                Assert.Equal("", AssortmentTests.Click(details, "btnSave"));
+                AssortmentTests.Field<ComboBox>(details, "cbManufacturer").SelectedIndex = 0;
+                AssortmentTests.Field<ComboBox>(details, "cbCountry").SelectedIndex = 0;
+                Assert.Equal("", AssortmentTests.Click(details, "btnGoodsAdd"));
+            }
+            int assortment = Convert.ToInt32(database.Scalar("SELECT Id FROM CA.Assortment WHERE Name = @p0", name));
+            int goods = Convert.ToInt32(database.Scalar("SELECT Id FROM CA.Goods WHERE AssortmentId = @p0", assortment));
             DateTime changed = new DateTime(2026, 1, 2, 3, 4, 5, 7);
-            int goods = data.Insert("INSERT INTO CA.Goods (AssortmentId, ManufacturerId, CountryId, WholesalePack, RetailPack, MD) VALUES (@p0, @p1, 0, 1, 1, @p2)",
-                assortment, manufacturer, changed);
+            database.Scalar("UPDATE CA.Goods SET MD = @p0 WHERE Id = @p1", changed, goods);
             int link = data.Insert("INSERT INTO CA.GoodsVsContragents (GoodsId, ContragentId, GoodsCode, GoodsName) VALUES (@p0, @p1, 501, N'Парацетамол')",
                 goods, data.Supplier);
             Assert.Null(RemoteScalar("SELECT Id FROM CA.Goods WHERE Id = @p0", goods));
@@ -96,7 +109,7 @@ namespace GarlaTo.Tests
             // there: the goods and its references pushed, the incoming transfer with the same line
             Assert.Equal(assortment, Convert.ToInt32(RemoteScalar("SELECT AssortmentId FROM CA.Goods WHERE Id = @p0", goods)));
             Assert.Equal(changed, RemoteScalar("SELECT MD FROM CA.Goods WHERE Id = @p0", goods));
-            Assert.Equal("Анальгетики", RemoteScalar("SELECT Name FROM CO.Catalog WHERE Id = @p0", catalog));
+            Assert.Equal(name, RemoteScalar("SELECT Name FROM CA.Assortment WHERE Id = @p0", assortment));
             int incoming = Convert.ToInt32(RemoteScalar("SELECT Id FROM CA.Documents WHERE DocTypeId = 5 AND ParentId = @p0 AND ContragentDocNumber = @p1 AND ShiftDepartmentId = @p2",
                 invoice, number, data.Department));
             Assert.Equal(12, Convert.ToInt32(RemoteScalar("SELECT SUM(Qntty) FROM CA.GoodsDocLines WHERE DocId = @p0", incoming)));

@@ -193,9 +193,18 @@ namespace GarlaTo.Tests
                 Assert.Contains((int)database.Scalar("SELECT MIN(Id) FROM CD.Parties WHERE DocId = @p0", invoice), listed);
                 Assert.Contains((int)database.Scalar("SELECT MAX(Id) FROM CD.Parties WHERE DocId = @p0", invoice), listed);
 
-                // the file once more shows the same invoice
+                // the file once more shows the same invoice, also with its header edited and the program started anew
                 TakeIn(list, "4521.001");
+                Field<TextBox>(list, "txbContragentDocNumber").Text = "А-77";
+                Field<Button>(list, "btnSaveHeader").PerformClick();
+                using (FirstForm again = new FirstForm())
+                {
+                    WaybillsImportList reopened = Open(again);
+                    Assert.Empty(TakeIn(reopened, "4521.001"));
+                    Assert.Equal(invoice, Field<DataSets.waybillsData.SupplierInvoicesRow>(reopened, "invoice").Id);
+                }
                 Assert.Equal(1, database.Scalar("SELECT COUNT(*) FROM CA.Documents WHERE ContragentId = @p0", supplier));
+                Assert.Equal("А-77", database.Scalar("SELECT ContragentDocNumber FROM CA.Documents WHERE Id = @p0", invoice));
             }
         }
 

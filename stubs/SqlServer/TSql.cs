@@ -303,6 +303,9 @@ sealed partial class Tr
     public string Tx(int a, int b, bool top = false)
     {
         var o = new Out(); var lim = new Dictionary<int, string>(); int d = 0;
+        // the depths in an ORDER BY list: each item gets NULLS FIRST (ASC) or NULLS LAST (DESC), SQL Server's order
+        var ord = new HashSet<int>();
+        void Nulls() => o.Add(o[o.Count - 1] == "DESC" ? "NULLS LAST" : "NULLS FIRST");
         bool sel = false, union = false, ordU = false; int item = 0; string alias = null; int castEnd = -1, itemStart = -1; string castType = null; bool star = false;
         void EndItem(int at)
         {
@@ -332,9 +335,9 @@ sealed partial class Tr
             if (k.K == K.Op)
             {
                 if (k.S == "(") { d++; o.Add("("); }
-                else if (k.S == ")") { if (lim.Remove(d, out var l)) { o.Add("LIMIT"); o.Add(l); } d--; o.Add(")"); }
+                else if (k.S == ")") { if (ord.Remove(d)) Nulls(); if (lim.Remove(d, out var l)) { o.Add("LIMIT"); o.Add(l); } d--; o.Add(")"); }
                 else if (k.S == "*" && sel && d == 0 && (o.Count == itemStart || t[i - 1].Op("."))) { star = true; o.Add("*"); }
-                else o.Add(k.S);
+                else { if (k.S == "," && ord.Contains(d)) Nulls(); o.Add(k.S); }
                 continue;
             }
             if (k.K == K.Str)
@@ -353,6 +356,8 @@ sealed partial class Tr
                 else o.Add(env.TableVar(k.S) ?? env.Lit(k.S));
                 continue;
             }
+            if (u == "ORDER" && nx != null && nx.Is("BY")) ord.Add(d);
+            else if (u is "OFFSET" or "FOR" or "OPTION" or "ROWS" or "RANGE" or "UNION" or "EXCEPT" or "INTERSECT" && ord.Remove(d)) Nulls();
             if (top && d == 0 && u is "UNION" or "EXCEPT" or "INTERSECT") union = true;
             else if (top && d == 0 && u == "ORDER" && union) ordU = true;
             else if (ordU && d == 0 && k.Name && nx != null && nx.Op(".") && i + 2 < b && t[i + 2].Name) { i++; continue; } // ORDER BY t.col after UNION: the output column col
@@ -405,6 +410,7 @@ sealed partial class Tr
             o.Add(u);
         }
         if (sel) EndItem(b);
+        if (ord.Remove(d)) Nulls();
         foreach (var l in lim.Where(x => x.Key <= 0)) { o.Add("LIMIT"); o.Add(l.Value); }
         if (star) { Hints.Clear(); Items.Clear(); }
         return o.ToString();

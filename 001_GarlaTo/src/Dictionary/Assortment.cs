@@ -107,6 +107,15 @@ namespace GarlaTo.Dictionary
             details.Show();
         }
 
+        /// <summary>
+        /// Reads the list anew, as opening the form does, and keeps the filter typed in.
+        /// </summary>
+        private void refreshButton_Click(object sender, EventArgs e)
+        {
+            Assortment_Load(sender, e);
+            btnFiltr_Click(sender, e);
+        }
+
         private void toolStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
 
@@ -241,6 +250,7 @@ namespace GarlaTo.Dictionary
             this.refreshButton.Name = "refreshButton";
             this.refreshButton.Size = new System.Drawing.Size(77, 22);
             this.refreshButton.Text = "Обновить";
+            this.refreshButton.Click += new System.EventHandler(this.refreshButton_Click);
             // 
             // statusStrip1
             // 

@@ -94,9 +94,9 @@ namespace GarlaTo.Dictionary
             try
             {
                 r.Name = txbName.Text.Trim();
-                r["CatalogId"] = cbCatalog.SelectedValue ?? DBNull.Value;
+                r["CatalogId"] = cbCatalog.SelectedValue ?? 0;
                 r["CatalogName"] = cbCatalog.SelectedValue == null ? (object)DBNull.Value : cbCatalog.Text;
-                r["MedFormId"] = cbMedForm.SelectedValue ?? DBNull.Value;
+                r["MedFormId"] = cbMedForm.SelectedValue ?? 0;
                 r["MedFormName"] = cbMedForm.SelectedValue == null ? (object)DBNull.Value : cbMedForm.Text;
                 r["ABList"] = Text2Value(txbABList.Text, s => s);
                 r["NotPatentedRus"] = Text2Value(txbNotPatentedRus.Text, s => s);
@@ -117,10 +117,11 @@ namespace GarlaTo.Dictionary
             }
             catch (Exception ex)
             {
-                if (added)
-                    table.Rows.Remove(r);
-                else
+                // a new row that failed before it joined the table has nothing to undo
+                if (!added)
                     r.RejectChanges();
+                else if (r.RowState != DataRowState.Detached)
+                    table.Rows.Remove(r);
                 MessageBox.Show(this, ex.Message, Properties.Resources.strError, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

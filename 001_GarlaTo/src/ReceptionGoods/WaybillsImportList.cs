@@ -108,10 +108,9 @@ namespace GarlaTo.ReceptionGoods
                     invoicesTableAdapter.FillById(data.SupplierInvoices, docId);
                 else
                 {
-                    WaybillInfo info = GetWaybillInfo(path, file, type);
-                    invoicesTableAdapter.Fill(data.SupplierInvoices, supplier.ID, info.NumWayBill, info.DateWaybill);
+                    invoicesTableAdapter.Fill(data.SupplierInvoices, supplier.ID, file);
                     if (data.SupplierInvoices.Count == 0)
-                        invoicesTableAdapter.FillById(data.SupplierInvoices, TakeIn(path, file, type, info));
+                        invoicesTableAdapter.FillById(data.SupplierInvoices, TakeIn(path, file, type, GetWaybillInfo(path, file, type)));
                     takenIn[fullName] = data.SupplierInvoices[0].Id;
                 }
                 ShowInvoice(data.SupplierInvoices[0]);
@@ -157,6 +156,7 @@ namespace GarlaTo.ReceptionGoods
             waybillsData.SupplierInvoiceDocInsertDataTable doc = Nkld.SupplierInvoiceDocInsert(DateTime.Today, null, supplier.ID,
                 info.DateWaybill, info.NumWayBill, DateTime.Today, file, DateTime.Now, FirstForm.Login);
             int docId = doc[0].Id;
+            invoicesTableAdapter.SetWaybillFile(docId, file);
             PriceCalculation prices = new PriceCalculation(doc[0].DepartmentId);
             waybillsData.SupplierGoodsLinksDataTable links = new waybillsData.SupplierGoodsLinksDataTable();
             new SupplierGoodsLinksTableAdapter().Fill(links, supplier.ID);
@@ -263,6 +263,8 @@ namespace GarlaTo.ReceptionGoods
                 try
                 {
                     NewSync.Data.Common.ConnectionString = Properties.Settings.Default.ValmeTorConnectionString;
+                    // the sync log goes to the program's folder (NewSync's own default is C:\Log\)
+                    NewSync.Log.Logger.LogDirectoryPath = AppDomain.CurrentDomain.BaseDirectory;
                     new NewSync.Runner().FromArrivalToInternalCharge(invoice.Id, transfer.DepartmentId, FirstForm.Login, transfer.ServiceUrl);
                 }
                 catch (Exception ex)

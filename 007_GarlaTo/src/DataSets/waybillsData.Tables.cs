@@ -667,15 +667,23 @@ FROM CA.Documents AS d
 WHERE d.DocTypeId = 2 AND ";
 
         /// <summary>
-        /// The invoice taken in from a supplier's waybill: the supplier's document number and date.
+        /// The invoice taken in from a supplier's waybill file, whatever its header says now.
         /// </summary>
-        public int Fill(waybillsData.SupplierInvoicesDataTable dataTable, int contragentId, string contragentDocNumber, DateTime contragentDocDate)
+        public int Fill(waybillsData.SupplierInvoicesDataTable dataTable, int contragentId, string waybillFile)
         {
-            return Fill(dataTable, Command(Select + @"d.ContragentId = @ContragentId AND d.ContragentDocNumber = @ContragentDocNumber
-    AND DATEDIFF(d, d.ContragentDocDate, @ContragentDocDate) = 0", CommandType.Text,
+            return Fill(dataTable, Command(Select + "d.ContragentId = @ContragentId AND d.WaybillFile = @WaybillFile", CommandType.Text,
                 Parameter("@ContragentId", SqlDbType.Int, contragentId),
-                Parameter("@ContragentDocNumber", SqlDbType.VarChar, contragentDocNumber),
-                Parameter("@ContragentDocDate", SqlDbType.DateTime, contragentDocDate)));
+                Parameter("@WaybillFile", SqlDbType.NVarChar, waybillFile)));
+        }
+
+        /// <summary>
+        /// Records the waybill file the invoice was taken in from.
+        /// </summary>
+        public int SetWaybillFile(int id, string waybillFile)
+        {
+            return Execute(Command("UPDATE CA.Documents SET WaybillFile = @WaybillFile WHERE Id = @Id", CommandType.Text,
+                Parameter("@WaybillFile", SqlDbType.NVarChar, waybillFile),
+                Parameter("@Id", SqlDbType.Int, id)));
         }
 
         public int FillById(waybillsData.SupplierInvoicesDataTable dataTable, int id)
