@@ -3,14 +3,14 @@
 # if needed), under xvfb-run when there is no display.
 set -euo pipefail
 cd "$(dirname "$0")/.."
+# the culture the program (and the other department's sync service) is written for: dd.MM.yyyy, decimal comma
+export LANG=ru_RU.UTF-8
 exe=001_GarlaTo/bin/Debug/net48/GarlaTo.exe
 [ -f "$exe" ] || dotnet build GarlaTo.sln -nologo -v:q
 bash stubs/SqlServer/start.sh
 # another department's sync service (Приход: Передать в отделение)
 bash stubs/SyncService/start.sh
 export MONO_IOMAP=all
-# the culture the program is written for: dd.MM.yyyy, decimal comma
-export LANG=ru_RU.UTF-8
 # the program reads its files (RulesCalculation.xml, TypePayments.xml, …) from the folder it runs in
 cd "$(dirname "$exe")"
 if [ -z "${DISPLAY:-}" ]; then
