@@ -162,6 +162,36 @@ INNER JOIN CA.Documents d ON d.Id = l.DocId WHERE d.ParentId = @p0", requisition
                 Assert.Contains("Анальгин табл. 500мг №10;;;1;5;;20;;236,00", lines);
             }
         }
+
+        [Fact]
+        public void FilterKeepsTheGoodsOfTheChosenSupplier()
+        {
+            // other goods, offered by another supplier only
+            StockData other = new StockData(database);
+            int code = other.Insert(@"INSERT INTO CA.GoodsVsContragents (GoodsId, ContragentId, GoodsCode, GoodsName)
+VALUES (@p0, @p1, 102, N'Анальгин 0,5 N10')", other.Goods, other.Supplier);
+            other.Insert(@"INSERT INTO PR.PriceLinesParsed (ContragentId, GoodsVsContragentsId, GoodsId, Price, Qntty)
+VALUES (@p0, @p1, @p2, 9, 50)", other.Supplier, code, other.Goods);
+            int supplier = (int)database.Scalar("SELECT ContragentId FROM CA.GoodsVsContragents WHERE Id = @p0", offers[1]);
+            // a name of its own: Mono's list of the filter dialog checks its items by their text
+            database.Scalar("UPDATE CA.Contragents SET Name = @p1 WHERE Id = @p0", supplier, "Оптовик " + supplier);
+            using (FirstForm main = new FirstForm())
+            {
+                main.Show();
+                Accept<Form>(main.requisitionsToolStripMenuItem.PerformClick, f => { });
+                Accept<Form>(Field<ToolStripButton>(main.MdiChildren.OfType<Orders>().Single(), "toolStripButtonCreate").PerformClick, f => { });
+                Order order = main.MdiChildren.OfType<Order>().Single();
+
+                Accept<OrderFilter>(Field<ToolStripButton>(order, "toolStripButtonFilter").PerformClick, filter =>
+                    Field<CheckedListBox>(filter, "checkedListBoxSuppliers").SetItemChecked(
+                        Field<waybillsData>(filter, "waybillsData").Suppliers.Select(s => s.Id).ToList().IndexOf(supplier) + 1, true));
+                Assert.Equal(new[] { data.Goods }, Field<DataGridView>(order, "masterGridView").Rows.Cast<DataGridViewRow>()
+                    .Select(r => ((waybillsData.OrderMRow)((System.Data.DataRowView)r.DataBoundItem).Row).Id));
+                // the goods' offers, cheapest first
+                Assert.Equal(new object[] { 10m, 12m, 14m }, Field<DataGridView>(order, "slaveGridView").Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["priceDataGridViewTextBoxColumn"].Value));
+            }
+        }
     
         /// <summary>
         /// Saves the suppliers of the settings file for the job, and puts the file back after it.

@@ -367,6 +367,7 @@ namespace GarlaTo.ReceptionGoods
             this.slaveGridView.Size = new System.Drawing.Size(829, 192);
             this.slaveGridView.TabIndex = 5;
             this.slaveGridView.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.slaveGridView_CellValueChanged);
+            this.slaveGridView.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.slaveGridView_CellValidated);
             // 
             // supplierNameDataGridViewTextBoxColumn
             // 

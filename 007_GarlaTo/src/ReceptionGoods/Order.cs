@@ -73,6 +73,9 @@ namespace GarlaTo.ReceptionGoods
         public Order(Orders orders)
         {
             InitializeComponent();
+            // Mono empties a relation DataMember given before its DataSource in InitializeComponent,
+            // and the offers then list the goods. SetFilter reads the relation's name from it.
+            orderMOrderSBindingSource.DataMember = "OrderM_OrderS";
 
             // The designer caption is kept as the format with the number and date placeholders.
             // Reading it after SetCaption would lose them.
@@ -109,6 +112,10 @@ namespace GarlaTo.ReceptionGoods
             // Departments must be loaded before the combo is bound. The handler is attached after
             // binding, so the initial selection does not reset the calculation.
             toolStripButtonRefresh_Click(toolStripButtonRefresh, EventArgs.Empty);
+            // Mono binds the offers grid's columns when the grid is created, before any goods row
+            // gives the offers list its columns; they are bound again now that the rows are there.
+            slaveGridView.DataSource = null;
+            slaveGridView.DataSource = orderMOrderSBindingSource;
 
             toolStripComboBoxDepartment.ComboBox.DataSource = departmentsBindingSource;
             toolStripComboBoxDepartment.ComboBox.DisplayMember = "Name";
@@ -160,6 +167,19 @@ namespace GarlaTo.ReceptionGoods
 
                 cellValueChanged = false;
             }
+        }
+
+        private void slaveGridView_CellValidated(object sender, DataGridViewCellEventArgs e)
+        {
+            // Under Mono the value written next changes the goods' sums, and the offers list is
+            // rebuilt while the grid is still moving its current cell, which ends the program. The
+            // goods list holds its events until the grid is done, then shows the changes at once.
+            orderMBindingSource.RaiseListChangedEvents = false;
+            BeginInvoke(new MethodInvoker(delegate
+            {
+                orderMBindingSource.RaiseListChangedEvents = true;
+                orderMBindingSource.ResetBindings(false);
+            }));
         }
 
         #region toolStripButtonRefresh
