@@ -200,6 +200,39 @@ WHERE d.DocTypeId = 3 AND l.PartyId IN (@p0, @p1) AND d.CashRegisterShiftId IS N
             Assert.Equal(0, database.Scalar("SELECT COUNT(*) FROM CA.GoodsDocLines WHERE PartyId = @p0", party));
         }
 
+        [Fact]
+        public void CardPaymentIsForWhatTheBatchHeldWhenALineWasScannedPastIt()
+        {
+            string barcode;
+            int party = Party(data.Goods, 50.00m, 1, out barcode);
+            long printed = new FileInfo(tape).Length;
+            CashPayInfo info = null;
+            answer = form =>
+            {
+                if (form is CashPaid)
+                    Field<ComboBox>(form, "comboBoxPayment").SelectedValue = (int)TypePayment.PAYMENTCARD;
+                else if (form is CashPayInfo)
+                    info = (CashPayInfo)form;
+                return DialogResult.OK;
+            };
+
+            Enter("textBoxBarcode", barcode);
+            Enter("textBoxBarcode", barcode);
+            Assert.Equal(100.00m, receipt.Sum);
+            Click("toolStripButtonClose");
+            Pump(() => info != null);
+
+            Assert.Equal(50.00m.ToString("N2"), info.textBoxSum.Text);
+            Assert.Equal(0, Rest(party));
+            string check;
+            using (FileStream stream = new FileStream(tape, FileMode.Open, FileAccess.Read))
+            {
+                stream.Position = printed;
+                check = new StreamReader(stream).ReadToEnd();
+            }
+            Assert.Matches(@"ПЛАТ\. КАРТОЙ\s+=50\.00", check);
+        }
+
         private static DialogResult Paid(CashPaid form, decimal sum)
         {
             form.numericUpDownPaid.Value = sum;

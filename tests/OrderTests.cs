@@ -163,33 +163,77 @@ INNER JOIN CA.Documents d ON d.Id = l.DocId WHERE d.ParentId = @p0", requisition
             }
         }
 
+        /// <summary>
+        /// Other goods, offered at 9 by a supplier of their own only.
+        /// </summary>
+        private int OtherGoods(int code)
+        {
+            StockData other = new StockData(database);
+            int link = other.Insert(@"INSERT INTO CA.GoodsVsContragents (GoodsId, ContragentId, GoodsCode, GoodsName)
+VALUES (@p0, @p1, @p2, N'Анальгин 0,5 N10')", other.Goods, other.Supplier, code);
+            other.Insert(@"INSERT INTO PR.PriceLinesParsed (ContragentId, GoodsVsContragentsId, GoodsId, Price, Qntty)
+VALUES (@p0, @p1, @p2, 9, 50)", other.Supplier, link, other.Goods);
+            return other.Goods;
+        }
+
+        /// <summary>
+        /// A new order of a new requisition, opened from the list of requisitions.
+        /// </summary>
+        private Order NewOrder(FirstForm main)
+        {
+            main.Show();
+            Accept<Form>(main.requisitionsToolStripMenuItem.PerformClick, f => { });
+            Accept<Form>(Field<ToolStripButton>(main.MdiChildren.OfType<Orders>().Single(), "toolStripButtonCreate").PerformClick, f => { });
+            return main.MdiChildren.OfType<Order>().Single();
+        }
+
+        private static object[] Prices(Order order)
+        {
+            return Field<DataGridView>(order, "slaveGridView").Rows.Cast<DataGridViewRow>()
+                .Select(r => r.Cells["priceDataGridViewTextBoxColumn"].Value).ToArray();
+        }
+
         [Fact]
         public void FilterKeepsTheGoodsOfTheChosenSupplier()
         {
-            // other goods, offered by another supplier only
-            StockData other = new StockData(database);
-            int code = other.Insert(@"INSERT INTO CA.GoodsVsContragents (GoodsId, ContragentId, GoodsCode, GoodsName)
-VALUES (@p0, @p1, 102, N'Анальгин 0,5 N10')", other.Goods, other.Supplier);
-            other.Insert(@"INSERT INTO PR.PriceLinesParsed (ContragentId, GoodsVsContragentsId, GoodsId, Price, Qntty)
-VALUES (@p0, @p1, @p2, 9, 50)", other.Supplier, code, other.Goods);
+            OtherGoods(102);
             int supplier = (int)database.Scalar("SELECT ContragentId FROM CA.GoodsVsContragents WHERE Id = @p0", offers[1]);
             // a name of its own: Mono's list of the filter dialog checks its items by their text
             database.Scalar("UPDATE CA.Contragents SET Name = @p1 WHERE Id = @p0", supplier, "Оптовик " + supplier);
             using (FirstForm main = new FirstForm())
             {
-                main.Show();
-                Accept<Form>(main.requisitionsToolStripMenuItem.PerformClick, f => { });
-                Accept<Form>(Field<ToolStripButton>(main.MdiChildren.OfType<Orders>().Single(), "toolStripButtonCreate").PerformClick, f => { });
-                Order order = main.MdiChildren.OfType<Order>().Single();
-
+                Order order = NewOrder(main);
                 Accept<OrderFilter>(Field<ToolStripButton>(order, "toolStripButtonFilter").PerformClick, filter =>
                     Field<CheckedListBox>(filter, "checkedListBoxSuppliers").SetItemChecked(
                         Field<waybillsData>(filter, "waybillsData").Suppliers.Select(s => s.Id).ToList().IndexOf(supplier) + 1, true));
                 Assert.Equal(new[] { data.Goods }, Field<DataGridView>(order, "masterGridView").Rows.Cast<DataGridViewRow>()
                     .Select(r => ((waybillsData.OrderMRow)((System.Data.DataRowView)r.DataBoundItem).Row).Id));
                 // the goods' offers, cheapest first
-                Assert.Equal(new object[] { 10m, 12m, 14m }, Field<DataGridView>(order, "slaveGridView").Rows.Cast<DataGridViewRow>()
-                    .Select(r => r.Cells["priceDataGridViewTextBoxColumn"].Value));
+                Assert.Equal(new object[] { 10m, 12m, 14m }, Prices(order));
+            }
+        }
+
+        [Fact]
+        public void ChoosingGoodsWithFewerOffersAfterALaterOfferShowsTheirOffers()
+        {
+            int otherGoods = OtherGoods(103);
+            using (FirstForm main = new FirstForm())
+            {
+                Order order = NewOrder(main);
+                DataGridView master = Field<DataGridView>(order, "masterGridView"), slave = Field<DataGridView>(order, "slaveGridView");
+                Action<int> choose = id =>
+                {
+                    master.CurrentCell = master.Rows.Cast<DataGridViewRow>()
+                        .Single(r => ((waybillsData.OrderMRow)((System.Data.DataRowView)r.DataBoundItem).Row).Id == id).Cells[1];
+                    Application.DoEvents();
+                };
+                choose(data.Goods);
+                slave.CurrentCell = slave.Rows[2].Cells[1];
+                // Mono ended the program here
+                choose(otherGoods);
+                Assert.Equal(new object[] { 9m }, Prices(order));
+                choose(data.Goods);
+                Assert.Equal(new object[] { 10m, 12m, 14m }, Prices(order));
             }
         }
     
@@ -222,21 +266,10 @@ VALUES (@p0, @p1, @p2, 9, 50)", other.Supplier, code, other.Goods);
             return folder;
         }
 
-        /// <summary>
-        /// The contragent 38, the one the Katren order query names.
-        /// </summary>
-        private int Katren()
-        {
-            database.Scalar(@"SET IDENTITY_INSERT CA.Contragents ON
-INSERT INTO CA.Contragents (Id, Name, IsSeller) SELECT 38, N'Катрен', 1 WHERE NOT EXISTS (SELECT * FROM CA.Contragents WHERE Id = 38)
-SET IDENTITY_INSERT CA.Contragents OFF");
-            return 38;
-        }
-
         [Fact]
         public void LoadsKatrenAndTaltaliaPricesMatchingKnownCodes()
         {
-            int katren = Katren(), taltalia = Supplier();
+            int katren = Supplier(), taltalia = Supplier();
             int code = new Random().Next(100000, 1000000);
             foreach (int supplier in new[] { katren, taltalia })
                 data.Insert(@"INSERT INTO CA.GoodsVsContragents (GoodsId, ContragentId, GoodsCode, GoodsName)
@@ -267,7 +300,7 @@ VALUES (@p0, @p1, @p2, N'Анальгин 0,5 N10')", data.Goods, supplier, code
         [Fact]
         public void UnloadsTheOrderOfADepartmentToTaltaliaAndKatren()
         {
-            int katren = Katren(), taltalia = Supplier();
+            int katren = Supplier(), taltalia = Supplier();
             string number = "U" + new Random().Next(1000000, 10000000);
             int requisition = data.Insert(@"INSERT INTO CA.Documents (DocTypeId, DocNumber, DocDate, ShiftDepartmentId)
 VALUES (13, @p0, GETDATE(), @p1)", number, department);

@@ -116,6 +116,42 @@ namespace GarlaTo.Tests
             return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
+        /// <summary>
+        /// Types the note, its focus kept, and clicks Печать, which asks to save (Yes), then shows
+        /// the print, which is closed.
+        /// </summary>
+        private static void Print(Form form, string note)
+        {
+            TextBox textBoxNote = (TextBox)Member(form, "textBoxNote");
+            textBoxNote.Focus();
+            textBoxNote.Text = note;
+            Timer answering = new Timer { Interval = 50 };
+            answering.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    open.DialogResult = open.GetType().Name == "MessageBoxForm" ? DialogResult.Yes : DialogResult.Cancel;
+            };
+            answering.Start();
+            form.GetType().GetMethod("toolStripPrint_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            answering.Stop();
+        }
+
+        [Fact]
+        public void PrintOfANewRepricingSavesTheNoteTyped()
+        {
+            using (FirstForm main = new FirstForm())
+            {
+                main.Show();
+                main.repricesToolStripMenuItem.PerformClick();
+                using (Stock.Reprice form = new Stock.Reprice(Util.ActionType.Add, (Stock.Reprices)main.repricesToolStripMenuItem.Tag))
+                {
+                    form.Show();
+                    Print(form, "уценка по сроку");
+                    Assert.Equal("уценка по сроку", database.Scalar("SELECT Note FROM CA.Documents WHERE Id = @p0", ((DataSets.Stock.RepricesRow)Member(form, "repricesRow")).Id));
+                }
+            }
+        }
+
         [Fact]
         public void PrintOfANewWriteOffSavesItOnceAndAFailingLineMovesNoStock()
         {
@@ -139,17 +175,9 @@ namespace GarlaTo.Tests
                     line.MW = FirstForm.Login;
                     stock.WriteOffLines.AddWriteOffLinesRow(line);
 
-                    // Печать asks to save (Yes), then shows the print, which is closed
-                    Timer answering = new Timer { Interval = 50 };
-                    answering.Tick += delegate
-                    {
-                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
-                            open.DialogResult = open.GetType().Name == "MessageBoxForm" ? DialogResult.Yes : DialogResult.Cancel;
-                    };
-                    answering.Start();
-                    typeof(Stock.WriteOff).GetMethod("toolStripPrint_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-                    answering.Stop();
+                    Print(form, "бой при выкладке");
                     Assert.Equal(9, database.Scalar("SELECT d.DocTypeId FROM CA.Documents d INNER JOIN CA.GoodsDocLines l ON l.DocId = d.Id WHERE l.PartyId = @p0", party));
+                    Assert.Equal("бой при выкладке", database.Scalar("SELECT Note FROM CA.Documents WHERE Id = @p0", ((DataSets.Stock.WriteOffsRow)Member(form, "writeOffsRow")).Id));
                     Assert.Equal(3, Rest(party));
 
                     form.DialogResult = DialogResult.OK;

@@ -504,11 +504,13 @@ namespace GarlaTo.Sales
 
             int currnty = Party.GetPartyCount(row.PartyId);
               
-            // Quantity is clamped again to the party's current stock at the moment of sale. A row
-            // clamped to zero is skipped by the database insert and by printing.
+            // Quantity is clamped again to the party's current stock at the moment of sale, and
+            // RetailSum with it. A row clamped to zero is skipped by the database insert and by
+            // printing.
             if (currnty < row.Qntty)
             {
               row.Qntty = currnty;
+              row.RetailSum = row.Qntty * row.RetailPrice;
             }
 
             decimal partSumm = row.RetailSum;

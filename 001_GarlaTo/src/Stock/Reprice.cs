@@ -215,7 +215,9 @@ namespace GarlaTo.Stock
         private bool Changed()
         {
             // If the header or lines have unsaved changes, the user is asked to save them. The
-            // method returns true while changes remain, after No or a failed save.
+            // method returns true while changes remain, after No or a failed save. A click on the
+            // toolbar leaves the focus in the note box, so the note typed is written first.
+            BindingContext[repricesRow].EndCurrentEdit();
             bool changed = repricesRow.RowState != DataRowState.Unchanged || Common.HasChanges(stock.RepriceLines);
             if (changed)
             {

@@ -281,7 +281,10 @@ namespace GarlaTo.Stock
 
         private void toolStripPrint_Click(object sender, EventArgs e)
         {
-            // Printing needs the saved state, because the report is built from docId only.
+            // Printing needs the saved state, because the report is built from docId only. A click
+            // on the toolbar leaves the focus in the note box, so the note typed is written into
+            // the header first.
+            BindingContext[writeOffsRow].EndCurrentEdit();
             bool hasChanges = writeOffsRow.RowState != DataRowState.Unchanged || Common.HasChanges(stock.WriteOffLines);
 
             if (hasChanges)

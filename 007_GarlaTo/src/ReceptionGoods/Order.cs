@@ -76,6 +76,10 @@ namespace GarlaTo.ReceptionGoods
             // Mono empties a relation DataMember given before its DataSource in InitializeComponent,
             // and the offers then list the goods. SetFilter reads the relation's name from it.
             orderMOrderSBindingSource.DataMember = "OrderM_OrderS";
+            // Mono's offers grid keeps the old offer's row when other goods are chosen, and ends the
+            // program when the new goods have fewer offers. The offers go back to the first before
+            // the list is rebuilt.
+            orderMBindingSource.CurrentChanged += delegate { orderMOrderSBindingSource.Position = 0; };
 
             // The designer caption is kept as the format with the number and date placeholders.
             // Reading it after SetCaption would lose them.

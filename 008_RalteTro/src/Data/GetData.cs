@@ -111,7 +111,7 @@ CD.ManageDocLines AS m ON d1.Id = m.DocId INNER JOIN
 CA.GoodsVsContragents AS g ON m.GoodsVsContragentsId = g.Id INNER JOIN
 CA.Documents AS d ON d1.ParentId = d.Id LEFT OUTER JOIN
 PR.PriceLinesParsed AS p ON g.Id = p.GoodsVsContragentsId
-WHERE     (d.DocTypeId = 13) AND  (d.DocNumber = @DocNumber) AND (d1.ContragentId = 38) AND d1.Note = @Note";
+WHERE     (d.DocTypeId = 13) AND  (d.DocNumber = @DocNumber) AND (d1.ContragentId = @ContragentId) AND d1.Note = @Note";
             try
             {
                 using(SqlConnection conn = new SqlConnection(connectionString))
