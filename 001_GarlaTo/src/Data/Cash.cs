@@ -97,7 +97,7 @@ namespace GarlaTo.Data
                     com.Parameters.Add(p1);
 
                     SqlParameter p2 = new SqlParameter("@Note", SqlDbType.VarChar, 250);
-                    p2.Value = "";
+                    p2.Value = note ?? "";
                     com.Parameters.Add(p2);
 
                     SqlParameter p4 = new SqlParameter("@MD", SqlDbType.DateTime);
@@ -219,7 +219,7 @@ namespace GarlaTo.Data
                     com.Parameters.Add(pcp);
 
                     SqlParameter p2 = new SqlParameter("@Note", SqlDbType.VarChar, 250);
-                    p2.Value = "";
+                    p2.Value = note ?? "";
                     com.Parameters.Add(p2);
 
                     SqlParameter p4 = new SqlParameter("@MD", SqlDbType.DateTime);
