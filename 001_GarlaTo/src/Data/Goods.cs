@@ -162,7 +162,7 @@ WHERE (CA.Goods.Id = @Id)";
                     sqlCommand.Parameters.AddWithValue("@FixedPrice", DBNull.Value);
 
                 sqlCommand.Parameters.AddWithValue("@DefekturaAggregate", defekturaAggregate);
-                sqlCommand.Parameters.AddWithValue("@Note", note);
+                sqlCommand.Parameters.AddWithValue("@Note", (object)note ?? DBNull.Value);
                 sqlCommand.Parameters.AddWithValue("@MD", mD);
                 sqlCommand.Parameters.AddWithValue("@MW", mW);
 
@@ -291,7 +291,7 @@ and CountryId = @CountryId and RetailPack = @RetailPack";
                         sqlCommand.Parameters.AddWithValue("@ChildId", DBNull.Value);
 
                     sqlCommand.Parameters.AddWithValue("@AllowUnPack", allowUnPack);
-                    sqlCommand.Parameters.AddWithValue("@ManufactureBarCode", manufactureBarCode);
+                    sqlCommand.Parameters.AddWithValue("@ManufactureBarCode", (object)manufactureBarCode ?? DBNull.Value);
 
                     if (fixedPrice.HasValue)
                         sqlCommand.Parameters.AddWithValue("@FixedPrice", fixedPrice);
