@@ -21,8 +21,9 @@ namespace GarlaTo.Data
                     try
                     {
                         DataSets.DictionaryTableAdapters.ManufacturersTableAdapter taMans = new GarlaTo.DataSets.DictionaryTableAdapters.ManufacturersTableAdapter();
-                        _data = new DataSets.Dictionary.ManufacturersDataTable();
-                        taMans.Fill(_data, Sync.IsAdmin);
+                        DataSets.Dictionary.ManufacturersDataTable table = new DataSets.Dictionary.ManufacturersDataTable();
+                        taMans.Fill(table, Sync.IsAdmin);
+                        _data = table;
                     }
                     catch (Exception ex)
                     {
