@@ -73,7 +73,8 @@ namespace GarlaTo.Dictionary
             }
             catch (Exception x)
             {
-                String s = x.ToString();
+                this.Cursor = Cursors.Default;
+                MessageBox.Show(x.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         private int CurrentRowId
