@@ -359,11 +359,14 @@ namespace GarlaTo.ReceptionGoods
                         );
                     // Re-runs the parent list's double-click handler so it shows the new line.
                     // _par is set only by the (docId, par) constructor.
-                    _par.lbNaklList_DoubleClick(_par.lbNaklList, EventArgs.Empty);
+                    if (_par != null)
+                        _par.lbNaklList_DoubleClick(_par.lbNaklList, EventArgs.Empty);
                 }
                 catch (Exception excp)
                 {
                     Debug.WriteLine(excp.ToString());
+                    MessageBox.Show(excp.Message, "Ошибка");
+                    return;
                 }
 
 
