@@ -28,10 +28,11 @@ namespace GarlaTo.Tests
         }
 
         /// <summary>
-        /// From the list, a new return of the supplier with one line of the party, saved and
-        /// closed; returns the message boxes shown and the list.
+        /// From the list, a new return of the supplier with one line of the party, saved (the line
+        /// then deleted and the return saved again, where asked) and closed; returns the message
+        /// boxes shown and the list.
         /// </summary>
-        private List<string> Return(FirstForm main, int qntty, DialogResult boxAnswer, out SupplierReturns list)
+        private List<string> Return(FirstForm main, int qntty, DialogResult boxAnswer, out SupplierReturns list, bool deleteAfterSave = false)
         {
             main.Show();
             main.supplierReturnsToolStripMenuItem.PerformClick();
@@ -45,6 +46,13 @@ namespace GarlaTo.Tests
                     {
                         Field<ToolStripButton>(form, "toolStripButtonInsert").PerformClick();
                         Field<ToolStripButton>(form, "toolStripButtonSave").PerformClick();
+                        if (deleteAfterSave)
+                        {
+                            Field<ToolStripButton>(form, "toolStripButtonDelete").PerformClick();
+                            Field<ToolStripButton>(form, "toolStripButtonSave").PerformClick();
+                            // lines a failed save left changed are dropped, so that the form closes
+                            Field<waybillsData>(form, "waybillsData").SupplierReturnLines.RejectChanges();
+                        }
                         form.Close();
                     });
                     return true;
@@ -100,6 +108,18 @@ namespace GarlaTo.Tests
             {
                 SupplierReturns list;
                 Assert.Contains(Properties.Resources.strError, Return(main, 12, DialogResult.No, out list));
+                Assert.Equal(10, Rest());
+                Assert.Equal(0, database.Scalar("SELECT COUNT(*) FROM CA.GoodsDocLines WHERE PartyId = @p0 AND Qntty < 0", party));
+            }
+        }
+
+        [Fact]
+        public void ALineDeletedAfterTheFirstSaveIsDeletedByTheNextSave()
+        {
+            using (FirstForm main = new FirstForm())
+            {
+                SupplierReturns list;
+                Assert.DoesNotContain(Properties.Resources.strError, Return(main, 3, DialogResult.Yes, out list, true));
                 Assert.Equal(10, Rest());
                 Assert.Equal(0, database.Scalar("SELECT COUNT(*) FROM CA.GoodsDocLines WHERE PartyId = @p0 AND Qntty < 0", party));
             }

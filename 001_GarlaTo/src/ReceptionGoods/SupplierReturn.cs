@@ -141,6 +141,7 @@ namespace GarlaTo.ReceptionGoods
     {
       // Pushes pending edits from the bound supplier box and note box into the header row, so
       // RowState reflects them.
+      if (this.supplierReturnsRow == null) return;
       BindingManagerBase cm = BindingContext[this.supplierReturnsRow];
       if (cm != null) cm.EndCurrentEdit();
       int delRowCount = waybillsData.SupplierReturnLines.Select(null, null, DataViewRowState.Deleted).Length;
@@ -260,7 +261,8 @@ namespace GarlaTo.ReceptionGoods
           // save still carry the Id the header had then. They are repointed here, which is why the
           // header must be saved before the lines.
           for (int i = 0, Total = waybillsData.SupplierReturnLines.Rows.Count; i < Total; i++)
-            waybillsData.SupplierReturnLines[i].DocId = supplierReturnsRow.Id;
+            if (waybillsData.SupplierReturnLines[i].RowState != DataRowState.Deleted)
+              waybillsData.SupplierReturnLines[i].DocId = supplierReturnsRow.Id;
         }
         this.supplierReturnLinesTableAdapter.Update(this.waybillsData.SupplierReturnLines);
         this.supplierReturnsRow.SupplierName = comboBoxSupplier.Text;
