@@ -50,6 +50,9 @@ namespace GarlaTo.Sales
             {
                 GarlaTo.Data.Party.PopulatePartyTable(util.CurrentParty, curDeptId.Value, 0);
                 curDeptCashe = curDeptId.Value;                            
+                cbDepartments.SelectedIndexChanged -= cbDepartments_SelectedIndexChanged;
+                cb.SelectedValue = curDeptId.Value;
+                cbDepartments.SelectedIndexChanged += cbDepartments_SelectedIndexChanged;
             }
             else GarlaTo.Data.Party.PopulatePartyTable(util.CurrentParty, -100, 0);
 
