@@ -40,17 +40,20 @@ namespace GarlaTo.Stock
                 {
                     MessageBox.Show("Не найдена партия. Нельзя разделить");
                     Close();
+                    return null;
                 }
                 DataSets.Util.PartyDefaultRow pr = dt.Rows[0] as DataSets.Util.PartyDefaultRow;
                 if (pr.RestQntty < 1)
                 {
                     MessageBox.Show("Количество товара в партии меньше одного. Разделить невозможно.");
                     Close();
+                    return null;
                 }
                 if (!pr.AllowUnPack)
                 {
                     MessageBox.Show("Данный товар не разрешено разделять. Обратитесь к заведующему аптекой!");
                     Close();
+                    return null;
                 }
                 _partyDetail = pr;
                 return pr;
@@ -64,6 +67,7 @@ namespace GarlaTo.Stock
             // Clears the cache so each Load reads the party fresh before the barcode and the split
             // use it.
             _partyDetail = null;
+            if (PartyDetail == null) return;
             textBoxBarcode0.Text = PartyDetail.BarCode;
             textBoxPrice0.Text = gRow.RetailPrice.ToString();
             DivGoods();
