@@ -92,7 +92,10 @@ VALUES (@p0, 0, 0, 1, 10, @p1, 1)", assortment, child);
                     Party = odd;
                     Member(refused, "buttonParty_Click", null, EventArgs.Empty);
                     Assert.Equal(1, boxes);
+                    // the refused batch is not kept in the document either
                     Assert.True(((DataSets.Stock)Member(refused, "stock")).Disgather[0].IsQntty1Null());
+                    Assert.True(((DataSets.Stock)Member(refused, "stock")).Disgather[0].IsNull("PartyId"));
+                    Assert.Equal("", ((TextBox)Member(refused, "textBoxName0")).Text);
                     // Сохранить after the refusal is refused too, and writes nothing
                     Member(refused, "buttonAccept_Click", null, EventArgs.Empty);
                     Assert.Equal(2, boxes);
@@ -114,6 +117,7 @@ VALUES (@p0, 0, 0, 1, 10, @p1, 1)", assortment, child);
                     Assert.Equal("9", ((TextBox)Member(form, "textBoxQntty2")).Text);
                     Assert.Equal("1.60", ((TextBox)Member(form, "textBoxPrice1")).Text.Replace(',', '.'));
 
+                    ((TextBox)Member(form, "textBoxNote")).Text = "Вскрыта упаковка";
                     Member(form, "buttonAccept_Click", null, EventArgs.Empty);
                     row = ((DataSets.Stock)Member(form, "stock")).Disgather[0];
                     Assert.NotEmpty(row.DocNumber);
@@ -124,6 +128,7 @@ VALUES (@p0, 0, 0, 1, 10, @p1, 1)", assortment, child);
                     Assert.Equal(2, database.Scalar("SELECT RestQntty FROM CD.Parties WHERE Id = @p0", party));
                     Assert.Equal(10, database.Scalar("SELECT SUM(RestQntty) FROM CD.Parties WHERE DocId = @p0", row.Id));
                     Assert.Equal(15.55m, database.Scalar("SELECT SUM(RestQntty * RetailPrice) FROM CD.Parties WHERE DocId = @p0", row.Id));
+                    Assert.Equal("Вскрыта упаковка", database.Scalar("SELECT Note FROM CA.Documents WHERE Id = @p0", row.Id));
                     form.Close();
                 }
                 Assert.Equal(2, boxes);

@@ -107,15 +107,15 @@ namespace GarlaTo.Stock
                 b.Format += new ConvertEventHandler(price_Format);
                 textBoxPrice1.DataBindings.Add(b);
 
-                // Position 2 fields and the note are read-only here. Their values come from code
-                // or the database, never from the text boxes.
+                // Position 2 fields are read-only here. Their values come from code or the
+                // database, never from the text boxes. The note is written back on validation.
                 textBoxBarcode2.DataBindings.Add("Text", row, "Barcode2", false, DataSourceUpdateMode.Never, string.Empty);
                 textBoxQntty2.DataBindings.Add("Text", row, "Qntty2", false, DataSourceUpdateMode.Never, string.Empty);
                 b = new Binding("Text", row, "RetailPrice2", true, DataSourceUpdateMode.Never, string.Empty);
                 b.Format += new ConvertEventHandler(price_Format);
                 textBoxPrice2.DataBindings.Add(b);
 
-                textBoxNote.DataBindings.Add("Text", row, "Note", false, DataSourceUpdateMode.Never, string.Empty);
+                textBoxNote.DataBindings.Add("Text", row, "Note", false, DataSourceUpdateMode.OnValidation, string.Empty);
             }
             catch (SqlException sql)
             {
@@ -150,6 +150,7 @@ namespace GarlaTo.Stock
                     // Binding is suspended while many row fields are assigned, so the bound text
                     // boxes refresh once on ResumeBinding.
                     cm.SuspendBinding();
+                    row.BeginEdit();
                     DataSets.Dictionary.PartiesRow pr = p.CurrentRow;
                     int r = pr.RetailPack;
                     int gid = pr.GoodsId;
@@ -177,6 +178,9 @@ namespace GarlaTo.Stock
                         if (d != 0)
                         {
                             MessageBox.Show("Невозможно разделить товар! Количество в родительском товаре в разделяемой упаковке не делиться нацело на количество в дочерней!");
+                            row.CancelEdit();
+                            cm.ResumeBinding();
+                            foreach (Binding binding in cm.Bindings) binding.ReadValue();
                             return;
                         }
 
@@ -188,6 +192,9 @@ namespace GarlaTo.Stock
                         if (i < 2)
                         {
                             MessageBox.Show("Невозможно разделить товар!");
+                            row.CancelEdit();
+                            cm.ResumeBinding();
+                            foreach (Binding binding in cm.Bindings) binding.ReadValue();
                             return;
                         }
                         // Rounds the unit price down to whole cents: 3.333… becomes 3.33. Flooring
@@ -204,6 +211,7 @@ namespace GarlaTo.Stock
                         row.RetailPrice2 = prc;
                         row.Qntty2 = i;
                     }
+                    row.EndEdit();
                     cm.ResumeBinding();
                 }
             }
@@ -217,6 +225,8 @@ namespace GarlaTo.Stock
             DataSets.Stock.DisgatherRow row = stock.Disgather[0];
             try
             {
+                // Enter presses Сохранить without leaving the note box, so its text is written here.
+                textBoxNote.DataBindings["Text"].WriteValue();
                 this.disgatherTableAdapter.Update(row);
                 int id = row.Id;
                 // With ClearBeforeFill set, the refill replaces the table contents with the saved
