@@ -117,6 +117,8 @@ namespace GarlaTo.Stock
 
         private void ShiftIn_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (shiftsInRow == null)
+                return;
             BindingManagerBase manager = BindingContext[shiftsInRow];
             if (manager != null)
                 manager.EndCurrentEdit();
