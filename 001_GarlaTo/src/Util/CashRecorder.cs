@@ -431,10 +431,11 @@ namespace GarlaTo.Util
         {
             if (typePayment == TypePayment.CASH)
             {
-                // The other sum field is zeroed because the driver keeps values from the previous
+                // The other sum fields are zeroed because the driver keeps values from the previous
                 // receipt.
                 recorder.Summ1 = paid;
                 recorder.Summ4 = 0;
+                recorder.Summ2 = 0;
                 recorder.StringForPrinting = string.Empty;
                 recorder.CloseCheck();
                 return recorder.Change;
@@ -443,6 +444,7 @@ namespace GarlaTo.Util
             {
                 recorder.Summ4 = paid;
                 recorder.Summ1 = 0;
+                recorder.Summ2 = 0;
                 recorder.StringForPrinting = string.Empty;
                 // The result code is kept so the close can be retried.
                 int res = recorder.CloseCheck();
@@ -472,6 +474,8 @@ namespace GarlaTo.Util
             {
                 // Container and credit payments both go through Summ2.
                 recorder.Summ2 = paid;
+                recorder.Summ1 = 0;
+                recorder.Summ4 = 0;
                 recorder.StringForPrinting = string.Empty;
                 recorder.CloseCheck();
                 return recorder.Change;
@@ -479,6 +483,8 @@ namespace GarlaTo.Util
             else if (typePayment == TypePayment.CREDIT)
             {
                 recorder.Summ2 = paid;
+                recorder.Summ1 = 0;
+                recorder.Summ4 = 0;
                 recorder.StringForPrinting = string.Empty;
                 recorder.CloseCheck();
                 return recorder.Change;
