@@ -636,8 +636,8 @@ NACIMP, NACOPT from " + tableName;
             NkldHeader header = loader.Nkld.Header;
             double numNak;
             string num = header.NDOC;
-            // Turns "123/4" into "123.4" for the invariant parse. NUMNAK then stores the double's
-            // own text, so "0012" becomes "12".
+            // Turns "123/4" into "123.4" for the invariant parse. NUMNAK then stores the header
+            // number exactly as written in the document.
             num = num.Replace('/', '.');
             if (!double.TryParse(num, NumberStyles.Float, CultureInfo.InvariantCulture, out numNak))
             {
@@ -651,7 +651,7 @@ NACIMP, NACOPT from " + tableName;
                 {
                     MoronRow row = moronDataTable.NewMoronRow();
                     row.EAN13 = item.EAN13;
-                    row.NUMNAK = numNak.ToString();
+                    row.NUMNAK = header.NDOC;
                     row.DATAGOT = dateNak;
                     row.KODNLKLEK = System.Convert.ToDouble(item.CODEPST);
                     row.CENARAS = System.Convert.ToDouble(item.PRICE1);
