@@ -1,3 +1,4 @@
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using GarlaTo.Properties;
 using GarlaTo.Util.Login;
@@ -47,6 +48,13 @@ namespace GarlaTo.Tests
                 settings["DIAptekaConnectionString"] = saved;
                 settings["ValmeTorConnectionString"] = savedValmeTor;
             }
+        }
+
+        [Fact]
+        public void APasswordWithASemicolonStaysWholeInTheConnectionString()
+        {
+            string built = RegonfigureConnectionString.Reconfire("Data Source=127.0.0.1,1433;Initial Catalog=ValmeTor", "kassir", "se;cret");
+            Assert.Equal("se;cret", new SqlConnectionStringBuilder(built).Password);
         }
     }
 

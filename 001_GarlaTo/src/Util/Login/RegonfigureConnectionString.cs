@@ -37,16 +37,25 @@ namespace GarlaTo.Util.Login
             }
 
             string ic = match.Groups["InitialCatalog"].Value;
-            // User and password are inserted as they are, so a ';' in either would cut off or add
-            // settings.
+            // User and password are quoted when needed, so a ';' in either stays part of the value.
             string result = string.Format(
                 template,
                 ds,
                 ic,
-                user,
-                password);
+                QuoteValue(user),
+                QuoteValue(password));
 
             return result;
+        }
+
+        private static string QuoteValue(string value)
+        {
+            if (value == null
+                || (value.IndexOfAny(new[] { ';', '\'', '"' }) < 0 && value.Trim() == value))
+            {
+                return value;
+            }
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
         }
     }
 }
