@@ -280,6 +280,7 @@ namespace GarlaTo.Util.Orders
                     // number all throw here. The catch below turns this into a warning, and the
                     // export continues.
                     int start = appSettings.IndexOf(Podrrcd,0);
+                    if (start < 0) throw new KeyNotFoundException(Podrrcd);
                     int finish = appSettings.IndexOf(";", start + Podrrcd.Length);
                     String tempP = appSettings.Substring(start + Podrrcd.Length, finish - (start + Podrrcd.Length));
                     md.PODRCD = int.Parse(tempP);
