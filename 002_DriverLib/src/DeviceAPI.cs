@@ -20,15 +20,17 @@ namespace DriverLib
         {
             uint cbSize;
             public readonly Guid ClassGuid;
-            public readonly IntPtr DevInst;     // DEVINST handle
+            readonly uint devInst;              // DEVINST handle
             IntPtr Reserved;
+
+            public IntPtr DevInst { get { return new IntPtr((long)devInst); } }
 
             public void Init()
             {
-                // 28 is the size of this structure in a 32-bit process: 4 for cbSize, 16 for the
-                // Guid, 4 for DevInst and 4 for Reserved. SetupAPI checks this value, so the calls
-                // fail if it does not match the process pointer size.
-                cbSize = 28;
+                // The size of this structure depends on the process pointer size: 4 for cbSize, 16
+                // for the Guid, 4 for DevInst and a pointer-sized Reserved, plus alignment. SetupAPI
+                // checks this value, so the calls fail if it does not match the process pointer size.
+                cbSize = (uint)Marshal.SizeOf(typeof(SP_DEVINFO_DATA));
             }
         };
 
@@ -44,9 +46,9 @@ namespace DriverLib
 
             public void Init()
             {
-                // Also 28 in a 32-bit process: 4 for cbSize, 16 for the Guid, 4 for Flags and 4
-                // for Reserved.
-                cbSize = 28;
+                // Like SP_DEVINFO_DATA, the size follows the process pointer size: 4 for cbSize, 16
+                // for the Guid, 4 for Flags and a pointer-sized Reserved, plus alignment.
+                cbSize = (uint)Marshal.SizeOf(typeof(SP_DEVICE_INTERFACE_DATA));
             }
         };
 

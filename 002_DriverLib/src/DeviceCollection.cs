@@ -66,9 +66,9 @@ namespace DriverLib
 			// PATH_BUFFER_SIZE: Adjust with respect to Win32 API call arguments
 			const int PATH_BUFFER_SIZE = 261;
 			byte[] bytes = new byte[PATH_BUFFER_SIZE];
-			// 5 is cbSize of SP_DEVICE_INTERFACE_DETAIL_DATA_A in a 32-bit process: a 4-byte size
-			// field plus one character. The path starts at byte 4.
-			bytes[0] = 5;
+			// cbSize of SP_DEVICE_INTERFACE_DETAIL_DATA_A: a 4-byte size field plus one character,
+			// 5 in a 32-bit process and 8 with a 64-bit process's alignment. The path starts at byte 4.
+			bytes[0] = (byte)(IntPtr.Size == 8 ? 8 : 5);
 
 			int requiredSize = 0;
 			uint value = 0;
