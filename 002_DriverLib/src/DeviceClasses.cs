@@ -127,9 +127,8 @@ namespace DriverLib
 			{
 				// Shorten the array.
 				Guid[] ret = new Guid[guidCount];
-				// CopyTo copies the whole source array, so it throws when the source is longer
-				// than ret, which is always the case here.
-				guids.CopyTo( ret, 0 );
+				// Copy only the first guidCount entries into ret.
+				Array.Copy( guids, ret, (int)guidCount );
 				return ret;
 			}
 
