@@ -139,15 +139,22 @@ namespace DriverLib
 		}
 
 		/// <summary>
-		/// This "new" method hides Stream.Dispose; Close and using blocks on Stream do not reach
-		/// it, and the handle field is not reset after closing.
+		/// This "new" method hides Stream.Dispose; Close and using blocks on Stream reach
+		/// it through Dispose(bool), and the handle field is reset after closing.
 		/// </summary>
 		public new void Dispose()
 		{
 			if (handle != IntPtr.Zero)
 			{
 				WinAPI.CloseHandle( handle );
+				handle = IntPtr.Zero;
 			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			Dispose();
+			base.Dispose(disposing);
 		}
 	
 	}
