@@ -6,6 +6,7 @@ namespace DriverLib
 	/// <summary>
 	/// HID device attributes, as filled in by HidD_GetAttributes.
 	/// </summary>
+	[StructLayout(LayoutKind.Sequential)]
 	public class HIDD_ATTRIBUTES
 	{
 		/// <summary>
@@ -50,18 +51,17 @@ namespace DriverLib
 			);
 
 		/// <summary>
-		/// The out pointer is declared as a plain int, so no address is passed and the preparsed
-		/// data handle is not returned.
+		/// The out pointer receives the preparsed data handle.
 		/// </summary>
 		[DllImport("hid.dll", EntryPoint="HidD_GetPreparsedData")]
 		public static extern bool HidD_GetPreparsedData(
 			IntPtr hidDeviceObject, // in HANDLE
-			int ppreparsedData // out PHIDP_PREPARSED_DATA
+			out IntPtr ppreparsedData // out PHIDP_PREPARSED_DATA
 			);
 		
 		[DllImport("hid.dll", EntryPoint="HidD_FreePreparsedData")]
 		public static extern bool HidD_FreePreparsedData(
-			int preparsedData // in PHIDP_PREPARSED_DATA
+			IntPtr preparsedData // in PHIDP_PREPARSED_DATA
 			);
 
 		[DllImport("hid.dll", EntryPoint="HidD_FlushQueue")]
