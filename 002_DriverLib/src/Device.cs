@@ -25,7 +25,7 @@ namespace DriverLib
 
 		#region Win32 system API
 
-		[DllImport("Kernel32.dll", EntryPoint="CreateFileA")] protected static extern
+		[DllImport("Kernel32.dll", EntryPoint="CreateFileA", SetLastError=true)] protected static extern
 		IntPtr CreateFileA( [MarshalAs(UnmanagedType.LPStr)] string lpFileName, 
 					   uint dwDesiredAccess,
 					   uint dwShareMode,

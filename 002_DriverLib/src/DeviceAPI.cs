@@ -78,15 +78,15 @@ namespace DriverLib
 		/// These return a Win32 BOOL as uint; zero means failure, which WinAPI.Check(uint) turns
 		/// into a GetLastError lookup.
 		/// </summary>
-		[DllImport("SetupApi.dll", EntryPoint="SetupDiClassNameFromGuid")] public static extern uint
+		[DllImport("SetupApi.dll", EntryPoint="SetupDiClassNameFromGuid", SetLastError=true)] public static extern uint
 		SetupDiClassNameFromGuid( ref Guid classGuid, [MarshalAs(UnmanagedType.LPStr)] StringBuilder className,
 			int classNameSize, ref int requiredSize );
 
-		[DllImport("SetupApi.dll", EntryPoint="SetupDiClassGuidsFromName")] public static extern uint
+		[DllImport("SetupApi.dll", EntryPoint="SetupDiClassGuidsFromName", SetLastError=true)] public static extern uint
 		SetupDiClassGuidsFromName( [MarshalAs(UnmanagedType.LPStr)] StringBuilder ClassName,
 			Guid[] ClassGuidList, uint ClassGuidListSize, out uint RequiredSize );
 		
-		[DllImport("SetupApi.dll", EntryPoint="SetupDiGetClassDescription")] public static extern uint 
+		[DllImport("SetupApi.dll", EntryPoint="SetupDiGetClassDescription", SetLastError=true)] public static extern uint 
 		SetupDiGetClassDescription( ref Guid classGuid, [MarshalAs(UnmanagedType.LPStr)] StringBuilder classDescr,
 			int classDescrSize, ref int requiredSize );
 		
@@ -94,7 +94,7 @@ namespace DriverLib
 		/// Returns a device information set handle that must be released with
 		/// SetupDiDestroyDeviceInfoList; INVALID_HANDLE_VALUE means failure.
 		/// </summary>
-		[DllImport("SetupApi.dll", EntryPoint="SetupDiGetClassDevs")] public static extern IntPtr
+		[DllImport("SetupApi.dll", EntryPoint="SetupDiGetClassDevs", SetLastError=true)] public static extern IntPtr
 		SetupDiGetClassDevs( ref Guid ClassGuid, char[] Enumerator, IntPtr hwndParent, uint Flags );
 
 		[DllImport("SetupApi.dll", EntryPoint="SetupDiDestroyDeviceInfoList")] public static extern uint

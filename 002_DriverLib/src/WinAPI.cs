@@ -20,19 +20,21 @@ namespace DriverLib
 		#region Win32 system API
 
 		/// <summary>
-		/// UnmanagedType.Error is not a valid marshalling for a return value;
-		/// Marshal.GetLastWin32Error with SetLastError is the usual way to get the code.
+		/// Returns the last Win32 error code recorded by the SetLastError imports,
+		/// read through Marshal.GetLastWin32Error.
 		/// </summary>
-		[DllImport("Kernel32.dll", EntryPoint="GetLastError")]	[return: MarshalAs(UnmanagedType.Error)]
-		public static extern ErrorCode GetLastError();
+		public static ErrorCode GetLastError()
+		{
+			return (ErrorCode)Marshal.GetLastWin32Error();
+		}
 		
-		[DllImport("Kernel32.dll", EntryPoint="ReadFile")] public static extern unsafe uint
+		[DllImport("Kernel32.dll", EntryPoint="ReadFile", SetLastError=true)] public static extern unsafe uint
 		ReadFile( IntPtr hFile, byte *lpBuffer, uint nNumberOfBytesToRead, uint *lpNumberOfBytesRead, IntPtr lpOverlapped );
 		
-		[DllImport("Kernel32.dll", EntryPoint="WriteFile")] public static extern unsafe uint
+		[DllImport("Kernel32.dll", EntryPoint="WriteFile", SetLastError=true)] public static extern unsafe uint
 		WriteFile( IntPtr hFile, byte *lpBuffer, uint nNumberOfBytesToWrite, uint *lpNumberOfBytesWritten, IntPtr lpOverlapped );
 		
-		[DllImport("Kernel32.dll", EntryPoint="CloseHandle")] public static extern uint
+		[DllImport("Kernel32.dll", EntryPoint="CloseHandle", SetLastError=true)] public static extern uint
 		CloseHandle( IntPtr hObject );
 		
 		#endregion
