@@ -42,7 +42,7 @@ namespace NewSync.Data
 
                     cmd.Parameters.AddWithValue("@ShiftDepartmentId", shiftDepartmentId);
                     cmd.Parameters.AddWithValue("@ContragentDocDate", contragentDocDate);
-                    cmd.Parameters.AddWithValue("@ContragentDocNumber", contragentDocNumber);
+                    cmd.Parameters.AddWithValue("@ContragentDocNumber", (object)contragentDocNumber ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@ParentId", parentId);
 
                     Util.AddStringParametr(cmd, note, "@Note");
