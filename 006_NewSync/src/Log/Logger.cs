@@ -44,6 +44,7 @@ namespace NewSync.Log
         {
             try
             {
+                Directory.CreateDirectory(LogDirectoryPath);
                 using (FileStream fs = new FileStream(LogFilePath, FileMode.OpenOrCreate, FileAccess.Write))
                 {
                     fs.Position = fs.Length;
