@@ -6,8 +6,8 @@ namespace NewSync.Utils
 {
     public class Validator
     {
-        public static Regex Drop = new Regex(@"\sdrop\s", RegexOptions.IgnoreCase | RegexOptions.Multiline);
-        public static Regex Delete = new Regex(@"\sdelete\s", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+        public static Regex Drop = new Regex(@"(^|\s)drop\s", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+        public static Regex Delete = new Regex(@"(^|\s)delete\s", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
         public static bool IsDrop(String line)
         {
