@@ -142,14 +142,16 @@ namespace GarlaTo.Data
                     comm.Parameters.AddWithValue("@MW", mW);
                     conn.Open();
                     // The affected row count is not checked, so deleting a row that no longer
-                    // matches passes silently, as do all errors.
+                    // matches passes silently; errors are passed on to the caller.
                     int rowCount = comm.ExecuteNonQuery();
                 }
                 catch (SqlException)
                 {
+                    throw;
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
         }
