@@ -194,6 +194,28 @@ VALUES (@p0, @p1, @p2, 9, 50)", other.Supplier, link, other.Goods);
         }
 
         [Fact]
+        public void RecalculatingOverAPeriodWithoutSalesLeavesTheGoodsWithoutANeed()
+        {
+            using (FirstForm main = new FirstForm())
+            {
+                Order order = NewOrder(main);
+                waybillsData ds = Field<waybillsData>(order, "waybillsData");
+                Field<ToolStripComboBox>(order, "toolStripComboBoxDepartment").ComboBox.SelectedValue = department;
+                ToolStripButton calculate = Field<ToolStripButton>(order, "toolStripButtonCalcOrder");
+
+                Accept<CalcOrder>(calculate.PerformClick, calc => { });
+                Assert.False(ds.OrderM.Single(m => m.Id == data.Goods).IsNeedQnttyNull());
+                // a month two years back, when the department sold nothing
+                Accept<CalcOrder>(calculate.PerformClick, calc =>
+                {
+                    calc.PeriodBegin = DateTime.Today.AddYears(-2);
+                    calc.PeriodEnd = DateTime.Today.AddYears(-2).AddMonths(1);
+                });
+                Assert.True(ds.OrderM.Single(m => m.Id == data.Goods).IsNeedQnttyNull());
+            }
+        }
+
+        [Fact]
         public void FilterKeepsTheGoodsOfTheChosenSupplier()
         {
             OtherGoods(102);

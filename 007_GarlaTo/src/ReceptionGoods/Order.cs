@@ -231,44 +231,58 @@ namespace GarlaTo.ReceptionGoods
                 BindingManagerBase bindingOrderM =
                     BindingContext[requisitionsRow];
                 if (bindingOrderM != null) bindingOrderM.SuspendBinding();
-
-                departmentsTableAdapter.Fill(waybillsData.Departments);
-
-                if (bindingOrderM != null) bindingOrderM.ResumeBinding();
+                try
+                {
+                    departmentsTableAdapter.Fill(waybillsData.Departments);
+                }
+                finally
+                {
+                    if (bindingOrderM != null) bindingOrderM.ResumeBinding();
+                }
 
                 // Constraints are off while the related tables are filled one after another.
                 // Switching them back on checks all rows at once.
                 waybillsData.EnforceConstraints = false;
+                try
+                {
+                    // при вычислении RestQntty используется OrderQntty, если не сбросить OrderQntty
+                    // то расчёт будет неправильным - для дочек значения будут вычислены от исходной
+                    // потребности, а не от более актуальной. При отключении дочерних значение стало
+                    // отображаться корректно.
+                    string saveRestQnttyExpression = waybillsData.OrderM.RestQnttyColumn.Expression;
+                    string saveOrderQnttyExpression = waybillsData.OrderM.OrderQnttyColumn.Expression;
+                    string saveOrderSumExpression = waybillsData.OrderM.OrderSumColumn.Expression;
+                    string saveChildrenCountExpression = waybillsData.OrderM.ChildrenCountColumn.Expression;
 
-                // при вычислении RestQntty используется OrderQntty, если не сбросить OrderQntty
-                // то расчёт будет неправильным - для дочек значения будут вычислены от исходной
-                // потребности, а не от более актуальной. При отключении дочерних значение стало
-                // отображаться корректно.
-                string saveRestQnttyExpression = waybillsData.OrderM.RestQnttyColumn.Expression;
-                string saveOrderQnttyExpression = waybillsData.OrderM.OrderQnttyColumn.Expression;
-                string saveOrderSumExpression = waybillsData.OrderM.OrderSumColumn.Expression;
-                string saveChildrenCountExpression = waybillsData.OrderM.ChildrenCountColumn.Expression;
+                    waybillsData.OrderM.RestQnttyColumn.Expression = null;
+                    waybillsData.OrderM.OrderQnttyColumn.Expression = null;
+                    waybillsData.OrderM.OrderSumColumn.Expression = null;
+                    waybillsData.OrderM.ChildrenCountColumn.Expression = null;
+                    try
+                    {
+                        orderMTableAdapter.Fill(waybillsData.OrderM);
+                    }
+                    finally
+                    {
+                        waybillsData.OrderM.RestQnttyColumn.Expression = saveRestQnttyExpression;
+                        waybillsData.OrderM.OrderQnttyColumn.Expression = saveOrderQnttyExpression;
+                        waybillsData.OrderM.OrderSumColumn.Expression = saveOrderSumExpression;
+                        waybillsData.OrderM.ChildrenCountColumn.Expression = saveChildrenCountExpression;
+                    }
 
-                waybillsData.OrderM.RestQnttyColumn.Expression = null;
-                waybillsData.OrderM.OrderQnttyColumn.Expression = null;
-                waybillsData.OrderM.OrderSumColumn.Expression = null;
-                waybillsData.OrderM.ChildrenCountColumn.Expression = null;
-                orderMTableAdapter.Fill(waybillsData.OrderM);
-                waybillsData.OrderM.RestQnttyColumn.Expression = saveRestQnttyExpression;
-                waybillsData.OrderM.OrderQnttyColumn.Expression = saveOrderQnttyExpression;
-                waybillsData.OrderM.OrderSumColumn.Expression = saveOrderSumExpression;
-                waybillsData.OrderM.ChildrenCountColumn.Expression = saveChildrenCountExpression;
+                    orderRTableAdapter.Fill(waybillsData.OrderR);
 
-                orderRTableAdapter.Fill(waybillsData.OrderR);
+                    // Only OrderS, Orders and OrderLines are limited to the requisition. With no
+                    // requisition loaded, the id is 0.
+                    orderSTableAdapter.Fill(waybillsData.OrderS, requisitionId);
 
-                // Only OrderS, Orders and OrderLines are limited to the requisition. With no
-                // requisition loaded, the id is 0.
-                orderSTableAdapter.Fill(waybillsData.OrderS, requisitionId);
-
-                _ordersTableAdapter.Fill(waybillsData.Orders, requisitionId);
-                orderLinesTableAdapter.Fill(waybillsData.OrderLines, requisitionId);
-
-                waybillsData.EnforceConstraints = true;
+                    _ordersTableAdapter.Fill(waybillsData.Orders, requisitionId);
+                    orderLinesTableAdapter.Fill(waybillsData.OrderLines, requisitionId);
+                }
+                finally
+                {
+                    waybillsData.EnforceConstraints = true;
+                }
 
                 // The filter is re-applied after every refresh so SupplierIndicator and the OrderR
                 // department expression cover the new rows.
@@ -438,9 +452,10 @@ namespace GarlaTo.ReceptionGoods
                 OrderCalculated = false;
                 try
                 {
-                    // The plain adapter does not clear OrderDetail, so rows from earlier runs stay
-                    // in it. The lookup below keys on departmentId to pick only the current
+                    // The plain adapter does not clear OrderDetail, so it is cleared here first.
+                    // The lookup below keys on departmentId to pick only the current
                     // department's figures.
+                    waybillsData.OrderDetail.Clear();
                     calcOrderDataAdapter.Fill(waybillsData.OrderDetail);
                     // This must run before the loop below, because the setter wipes NeedQntty.
                     // Swapping the two steps would erase the needs just calculated.
