@@ -27,7 +27,7 @@ namespace RalteTro.Orders
             @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0}
                ;Extended Properties=dBASE IV;User ID=Admin;Password=";
 
-        private string _odbcConnectionStringTemplate = @"Driver={Microsoft dBASE Driver (*.dbf)};DriverID=277;Dbq={0};";
+        private string _odbcConnectionStringTemplate = @"Driver={{Microsoft dBASE Driver (*.dbf)}};DriverID=277;Dbq={0};";
 
         /// <summary>
         /// Invariant culture keeps decimal points as dots in SQL text.

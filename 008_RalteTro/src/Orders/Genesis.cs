@@ -129,7 +129,7 @@ namespace RalteTro.Orders
             }
         }
 
-        private string _odbcConnectionStringTemplate = @"Driver={Microsoft dBASE Driver (*.dbf)};DriverID=277;Dbq={0};";
+        private string _odbcConnectionStringTemplate = @"Driver={{Microsoft dBASE Driver (*.dbf)}};DriverID=277;Dbq={0};";
         public string OdbcConnectionString
         {
             get
