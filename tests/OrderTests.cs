@@ -289,11 +289,11 @@ VALUES (@p0, @p1, @p2, 9, 50)", other.Supplier, link, other.Goods);
         }
 
         [Fact]
-        public void LoadsKatrenAndTaltaliaPricesMatchingKnownCodes()
+        public void LoadsKatrenTaltaliaAndAHoldingPricesMatchingKnownCodes()
         {
-            int katren = Supplier(), taltalia = Supplier();
+            int katren = Supplier(), taltalia = Supplier(), aHolding = Supplier();
             int code = new Random().Next(100000, 1000000);
-            foreach (int supplier in new[] { katren, taltalia })
+            foreach (int supplier in new[] { katren, taltalia, aHolding })
                 data.Insert(@"INSERT INTO CA.GoodsVsContragents (GoodsId, ContragentId, GoodsCode, GoodsName)
 VALUES (@p0, @p1, @p2, N'Анальгин 0,5 N10')", data.Goods, supplier, code);
             string katrenFile = Path.Combine(Folder("katren"), "price.txt"), taltaliaFolder = Folder("taltalia");
@@ -302,6 +302,10 @@ VALUES (@p0, @p1, @p2, N'Анальгин 0,5 N10')", data.Goods, supplier, code
             File.WriteAllText(Path.Combine(taltaliaFolder, "price.sst"), "[Header]\r\nКод;Наименование;Производитель;;Остаток;Цена;Годен до\r\n[Body]\r\n"
                 + code + ";Анальгин 0,5 N10;Фармстандарт;;30;11.20;2028-06-01\r\n" + (code + 2) + ";Цитрамон N10;Дальхимфарм;;8;25.00;2028-01-01\r\n",
                 System.Text.Encoding.GetEncoding(1251));
+            // the register price keeps its kopecks
+            string aHoldingFile = Path.Combine(Folder("aholding"), "price.csv");
+            File.WriteAllText(aHoldingFile, "Код;Наименование;Производитель;;Остаток;Цена;Цена реестра;;Годен до;\r\n"
+                + code + ";Анальгин 0,5 N10;Фармстандарт;;25;11.80;10.55;;2028-06-01;\r\n", System.Text.Encoding.GetEncoding(1251));
             WithSuppliers(() =>
             {
                 using (FirstForm main = new FirstForm())
@@ -311,10 +315,12 @@ VALUES (@p0, @p1, @p2, N'Анальгин 0,5 N10')", data.Goods, supplier, code
                 }
             },
             new GarlaTo.Util.OrderInfo { Note = "2", PriceType = GarlaTo.Util.PriceType.KATREN, ContragentId = katren, PricePath = katrenFile },
-            new GarlaTo.Util.OrderInfo { Note = "2", PriceType = GarlaTo.Util.PriceType.TALTALIA, ContragentId = taltalia, PricePath = taltaliaFolder });
+            new GarlaTo.Util.OrderInfo { Note = "2", PriceType = GarlaTo.Util.PriceType.TALTALIA, ContragentId = taltalia, PricePath = taltaliaFolder },
+            new GarlaTo.Util.OrderInfo { Note = "2", PriceType = GarlaTo.Util.PriceType.A_HOLDING, ContragentId = aHolding, PricePath = aHoldingFile });
 
             Assert.Equal(11.50m, database.Scalar(@"SELECT Price FROM PR.PriceLinesParsed WHERE ContragentId = @p0 AND GoodsId = @p1 AND Note = '7'", katren, data.Goods));
             Assert.Equal(11.20m, database.Scalar(@"SELECT Price FROM PR.PriceLinesParsed WHERE ContragentId = @p0 AND GoodsId = @p1 AND Qntty = 30", taltalia, data.Goods));
+            Assert.Equal(10.55m, database.Scalar(@"SELECT ReestrPrice FROM PR.PriceLinesParsed WHERE ContragentId = @p0 AND GoodsId = @p1 AND Price = 11.80", aHolding, data.Goods));
             Assert.Equal("Аспирин 0,5 N20", database.Scalar("SELECT GoodsName FROM PR.PriceLinesNOTParsed WHERE ContragentId = @p0 AND GoodsCode = @p1", katren, code + 1));
             Assert.Equal("Цитрамон N10", database.Scalar("SELECT GoodsName FROM PR.PriceLinesNOTParsed WHERE ContragentId = @p0 AND GoodsCode = @p1", taltalia, code + 2));
         }

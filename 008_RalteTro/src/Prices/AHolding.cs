@@ -96,11 +96,10 @@ namespace RalteTro.Prices
                 else
                     throw new Exception("Нет цены");
 
-                // The register price is optional and is rounded to a whole number, with midpoints
-                // going to even: 10.5 becomes 10 and 11.5 becomes 12.
+                // The register price is optional and is kept with its fractional part.
                 str = parsedLine[REESTR_PRICE];
                 if (decimal.TryParse(str, NumberStyles.Number, ci, out d))
-                    item.ReestrPrice = Convert.ToInt32(d);
+                    item.ReestrPrice = d;
 
                 str = parsedLine[READY_BEFORE];
                 DateTime dt;
