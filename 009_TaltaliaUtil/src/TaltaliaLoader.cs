@@ -16,6 +16,7 @@ namespace TaltaliaUtil
     System.Text.Encoding w1251 = System.Text.Encoding.GetEncoding ("windows-1251");
     CultureInfo cultureInfo = CultureInfo.InvariantCulture;
     DateTime nullDate = new DateTime (1900, 1, 1);
+    bool loadFailed;
 
     public TaltaliaLoader ()
     {
@@ -24,10 +25,11 @@ namespace TaltaliaUtil
 
     public override bool Load ()
     {
-      // Always returns true: read and parse errors are caught and shown in message boxes, so the
-      // caller cannot tell they happened. Only a missing DataFilePath is thrown on to the caller.
+      // Returns false if the file could not be read or its format was wrong; these errors are
+      // also shown in message boxes. Only a missing DataFilePath is thrown on to the caller.
+      loadFailed = false;
       InternalLoad ();
-      return true;
+      return !loadFailed;
     }
 
     public override string ConnectionString { get { throw new NotSupportedException (); } set { throw new NotSupportedException (); } }
@@ -54,10 +56,12 @@ namespace TaltaliaUtil
       }
       catch (IOException ex)
       {
+        loadFailed = true;
         System.Windows.Forms.MessageBox.Show("Ошибка в InternalLoad\n" + ex.Message);
       }
       catch (Exception ex)
       {
+        loadFailed = true;
         System.Windows.Forms.MessageBox.Show("Ошибка в InternalLoad\n" + ex.Message);
       }
     }
@@ -111,6 +115,7 @@ namespace TaltaliaUtil
       }
       catch (Exception)
       {
+        loadFailed = true;
         System.Windows.Forms.MessageBox.Show("Ошибка в Parse");
       }
     }

@@ -622,8 +622,8 @@ NACIMP, NACOPT from " + tableName;
 		}
 
 		/// <summary>
-		/// Uses TaltaliaLoader for the distributor's own format. A header number that is not numeric
-		/// aborts the whole import.
+		/// Uses TaltaliaLoader for the distributor's own format. A file the loader cannot read, or a
+		/// header number that is not numeric, aborts the whole import.
 		/// </summary>
 		public static MoronDataTable GetTaltaliaData(string path, string tableName)
 		{
@@ -631,7 +631,8 @@ NACIMP, NACOPT from " + tableName;
             TaltaliaUtil.TaltaliaLoader loader = new TaltaliaLoader();
 
             loader.DataFilePath = path + "/" + tableName;
-            loader.Load();
+            if (!loader.Load())
+                throw new DIException("Не удалось импортировать накладную");
             
             NkldHeader header = loader.Nkld.Header;
             double numNak;
