@@ -140,6 +140,16 @@ VALUES (@p0, @p1, @p2, @p3, 15.00, @p4, 7)", invoice, inputLine, goods, departme
             Assert.Equal("N" + mark, prices.Info[0].DocNum);
             Assert.Equal(9.50m, prices.Data[0].ReestPrice);
             Assert.Equal(10, prices.Data[0].Qntty);
+
+            // a move dated the day after the period's last day (the end date the dialog passes) is
+            // in none of the turnover's columns: what came in and went out still makes up the end rest
+            int party = (int)database.Scalar("SELECT Id FROM CD.Parties WHERE BarCode = @p0", mark);
+            int late = Insert("INSERT INTO CA.Documents (DocTypeId, DocNumber, DocDate, DepartmentId) VALUES (2, @p0, @p1, @p2)", "П" + mark, day.AddDays(6), department);
+            Insert("INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum) VALUES (@p0, @p1, 5, 75.00)", late, party);
+            var turnoverBook = new global::Reports.TurnoverBook.DataSet();
+            global::Reports.TurnoverBook.DataLoader.GetData(turnoverBook.Data, cs, "AND dd.DepartmentId = " + department, day, day.AddDays(6));
+            Assert.Equal(new object[] { 0, 10, 3, 7 },
+                new[] { "StartRest", "IncomeCount", "ExpenceCount", "EndRest" }.Select(c => turnoverBook.Data.Rows.Cast<DataRow>().Single()[c]));
         }
     }
 }

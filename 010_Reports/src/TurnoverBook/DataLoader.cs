@@ -40,7 +40,7 @@ as StartRest,
 
 (select isnull(sum(Qntty),0) from dbo.vwGoodsTransfer where 
 dbo.vwGoodsTransfer.PartyId = CD.Parties.Id and 
-dbo.vwGoodsTransfer.DocDate BETWEEN @DateF AND @DateT and Qntty>0) 
+dbo.vwGoodsTransfer.DocDate >= @DateF AND dbo.vwGoodsTransfer.DocDate < @DateT and Qntty>0) 
 as IncomeCount,
 
 (select isnull(sum(Qntty),0) *-1 from dbo.vwGoodsTransfer as gt
@@ -88,9 +88,11 @@ where dd.DocDate < @DateT" + Environment.NewLine + DepList + Environment.NewLine
             }
             catch (SqlException)
             {
+                throw;
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
