@@ -87,7 +87,7 @@ namespace GarlaTo.Util
                             case TypeCode.Int16: values[i] = reader.ReadInt16(); break;
                             case TypeCode.Int32: values[i] = reader.ReadInt32(); break;
                             case TypeCode.Int64: values[i] = reader.ReadInt64(); break;
-                            case TypeCode.Object: values[i] = new BinaryFormatter().Deserialize(reader.BaseStream); break;
+                            case TypeCode.Object: values[i] = new BinaryFormatter { Binder = new Sync.Download.ObjectColumnBinder() }.Deserialize(reader.BaseStream); break;
                             case TypeCode.Single: values[i] = reader.ReadSingle(); break;
                             case TypeCode.String: values[i] = reader.ReadString(); break;
                         }

@@ -4,6 +4,8 @@ using System.IO;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;
@@ -29,6 +31,19 @@ namespace GarlaTo.Sync
         private static DateTime         date2           = default(DateTime);
 
         public delegate void SyncInfoLoaded();
+
+        internal sealed class ObjectColumnBinder : SerializationBinder
+        {
+            private static readonly Type[] allowedTypes = { typeof(byte[]), typeof(Guid), typeof(TimeSpan), typeof(DateTimeOffset) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                string shortName = new AssemblyName(assemblyName).Name;
+                foreach (Type allowed in allowedTypes)
+                    if (allowed.FullName == typeName && allowed.Assembly.GetName().Name == shortName) return allowed;
+                throw new SerializationException(typeName);
+            }
+        }
 
         public static SyncInfo SyncInfo
         {
@@ -57,6 +72,7 @@ namespace GarlaTo.Sync
             sqlCommand.Connection = sqlConnection;
             sqlCommand.CommandTimeout = 0;
             sqlCommand.CommandType = CommandType.Text;
+            binaryFormatter.Binder = new ObjectColumnBinder();
         }
 
         private static bool UpdateState(State state)
