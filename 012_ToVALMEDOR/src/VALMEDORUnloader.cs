@@ -190,10 +190,12 @@ VALUES (?,?,?,?,?)";
             catch (System.IO.IOException ex)
             {
                 ex.ToString();
+                throw;
             }
             catch (Exception ex)
             {
                 ex.ToString();
+                throw;
             }
         }
 
