@@ -164,7 +164,7 @@ GO
 -- document headers of every kind; ParentId links a document to the one it was made from
 -- (order -> requisition, shift-out -> invoice); ShiftDepartmentId is the other department of an
 -- internal transfer or requisition; ContragentId 0 = the pharmacy itself; WaybillFile is the
--- supplier's waybill file a supplier invoice was taken in from (001 ReceptionGoods/WaybillsImportList)
+-- supplier's waybill file a supplier invoice was taken in from (ReceptionGoods/WaybillsImportList)
 CREATE TABLE [CA].[Documents] (
     [Id] int IDENTITY(1,1) NOT NULL,
     [DocTypeId] int NOT NULL,
@@ -391,7 +391,7 @@ CREATE TABLE [PR].[PriceLinesNOTParsed] (
     CONSTRAINT PK_PriceLinesNOTParsed PRIMARY KEY CLUSTERED (Id)
 )
 GO
--- rows deleted at a branch, sent to the office by the exchange (011 Upload)
+-- rows deleted at a branch, sent to the office by the exchange (Sync/Upload.cs)
 CREATE TABLE [PR].[DeleteLog] (
     [Id] int IDENTITY(1,1) NOT NULL,
     [SchemaName] varchar(50) NOT NULL,
@@ -402,13 +402,13 @@ CREATE TABLE [PR].[DeleteLog] (
     CONSTRAINT PK_DeleteLog PRIMARY KEY CLUSTERED (Id)
 )
 GO
--- references between the dictionaries: the exchange (011 Sync/Upload.cs) writes the tables in
+-- references between the dictionaries: the exchange (Sync/Upload.cs) writes the tables in
 -- their order
 ALTER TABLE [CA].[Assortment] ADD CONSTRAINT FK_Assortment_Catalog FOREIGN KEY (CatalogId) REFERENCES [CO].[Catalog] (Id)
 GO
 ALTER TABLE [CA].[Goods] ADD CONSTRAINT FK_Goods_Assortment FOREIGN KEY (AssortmentId) REFERENCES [CA].[Assortment] (Id)
 GO
--- reasons of write-off and repricing lines (001 Stock/RepriceLine, WriteOffLine)
+-- reasons of write-off and repricing lines (Stock/RepriceLine, WriteOffLine)
 CREATE TABLE [CO].[RepriceWriteoffReason] (
     [Id] int IDENTITY(1,1) NOT NULL,
     [Name] nvarchar(100) NOT NULL,
@@ -434,7 +434,7 @@ CREATE TABLE [CA].[RepriceWriteoffLines] (
 )
 GO
 
--- Export to 1C (003 Export_1C): the chart of accounts (a tree over ParentId), the subconto types
+-- Export to 1C (Export_1C): the chart of accounts (a tree over ParentId), the subconto types
 -- and the posting types with a debit and a credit account of five subconto types each. Ids 0 and
 -- 1 of the accounts and subconto types are the "empty" rows (040_reference.sql).
 CREATE TABLE [CO].[LedgerAccounts] (

@@ -3,7 +3,7 @@
 -- undoes the whole transaction, so that no stock moves half-way.
 
 -- Deletes an outgoing transfer (document type 4) that nobody has changed since it was read
--- (001 Data/ShiftOut.cs): its lines give their quantities back to their batches.
+-- (Data/ShiftOut.cs): its lines give their quantities back to their batches.
 CREATE PROCEDURE dbo.ShiftOutDocDelete
     @Original_Id int,
     @Original_MD datetime
@@ -25,7 +25,7 @@ DELETE FROM CA.GoodsDocLines WHERE DocId = @Original_Id
 DELETE FROM CA.Documents WHERE Id = @Original_Id
 COMMIT
 GO
--- Closes an open shift of a fiscal register (001 Sales/CloseCash.cs, the CashRegisterClose
+-- Closes an open shift of a fiscal register (Sales/CloseCash.cs, the CashRegisterClose
 -- adapter): @DocState comes back 1 when the shift was closed now, 0 when it was not open.
 CREATE PROCEDURE dbo.CashRegisterShiftClose
     @Id int,
@@ -40,7 +40,7 @@ WHERE Id = @Id AND CloseDate IS NULL
 SET @DocState = @@ROWCOUNT
 GO
 -- Writes a new stock document of type @DocTypeId (9 write-off, 10 repricing) with the next
--- number of its type (001 Stock/WriteOff, Reprice through their list's adapter).
+-- number of its type (Stock/WriteOff, Reprice through their list's adapter).
 CREATE PROCEDURE dbo.StockDocInsert
     @DocTypeId int,
     @DocDate datetime,
@@ -219,7 +219,7 @@ DELETE FROM CD.Parties WHERE Id = @NewPartyId
 COMMIT
 GO
 -- Supplier invoices (document type 2) taken in from supplier files or entered by hand
--- (001 Data/Nkld.cs, ReceptionGoods/WaybillsImportList.cs, AddRowWithInnerGoods.cs).
+-- (Data/Nkld.cs, ReceptionGoods/WaybillsImportList.cs, AddRowWithInnerGoods.cs).
 
 -- Writes the header of a supplier invoice into this database's department; a header without a
 -- number is numbered by its Id. Returns the header written.
@@ -394,7 +394,7 @@ WHERE DocId = @DocId AND PartyId IN (SELECT Id FROM CD.Parties WHERE InputLineId
 COMMIT
 SELECT @Id AS Id
 GO
--- Adds a goods item of an assortment item (001 Data/Goods.cs NewGood): returns its row (Id, MD).
+-- Adds a goods item of an assortment item (Data/Goods.cs NewGood): returns its row (Id, MD).
 CREATE PROCEDURE dbo.GoodsInsert
     @AssortmentId int,
     @ManufacturerId int,
@@ -417,7 +417,7 @@ VALUES (@AssortmentId, @ManufacturerId, @CountryId, @WholesalePack, @RetailPack,
     @ManufactureBarCode, @FixedPrice, @DefekturaAggregate, @Note, @MD, @MW)
 SELECT Id, MD FROM CA.Goods WHERE Id = SCOPE_IDENTITY()
 GO
--- Changes a goods item that nobody has changed since it was read (001 Data/Goods.cs GoodsModifi):
+-- Changes a goods item that nobody has changed since it was read (Data/Goods.cs GoodsModifi):
 -- returns its row (Id, MD).
 CREATE PROCEDURE dbo.GoodsUpdate
     @AssortmentId int,
@@ -452,7 +452,7 @@ END
 SELECT Id, MD FROM CA.Goods WHERE Id = @Original_Id
 GO
 -- Deletes a goods item that nobody has changed since it was read and that no batch or supplier
--- invoice line holds (001 Data/Goods.cs GoodsDelete); the caller reads the count of rows deleted.
+-- invoice line holds (Data/Goods.cs GoodsDelete); the caller reads the count of rows deleted.
 CREATE PROCEDURE dbo.GoodsDelete
     @Original_Id int,
     @Original_MD datetime,
@@ -467,7 +467,7 @@ END
 DELETE FROM CA.Goods WHERE Id = @Original_Id AND MD = @Original_MD
 GO
 -- A new requisition (document type 13) of today for a department, numbered after the last one
--- (007 ReceptionGoods/Orders.cs, the Requisitions adapter); its Id comes back as a result.
+-- (ReceptionGoods/Orders.cs, the Requisitions adapter); its Id comes back as a result.
 CREATE PROCEDURE dbo.RequisitionInsert
     @ShiftDepartmentId int,
     @Note varchar(250) = NULL,
@@ -500,7 +500,7 @@ DELETE FROM CA.Documents WHERE ParentId = @Original_Id AND DocTypeId = 11
 DELETE FROM CA.Documents WHERE Id = @Original_Id
 COMMIT
 GO
--- The needs of a department's goods for a purchase order (007 ReceptionGoods/Order.cs with the
+-- The needs of a department's goods for a purchase order (ReceptionGoods/Order.cs with the
 -- parameters of CalcOrder), one row per goods item sold in the period:
 -- * the department's sales (receipts, type 3) of the period are summed per day; with
 --   @WithAggregate the goods marked DefekturaAggregate are counted together with the others of
@@ -635,7 +635,7 @@ FROM #Need AS n
 ORDER BY v.FullName
 GO
 -- Writes a cash receipt (document type 3) of an open register shift, in the department of the
--- register (001 Data/Cash.cs); returns its Id and MD. The first letter of @СashlessPayment is the
+-- register (Data/Cash.cs); returns its Id and MD. The first letter of @СashlessPayment is the
 -- Cyrillic С, as the program sends it.
 CREATE PROCEDURE dbo.CashRegisterDocInsert
     @DocDate smalldatetime,
@@ -660,7 +660,7 @@ BEGIN
 END
 SELECT Id, MD FROM CA.Documents WHERE Id = SCOPE_IDENTITY()
 GO
--- Writes a line of a cash receipt (001 Data/Cash.cs) and writes its quantity off the batch; the
+-- Writes a line of a cash receipt (Data/Cash.cs) and writes its quantity off the batch; the
 -- line goes out of stock, so Qntty and RetailSum are stored negative. Returns the line's Id.
 CREATE PROCEDURE dbo.CashRegisterLinesInsert
     @DocId int,
@@ -683,7 +683,7 @@ UPDATE CD.Parties SET RestQntty = RestQntty - @Qntty, MD = GETDATE(), MW = @MW W
 COMMIT
 SELECT @Id AS Id
 GO
--- Deletes a cash receipt that nobody has changed since it was written (001 Data/Cash.cs
+-- Deletes a cash receipt that nobody has changed since it was written (Data/Cash.cs
 -- Rollback): its lines give their quantities back to their batches.
 CREATE PROCEDURE dbo.CashRegisterDocDelete
     @Original_Id int,
@@ -707,7 +707,7 @@ DELETE FROM CA.Documents WHERE Id = @Original_Id
 COMMIT
 GO
 -- Splits one unit of a batch whose goods may be unpacked into the goods of its child pack
--- (001 Stock/CashDisgather.cs, Stock/Disgather.cs): a pack split document (type 12) takes the
+-- (Stock/CashDisgather.cs, Stock/Disgather.cs): a pack split document (type 12) takes the
 -- unit out of the batch and brings in two new batches of @GoodsId, @Qntty1 at @RetailPrice1 and
 -- @Qntty2 at @RetailPrice2, each with a barcode of its own ('2' and its Id); @NewId is the document.
 CREATE PROCEDURE dbo.DisgatherGoodsInsert
@@ -752,7 +752,7 @@ INSERT INTO CA.GoodsDocLines (DocId, PartyId, Qntty, RetailSum, MD, MW)
 SELECT @NewId, Id, RestQntty, RestQntty * RetailPrice, GETDATE(), @MW FROM CD.Parties WHERE DocId = @NewId
 COMMIT
 GO
--- Returns to suppliers (document type 8; 001 ReceptionGoods/SupplierReturns, SupplierReturn):
+-- Returns to suppliers (document type 8; ReceptionGoods/SupplierReturns, SupplierReturn):
 -- each line takes its quantity off a party received from the supplier (Qntty < 0 in
 -- CA.GoodsDocLines).
 
@@ -881,7 +881,7 @@ UPDATE CD.Parties SET RestQntty = RestQntty - @Qntty, MD = GETDATE(), MW = SUSER
 DELETE FROM CA.GoodsDocLines WHERE Id = @Original_Id
 COMMIT
 GO
--- Puts a supplier's current price list aside before a new one is loaded (008 InDB.ArhivePrice):
+-- Puts a supplier's current price list aside before a new one is loaded (RalteTro InDB.ArhivePrice):
 -- its matched and unmatched lines are no longer offered.
 CREATE PROCEDURE dbo.ArhivePriceFor
     @ContragentId int
@@ -890,7 +890,7 @@ SET NOCOUNT ON
 DELETE FROM PR.PriceLinesParsed WHERE ContragentId = @ContragentId
 DELETE FROM PR.PriceLinesNOTParsed WHERE ContragentId = @ContragentId
 GO
--- One line of a supplier's price list (008 InDB.PriceItemsInsert): a line whose supplier code is
+-- One line of a supplier's price list (RalteTro InDB.PriceItemsInsert): a line whose supplier code is
 -- linked to our goods (CA.GoodsVsContragents) is an offer (PR.PriceLinesParsed, Note the
 -- supplier's own item id), any other waits for its link (PR.PriceLinesNOTParsed).
 CREATE PROCEDURE dbo.PriceLinesInsert
@@ -931,7 +931,7 @@ ELSE
 RETURN 0
 GO
 -- Writes a customer return (document type 15) of the receipt of @ContragentDocNumber and
--- @ContragentDocDate (001 Sales/CustomerReturn.cs); numbered by its Id when @DocNumber is NULL.
+-- @ContragentDocDate (Sales/CustomerReturn.cs); numbered by its Id when @DocNumber is NULL.
 CREATE PROCEDURE dbo.CustomerReturnDocInsert
     @DocDate datetime,
     @DocNumber varchar(20) = NULL,
@@ -1060,7 +1060,7 @@ DELETE FROM CA.GoodsDocLines WHERE Id = @Original_Id
 COMMIT
 SELECT @Original_Id AS Id
 GO
--- Internal transfers (001 Stock/ShiftsOut, ShiftOut, ShiftsIn, ShiftIn; 006 Data/Shifts.cs). An
+-- Internal transfers (Stock/ShiftsOut, ShiftOut, ShiftsIn, ShiftIn; NewSync Data/Shifts.cs). An
 -- outgoing transfer (type 4) takes its lines' quantities off their batches (lines negative); an
 -- incoming one (type 5) brings each line in as an invoice line with a new batch in its department.
 -- ShiftDepartmentId is the department the goods go to; a document without a number is numbered

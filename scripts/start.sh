@@ -5,7 +5,7 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 # the culture the program (and the other department's sync service) is written for: dd.MM.yyyy, decimal comma
 export LANG=ru_RU.UTF-8
-exe=001_GarlaTo/bin/Debug/net48/GarlaTo.exe
+exe=GarlaTo/bin/Debug/net48/GarlaTo.exe
 [ -f "$exe" ] || dotnet build GarlaTo.sln -nologo -v:q
 bash stubs/SqlServer/start.sh
 # another department's sync service (Приход: Передать в отделение)

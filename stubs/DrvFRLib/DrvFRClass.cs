@@ -1,7 +1,7 @@
 // STAND-IN for DrvFRLib, the COM driver "DrvFR" of the Shtrih-M fiscal register (ККМ), a device
 // that these machines lack. It is NOT the driver and talks to no device.
 //
-// It has only the members of DrvFRLib.DrvFRClass that GarlaTo uses (001_GarlaTo/src/Util/
+// It has only the members of DrvFRLib.DrvFRClass that GarlaTo uses (GarlaTo/src/Util/
 // CashRecorder.cs), with the driver's types. As the driver does, every method sets ResultCode and
 // ResultCodeDescription and returns ResultCode, and the status properties (SerialNumber, Date,
 // Time, OpenDocumentNumber, ECRAdvancedMode) are filled by the status queries (and by Connect).

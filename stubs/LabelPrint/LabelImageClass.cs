@@ -1,7 +1,7 @@
 // STAND-IN for LabelPrint, the COM library ("EZ" API) of the BZB barcode label printer, a device
 // that these machines lack. It is NOT the library and talks to no printer.
 //
-// It has only the members of LabelPrint.LabelImageClass that GarlaTo calls (001_GarlaTo/src/Util/
+// It has only the members of LabelPrint.LabelImageClass that GarlaTo calls (GarlaTo/src/Util/
 // StrihWapper.cs). A label is begun, its texts and barcode are drawn into it, and printing appends
 // the label, once per copy, to the text file labels.txt in the program's folder: a line
 // "[label WIDTHxHEIGHT PORT n]" and then one line per drawn item "x,y text" or "x,y |barcode|".

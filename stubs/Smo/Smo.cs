@@ -2,7 +2,7 @@
 // The served package Microsoft.SqlServer.SqlManagementObjects connects through
 // Microsoft.Data.SqlClient, whose .NET Framework build needs its native Windows library
 // (Microsoft.Data.SqlClient.SNI) and so cannot connect under Mono. This stand-in has only the members
-// that 011 Sync calls: a database's tables with their columns, indexes and foreign keys, read from
+// that Sync calls: a database's tables with their columns, indexes and foreign keys, read from
 // SQL Server's catalog views (sys.tables, sys.columns, sys.indexes, sys.foreign_keys,
 // INFORMATION_SCHEMA.COLUMNS) through the program's own SqlConnection.
 using System;

@@ -3,8 +3,8 @@ using System.Data.SqlClient;
 namespace GarlaTo.Data
 {
     /// <summary>
-    /// What the data classes of 007 share: a new connection to the database of the settings and
-    /// the login that writes (MW).
+    /// What GoodsVsContragents and PriceLines share: a new connection to the database of the
+    /// settings and the login that writes (MW).
     /// </summary>
     public static class Common
     {

@@ -7,12 +7,12 @@ namespace GarlaTo.Util
     /// <summary>
     /// Writes a table to a binary stream and reads it back (the transfer files of Stock/ShiftsOut
     /// and Stock/ShiftsIn): the table name, the columns (name, TypeCode, read-only), the row count,
-    /// then each value after its null flag; the layout of the exchange files of 011 Sync.
+    /// then each value after its null flag; the layout of the exchange files of Sync.
     /// </summary>
     public static class DataTable
     {
         /// <summary>
-        /// state: the progress window of a long run (011 Sync); the transfer files pass null.
+        /// state: the progress window of a long run (Sync); the transfer files pass null.
         /// </summary>
         public static void Save(Sync.State state, System.Data.DataTable table, BinaryWriter writer)
         {

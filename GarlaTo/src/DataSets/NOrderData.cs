@@ -4,7 +4,7 @@ using System.Data;
 namespace GarlaTo.DataSets
 {
     /// <summary>
-    /// Typed DataSet "NOrderData": the suppliers' offers of one goods item (007 Data/PriceLines.cs).
+    /// Typed DataSet "NOrderData": the suppliers' offers of one goods item (Data/PriceLines.cs).
     /// </summary>
     public partial class NOrderData : DataSet
     {

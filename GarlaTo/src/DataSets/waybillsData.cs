@@ -809,7 +809,7 @@ namespace GarlaTo.DataSets
     using GarlaTo.DataSets.waybillsDataTableAdapters;
 
     /// <summary>
-    /// The rest of waybillsData for the purchase order (007 ReceptionGoods/Order.cs): the
+    /// The rest of waybillsData for the purchase order (ReceptionGoods/Order.cs): the
     /// constructor, the tables of InitClass and the writing of an order. A requisition is a
     /// document of type 13 in CA.Documents; its orders to suppliers are documents of type 11 whose
     /// ParentId is the requisition, with their lines in CD.ManageDocLines.

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 namespace GarlaTo.DataSets
 {
     /// <summary>
-    /// Typed DataSet "Sync": the departments an exchange file (011 Sync/Upload.cs) names.
+    /// Typed DataSet "Sync": the departments an exchange file (Sync/Upload.cs) names.
     /// </summary>
     public partial class Sync : DataSet
     {
