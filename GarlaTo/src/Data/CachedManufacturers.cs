@@ -2,8 +2,8 @@ using System.Collections.Generic;
 
 namespace GarlaTo.Data
 {
-    public class Test2
-        : Test<DataSets.Dictionary.ManufacturersDataTable>
+    public class CachedManufacturers
+        : CachedTable<DataSets.Dictionary.ManufacturersDataTable>
     {
         public override DataSets.Dictionary.ManufacturersDataTable Data
         {

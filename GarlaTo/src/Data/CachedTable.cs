@@ -8,7 +8,7 @@ namespace GarlaTo.Data
     /// A static field in a generic class exists once for each type T. All subclasses and instances
     /// with the same T share one cached table.
     /// </summary>
-    public abstract class Test<T> where T : DataTable 
+    public abstract class CachedTable<T> where T : DataTable 
     {
         protected static T _data;
         public abstract T Data { get; }
@@ -23,7 +23,7 @@ namespace GarlaTo.Data
         }
     }
 
-    class CertificatedOrg : Test<DataSets.waybillsData.SetificatedOrgDataTable>
+    class CertificatedOrg : CachedTable<DataSets.waybillsData.SetificatedOrgDataTable>
     {
         public override GarlaTo.DataSets.waybillsData.SetificatedOrgDataTable Data
         {
