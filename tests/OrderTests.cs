@@ -216,6 +216,24 @@ VALUES (@p0, @p1, @p2, 9, 50)", other.Supplier, link, other.Goods);
         }
 
         [Fact]
+        public void RefreshingKeepsTheDepartmentOfTheRequisition()
+        {
+            using (FirstForm main = new FirstForm())
+            {
+                Order order = NewOrder(main);
+                ComboBox departments = Field<ToolStripComboBox>(order, "toolStripComboBoxDepartment").ComboBox;
+                departments.SelectedValue = department;
+                Accept<Form>(Field<ToolStripButton>(order, "toolStripButtonSave").PerformClick, f => { });
+                int requisition = Field<waybillsData.RequisitionsRow>(order, "requisitionsRow").Id;
+
+                Accept<Form>(Field<ToolStripButton>(order, "toolStripButtonRefresh").PerformClick, f => { });
+                Assert.Equal(department, departments.SelectedValue);
+                Accept<Form>(order.Close, f => { }, "Заказ изменён. Сохранить изменения?");
+                Assert.Equal(department, database.Scalar("SELECT ShiftDepartmentId FROM CA.Documents WHERE Id = @p0", requisition));
+            }
+        }
+
+        [Fact]
         public void FilterKeepsTheGoodsOfTheChosenSupplier()
         {
             OtherGoods(102);

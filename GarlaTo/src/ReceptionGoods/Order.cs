@@ -227,7 +227,8 @@ namespace GarlaTo.ReceptionGoods
                 int requisitionId = docId;
 
                 // Binding to the requisition row is suspended during the refill, so the combo's
-                // passing selection is not written into ShiftDepartmentId.
+                // passing selection is not written into ShiftDepartmentId. Resuming does not put the
+                // row's values back into the controls under Mono, so they are read again.
                 BindingManagerBase bindingOrderM =
                     BindingContext[requisitionsRow];
                 if (bindingOrderM != null) bindingOrderM.SuspendBinding();
@@ -238,6 +239,7 @@ namespace GarlaTo.ReceptionGoods
                 finally
                 {
                     if (bindingOrderM != null) bindingOrderM.ResumeBinding();
+                    if (bindingOrderM != null) foreach (Binding binding in bindingOrderM.Bindings) binding.ReadValue();
                 }
 
                 // Constraints are off while the related tables are filled one after another.
