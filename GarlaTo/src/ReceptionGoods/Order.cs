@@ -238,8 +238,11 @@ namespace GarlaTo.ReceptionGoods
                 }
                 finally
                 {
-                    if (bindingOrderM != null) bindingOrderM.ResumeBinding();
-                    if (bindingOrderM != null) foreach (Binding binding in bindingOrderM.Bindings) binding.ReadValue();
+                    if (bindingOrderM != null)
+                    {
+                        bindingOrderM.ResumeBinding();
+                        foreach (Binding binding in bindingOrderM.Bindings) binding.ReadValue();
+                    }
                 }
 
                 // Constraints are off while the related tables are filled one after another.
