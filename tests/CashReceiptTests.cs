@@ -184,6 +184,32 @@ WHERE d.DocTypeId = 3 AND l.PartyId IN (@p0, @p1) AND d.CashRegisterShiftId IS N
         }
 
         [Fact]
+        public void DiscountedCashSaleGivesTheChangeFromTheDiscountedSum()
+        {
+            string barcode;
+            Party(data.Goods, 15.00m, 10, out barcode);
+            CashPayInfo info = null;
+            answer = form =>
+            {
+                if (form is CashPaid)
+                {
+                    Field<NumericUpDown>(form, "numericUpDownDiscount").Value = 10;
+                    return Paid((CashPaid)form, 20.00m);
+                }
+                info = form as CashPayInfo ?? info;
+                return DialogResult.OK;
+            };
+
+            Enter("textBoxBarcode", barcode);
+            Click("toolStripButtonClose");
+            Pump(() => info != null);
+
+            // 15.00 less 10 % is 13.50, so 20.00 gives 6.50 back
+            Assert.Equal(13.50m.ToString("N2"), info.textBoxSum.Text);
+            Assert.Equal(6.50m.ToString("N2"), info.textBoxChange.Text);
+        }
+
+        [Fact]
         public void RefusesACashPaymentBelowTheSum()
         {
             string barcode;
@@ -340,6 +366,11 @@ WHERE r.KkmNumber = @p0 AND s.CloseDate IS NULL", Serial);
             Assert.Equal("MessageBoxForm", seen.Last().GetType().Name);
             Assert.Equal(1, lines.Rows[0].Cells["qnttyDataGridViewTextBoxColumn"].Value);
             Assert.Equal(9, Rest(party));
+
+            // two, all it sold: taken, and nothing is left to return on the receipt line
+            lines.Rows[0].Cells["qnttyDataGridViewTextBoxColumn"].Value = 2;
+            Assert.Equal(10, Rest(party));
+            Assert.Equal(0, customerReturn.SearchedGoodsRow.Qntty);
         }
     }
 }

@@ -205,6 +205,13 @@ namespace GarlaTo.Tests
                 }
                 Assert.Equal(1, database.Scalar("SELECT COUNT(*) FROM CA.Documents WHERE ContragentId = @p0", supplier));
                 Assert.Equal("А-77", database.Scalar("SELECT ContragentDocNumber FROM CA.Documents WHERE Id = @p0", invoice));
+
+                // changed by another user since it was shown: refused with a message, the number typed kept
+                database.Scalar("UPDATE CA.Documents SET MD = @p1 WHERE Id = @p0", invoice, DateTime.Now.AddMinutes(1));
+                Field<TextBox>(list, "txbContragentDocNumber").Text = "А-78";
+                Assert.Single(Answering(() => Field<Button>(list, "btnSaveHeader").PerformClick()));
+                Assert.Equal("А-78", Field<TextBox>(list, "txbContragentDocNumber").Text);
+                Assert.Equal("А-77", database.Scalar("SELECT ContragentDocNumber FROM CA.Documents WHERE Id = @p0", invoice));
             }
         }
 

@@ -10,7 +10,8 @@ namespace GarlaTo.Tests
 {
     /// <summary>
     /// Write-offs and repricings as their forms save them: the headers through the list's adapter,
-    /// the lines through the document's, and the repricing act as RepriceRpt prints it.
+    /// the lines through the document's, and the repricing act as RepriceRpt prints it; a
+    /// transfer's print saving it first.
     /// </summary>
     [Collection("Database")]
     public class StockDocTests
@@ -125,6 +126,14 @@ namespace GarlaTo.Tests
             TextBox textBoxNote = (TextBox)Member(form, "textBoxNote");
             textBoxNote.Focus();
             textBoxNote.Text = note;
+            Answering(() => form.GetType().GetMethod("toolStripPrint_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
+        }
+
+        /// <summary>
+        /// Does the step, answering each message Yes (an error's OK) and closing any other dialog.
+        /// </summary>
+        private static void Answering(Action step)
+        {
             Timer answering = new Timer { Interval = 50 };
             answering.Tick += delegate
             {
@@ -132,22 +141,66 @@ namespace GarlaTo.Tests
                     open.DialogResult = open.GetType().Name == "MessageBoxForm" ? DialogResult.Yes : DialogResult.Cancel;
             };
             answering.Start();
-            form.GetType().GetMethod("toolStripPrint_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            step();
             answering.Stop();
         }
 
         [Fact]
-        public void PrintOfANewRepricingSavesTheNoteTyped()
+        public void ClosingWithOkKeepsTheDocumentOpenWhenItsLinesAreRefused()
+        {
+            int party = data.Party(data.Department, 5);
+            using (FirstForm main = new FirstForm())
+            {
+                main.Show();
+                main.writeOffsToolStripMenuItem.PerformClick();
+                main.repricesToolStripMenuItem.PerformClick();
+                using (Stock.WriteOff writeOff = new Stock.WriteOff(Util.ActionType.New, (Stock.WriteOffs)main.writeOffsToolStripMenuItem.Tag))
+                using (Stock.Reprice reprice = new Stock.Reprice(Util.ActionType.Add, (Stock.Reprices)main.repricesToolStripMenuItem.Tag))
+                {
+                    DataSets.Stock.WriteOffLinesRow writeOffLine = ((DataSets.Stock)Member(writeOff, "stock")).WriteOffLines.NewWriteOffLinesRow();
+                    DataSets.Stock.RepriceLinesRow repriceLine = ((DataSets.Stock)Member(reprice, "stock")).RepriceLines.NewRepriceLinesRow();
+                    foreach (Form form in new Form[] { writeOff, reprice })
+                        form.Show();
+                    // 6 of a party that holds 5, which the database refuses
+                    writeOffLine.PartyId = repriceLine.OldPartyId = party;
+                    writeOffLine.Qntty = repriceLine.Qntty = 6;
+                    writeOffLine.ReasonId = repriceLine.ReasonId = 1;
+                    writeOffLine.MD = repriceLine.MD = DateTime.Now;
+                    writeOffLine.MW = repriceLine.MW = FirstForm.Login;
+                    writeOffLine.RetailPrice = repriceLine.OldRetailPrice = 15.00m;
+                    repriceLine.NewRetailPrice = 12.00m;
+                    writeOffLine.Table.Rows.Add(writeOffLine);
+                    repriceLine.Table.Rows.Add(repriceLine);
+
+                    foreach (Form form in new Form[] { writeOff, reprice })
+                    {
+                        Answering(() => { form.DialogResult = DialogResult.OK; form.Close(); });
+                        Assert.True(form.Visible);
+                    }
+                    Assert.Equal(System.Data.DataRowState.Added, writeOffLine.RowState);
+                    Assert.Equal(System.Data.DataRowState.Added, repriceLine.RowState);
+                    Assert.Equal(5, Rest(party));
+                }
+            }
+        }
+
+        [Fact]
+        public void PrintOfANewRepricingOrTransferSavesItsHeaderWithTheNoteTyped()
         {
             using (FirstForm main = new FirstForm())
             {
                 main.Show();
                 main.repricesToolStripMenuItem.PerformClick();
+                main.shiftsOutToolStripMenuItem.PerformClick();
                 using (Stock.Reprice form = new Stock.Reprice(Util.ActionType.Add, (Stock.Reprices)main.repricesToolStripMenuItem.Tag))
+                using (Stock.ShiftOut transfer = new Stock.ShiftOut(Util.ActionType.Insert, (Stock.ShiftsOut)main.shiftsOutToolStripMenuItem.Tag))
                 {
                     form.Show();
                     Print(form, "уценка по сроку");
                     Assert.Equal("уценка по сроку", database.Scalar("SELECT Note FROM CA.Documents WHERE Id = @p0", ((DataSets.Stock.RepricesRow)Member(form, "repricesRow")).Id));
+                    transfer.Show();
+                    Print(transfer, "на Садовую");
+                    Assert.Equal("на Садовую", database.Scalar("SELECT Note FROM CA.Documents WHERE Id = @p0", ((DataSets.Stock.ShiftsOutRow)Member(transfer, "shiftsOutRow")).Id));
                 }
             }
         }

@@ -30,7 +30,7 @@ namespace NewSync
                     res = typeof(string);
                     break;
                 case "float":
-                    res = typeof(float);
+                    res = typeof(double);
                     break;
                 case "smalldatetime":
                     res = typeof(DateTime);

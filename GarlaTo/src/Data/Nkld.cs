@@ -301,18 +301,11 @@ namespace GarlaTo.Data
                 }
                 catch (SqlException ex)
                 {
-                    System.Windows.Forms.MessageBox.Show("Не удалось изменить накладную\n"+ex.Message,
-                        "Ошибка", 
-                        System.Windows.Forms.MessageBoxButtons.OK, 
-                        System.Windows.Forms.MessageBoxIcon.Error);
+                    throw new Util.DIException("Не удалось изменить накладную\n" + ex.Message, ex);
                 }
                 catch (Exception ex)
                 {
-                    System.Windows.Forms.MessageBox.Show("Не удалось изменить накладную\n" + ex.Message,
-                        "Ошибка",
-                        System.Windows.Forms.MessageBoxButtons.OK,
-                        System.Windows.Forms.MessageBoxIcon.Error);
-
+                    throw new Util.DIException("Не удалось изменить накладную\n" + ex.Message, ex);
                 }
             }
         }

@@ -33,8 +33,8 @@ FROM         PR.PriceLinesParsed AS PLP INNER JOIN
 CA.Contragents AS C ON PLP.ContragentId = C.Id AND C.IsSeller = 1 --исключаем медицину для вас
 INNER JOIN
 CA.GoodsVsContragents AS GVC ON PLP.GoodsVsContragentsId = GVC.Id LEFT OUTER JOIN
-CD.ManageDocLines AS M ON GVC.Id = M.GoodsVsContragentsId AND GVC.Id = M.GoodsVsContragentsId
-WHERE     (PLP.GoodsId = @goodsId) AND (M.DocId = @docId)
+CD.ManageDocLines AS M ON GVC.Id = M.GoodsVsContragentsId AND M.DocId = @docId
+WHERE     (PLP.GoodsId = @goodsId)
 {0}
 ORDER BY PLP.Price ASC, PLP.Qntty DESC";
 

@@ -238,8 +238,17 @@ namespace GarlaTo.ReceptionGoods
         private void btnSaveHeader_Click(object sender, EventArgs e)
         {
             if (invoice == null) return;
-            Nkld.SupplierInvoiceDocUpdate(dtpDocDate.Value.Date, txbDocNumber.Text, invoice.ContragentId, dtpContragentDocDate.Value.Date,
-                txbContragentDocNumber.Text, dtpPaymentDate.Value.Date, txbNote.Text, DateTime.Now, FirstForm.Login, invoice.Id, invoice.MD);
+            try
+            {
+                Nkld.SupplierInvoiceDocUpdate(dtpDocDate.Value.Date, txbDocNumber.Text, invoice.ContragentId, dtpContragentDocDate.Value.Date,
+                    txbContragentDocNumber.Text, dtpPaymentDate.Value.Date, txbNote.Text, DateTime.Now, FirstForm.Login, invoice.Id, invoice.MD);
+            }
+            catch (Exception ex)
+            {
+                // The header typed stays in the boxes, so it can be saved again.
+                MessageBox.Show(this, ex.Message, Properties.Resources.strError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             invoicesTableAdapter.FillById(data.SupplierInvoices, invoice.Id);
             ShowInvoice(data.SupplierInvoices[0]);
         }

@@ -171,10 +171,10 @@ namespace GarlaTo.Sales
 
         try
         {
-          // With a discount, or with card payment, the check is closed for the discounted total
-          // newSum1 from RunSale. Only an undiscounted cash sale passes the amount the cashier
-          // entered, and the recorder returns the change from it.
-          if (ds > 0 || ts == TypePayment.PAYMENTCARD)
+          // With card payment the check is closed for the discounted total newSum1 from RunSale.
+          // A cash sale passes the amount the cashier entered, and the recorder returns the change
+          // from it, the discount taken off the check's total.
+          if (ts == TypePayment.PAYMENTCARD)
             change = CashRecorder.CloseCheck1(newSum1, ts);
           else
             change = CashRecorder.CloseCheck1(paid, ts);
@@ -193,6 +193,8 @@ namespace GarlaTo.Sales
             CashRecorder.CancelCheck();
             DILogInFile.LogCashCancelDoc(c.MD, c.CashDocId);
           }
+          // The cashier is told below, and the receipt stays open with its lines.
+          throw;
         }
         // The summary dialog opens from RunWorkerCompleted, which runs on the UI thread after the
         // worker ends, so the rest of this method finishes first. RunWorkerAsync throws if the

@@ -264,6 +264,10 @@ namespace GarlaTo.Sales
                 editedRow.EndEdit();
 
                 customerReturnLinesTableAdapter.Update(editedRow);
+                // What is still returnable on the receipt line follows the change, so 2 left and a
+                // line raised from 1 to 3 leave 0.
+                foreach (DataSets.Sales.GoodsSearchRow searched in sales.GoodsSearch.Select("ReturnLineId = " + editedRow.ReturnLineId))
+                    searched.Qntty -= editedRow.Qntty - originalQntty;
 
                 SetCaption();
                 return true;

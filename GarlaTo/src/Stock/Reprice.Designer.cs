@@ -407,7 +407,7 @@ namespace GarlaTo.Stock
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Переоценка №{0} от {1}";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Reprice_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Reprice_FormClosing);
             this.Resize += new System.EventHandler(this.Reprice_Resize);
             this.Load += new System.EventHandler(this.Reprice_Load);
             this.toolStrip1.ResumeLayout(false);

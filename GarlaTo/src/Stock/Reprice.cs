@@ -89,7 +89,7 @@ namespace GarlaTo.Stock
             SetCaption();
         }
 
-        private void Reprice_FormClosed(object sender, FormClosedEventArgs e)
+        private void Reprice_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
@@ -106,10 +106,13 @@ namespace GarlaTo.Stock
             catch (SqlException ex)
             {
                 MessageBox.Show(this, string.Format("{0} ({1}): {2}", ex.Procedure, ex.LineNumber, ex.Message), Properties.Resources.strError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // The form stays open with what is not saved, so the edits are not lost.
+                e.Cancel = true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(this, ex.Message, Properties.Resources.strError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                e.Cancel = true;
             }
         }
 

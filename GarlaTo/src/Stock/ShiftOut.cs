@@ -262,7 +262,9 @@ namespace GarlaTo.Stock
         private void toolStripPrint_Click(object sender, EventArgs e)
         {
             // The report receives only docId, so printing goes ahead only when nothing is pending.
-            // If the user answers No or the save fails, nothing is printed.
+            // If the user answers No or the save fails, nothing is printed. A click on the toolbar
+            // leaves the focus in the header, so its values are written into the row first.
+            BindingContext[shiftsOutRow].EndCurrentEdit();
             bool isChanged = shiftsOutRow.RowState != System.Data.DataRowState.Unchanged || Util.Common.HasChanges(stock.ShiftOutLines);
 
             if (isChanged)
@@ -270,8 +272,10 @@ namespace GarlaTo.Stock
                 {
                     try
                     {
-                        shiftOutLinesTableAdapter.Update(stock);
-                        isChanged = false;
+                        // Saved as the Save button saves, the header first. It reports its own errors,
+                        // so a failure is seen in the changes still pending.
+                        toolStripButtonSave_Click(toolStripButtonSave, EventArgs.Empty);
+                        isChanged = shiftsOutRow.RowState != System.Data.DataRowState.Unchanged || Util.Common.HasChanges(stock.ShiftOutLines);
                     }
                     catch (Exception ex)
                     {

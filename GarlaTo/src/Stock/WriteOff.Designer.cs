@@ -376,7 +376,7 @@ namespace GarlaTo.Stock
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Списание №{0} от {1} на сумму {2}";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.WriteOff_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.WriteOff_FormClosing);
             this.Resize += new System.EventHandler(this.WriteOff_Resize);
             this.Load += new System.EventHandler(this.WriteOff_Load);
             this.toolStrip1.ResumeLayout(false);

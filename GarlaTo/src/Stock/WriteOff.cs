@@ -86,7 +86,7 @@ namespace GarlaTo.Stock
                 {
                     case ActionType.New:
                         // A new header row is added straight to the owner's table so it appears in
-                        // the list. Cancel removes it again in FormClosed.
+                        // the list. Cancel removes it again in FormClosing.
                         writeOffsRow = writeOffsStock.WriteOffs.NewWriteOffsRow();
                         writeOffsRow.DocDate = DateTime.Today;
                         writeOffsRow.MD = DateTime.Now;
@@ -124,7 +124,7 @@ namespace GarlaTo.Stock
             SetCaption();
         }
 
-        private void WriteOff_FormClosed(object sender, FormClosedEventArgs e)
+        private void WriteOff_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
@@ -144,11 +144,14 @@ namespace GarlaTo.Stock
                 MessageBox.Show(this, string.Format("{0} ({1}): {2}",
                     exception.Procedure, exception.LineNumber, exception.Message),
                     Properties.Resources.strError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // The form stays open with what is not saved, so the edits are not lost.
+                e.Cancel = true;
             }
             catch (Exception exception)
             {
                 MessageBox.Show(this, exception.Message, Properties.Resources.strError,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
+                e.Cancel = true;
             }
         }
 

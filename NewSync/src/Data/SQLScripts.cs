@@ -74,7 +74,7 @@ namespace NewSync.Data
 
             for (int i = 0; i < length1; i++)
             {
-                select.Append(" ").Append(dbColumns[i]).Append(" ");
+                select.Append(" [").Append(dbColumns[i]).Append("] ");
                 if (i < length1 - 1)
                 {
                     select.Append(",");
@@ -148,7 +148,7 @@ namespace NewSync.Data
 
             for (int i = 0; i < length; i++)
             {
-                update.Append(" ").Append(colmns[i]).Append("=").Append(GetString(selectResult[i])).Append(Environment.NewLine);
+                update.Append(" [").Append(colmns[i]).Append("]=").Append(GetString(selectResult[i])).Append(Environment.NewLine);
                 if (i < length-1)
                 {
                     update.Append(" , ");
@@ -174,7 +174,7 @@ namespace NewSync.Data
 
             for (int i = 0; i < length; i++)
             {
-                insert.Append(" ").Append(colmns[i]);
+                insert.Append(" [").Append(colmns[i]).Append("]");
                 if (i < length-1)
                 {
                     insert.Append(" , ");
@@ -209,7 +209,7 @@ namespace NewSync.Data
             }
             else if (obj is String)
             {
-                string result = " '" + Convert.ToString(obj).Replace("'", "''") + "' ";
+                string result = " N'" + Convert.ToString(obj).Replace("'", "''") + "' ";
                 return result;
             }
             else if (obj is Boolean)
@@ -226,8 +226,14 @@ namespace NewSync.Data
             else
             {
                 IConvertible convert = obj as IConvertible;
+                // uniqueidentifier, time and datetimeoffset are written as quoted text, varbinary
+                // as a hex literal.
+                if (obj is byte[])
+                    return " 0x" + BitConverter.ToString((byte[])obj).Replace("-", String.Empty) + " ";
+                if (obj is DateTimeOffset)
+                    return " '" + ((DateTimeOffset)obj).ToString("yyyy-MM-dd HH:mm:ss.fffffff zzz", ci) + "' ";
                 if (convert == null)
-                    return " NULL ";
+                    return " '" + obj + "' ";
                 return convert.ToString(ci);
             }
         }
